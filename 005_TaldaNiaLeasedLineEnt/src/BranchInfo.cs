@@ -1,0 +1,91 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace TaldaNia.LeasedLine.Ent
+{
+    /// <summary>
+    /// Scopes at 5-step values; BranchInfo uses OtherCompany by default.
+    /// </summary>
+    [DataContract]
+    public enum ScopeTypes
+    {
+
+        /// <summary>
+        /// 本公司以外
+        /// </summary>
+        [EnumMember]
+        OtherCompany = 5,
+        /// <summary>
+        /// 所有公司
+        /// </summary>
+        [EnumMember]
+        AllCompany = 10,
+        /// <summary>
+        /// 关联公司
+        /// </summary>
+        [EnumMember]
+        RelevanceCompany = 15,
+        /// <summary>
+        /// 唯一节点
+        /// </summary>
+        [EnumMember]
+        OnlyNode = 20
+    }
+    /// <summary>
+    /// Branch record; the constructor sets BranchType to All and ScopeType to OtherCompany.
+    /// </summary>
+    [DataContract]
+    public class BranchInfo : ObjectOwner
+    {
+        [DataMember]
+        public String Name { get; set; } //网点名称
+        [DataMember]
+        public String Password { get; set; } //密码
+
+        [DataMember]
+        public String Tel { get; set; } //固定电话
+
+        [DataMember]
+        public String Contact { get; set; } //联系人
+
+        [DataMember]
+        public String Mobile { get; set; } //手机
+
+        [DataMember]
+        public String Fax { get; set; } //传真
+
+        [DataMember]
+        public String PostCode { get; set; } //邮编
+
+        [DataMember]
+        public String Address { get; set; } //地址
+
+        [DataMember]
+        public BranchTypes BranchType { get; set; } //网店类型
+
+        [DataMember]
+        public String Remark { get; set; } //备注
+        /// <summary>
+        /// Nullable even though the constructor sets it, so data from other sources may still leave
+        /// it null.
+        /// </summary>
+        [DataMember]
+        public ScopeTypes? ScopeType { set; get; }//默认为本公司以外
+        [DataMember]
+        public Guid? ParentId { get; set; }//父网点编号
+        [DataMember]
+        public String ParentName { set; get; }//父网点名称
+        [DataMember]
+        public String Areacode { get; set; } //编码
+
+        /// <summary>
+        /// Defaults apply only when built in code; deserialized objects take whatever values
+        /// arrive.
+        /// </summary>
+        public BranchInfo()
+        {
+            BranchType = BranchTypes.All;
+            ScopeType = ScopeTypes.OtherCompany;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Runtime.Serialization;
+using System.ComponentModel;
+
+namespace TaldaNia.LeasedLine.Ent
+{
+    /// <summary>
+    /// 托运单打包状态
+    /// </summary>
+    [DataContract]
+    public enum ConsignmentBillPackageStates : byte
+    {
+        /// <summary>
+        /// 没有打包的物品
+        /// </summary>
+        [EnumMember]
+        [Description("否")]
+        UnStored = 10,
+        /// <summary>
+        /// 已经打包
+        /// </summary>
+        [EnumMember]
+        [Description("是")]
+        Stored = 20
+    }
+}

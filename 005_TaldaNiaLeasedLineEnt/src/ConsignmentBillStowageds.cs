@@ -1,0 +1,45 @@
+using System.Runtime.Serialization;
+using System;
+using System.ComponentModel;
+
+namespace TaldaNia.LeasedLine.Ent
+{
+    /// <summary>
+    /// 托运单关联状态
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    public enum ConsignmentBillStowageds : byte
+    {
+        /// <summary>
+        /// 没有关联成功的
+        /// </summary>
+        [EnumMember]
+        [Description("没有建立过单据")]
+        No = 0,
+        /// <summary>
+        /// 关联过配载单
+        /// </summary>
+        [EnumMember]
+        [Description("有建立过配载单")]
+        Stowaged = 5,
+        /// <summary>
+        /// 关联过中转单
+        /// </summary>
+        [EnumMember]
+        [Description("有建立中转单")]
+        Transit = 10,
+        /// <summary>
+        /// 关联过自提单
+        /// </summary>
+        [EnumMember]
+        [Description("有建立自提单")]
+        PickedUp = 15,
+        /// <summary>
+        /// 关联过送货单
+        /// </summary>
+        [EnumMember]
+        [Description("有建立过送货单")]
+        Delived = 20
+    }
+}

@@ -1,0 +1,23 @@
+using System.Runtime.Serialization;
+using System.ComponentModel;
+
+namespace TaldaNia.LeasedLine.Ent
+{
+    /// <summary>
+    /// 成本核销状态表示
+    /// </summary>
+    [DataContract]
+    public enum CostConfirmStates
+    {
+        /// <summary>
+        /// 核销过的
+        /// </summary>
+        [EnumMember, Description("反核销")]
+        Confirmed = 5,
+        /// <summary>
+        /// 未核销过的
+        /// </summary>
+        [EnumMember, Description("核销")]
+        UnConfirmed = 10
+    }
+}

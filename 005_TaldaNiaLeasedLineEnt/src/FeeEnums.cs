@@ -1,0 +1,352 @@
+using System.ComponentModel;
+using System.Runtime.Serialization;
+namespace TaldaNia.LeasedLine.Ent
+{
+    /// <summary>
+    /// 参数类型
+    /// </summary>
+    [DataContract]
+    [System.SerializableAttribute()]
+    public enum ParaType : byte
+    {
+        #region 变量
+
+        /// <summary>
+        /// 短信
+        /// </summary>
+        [EnumMember]
+        [Description("短信")]
+        SMSSet = 5,
+
+        /// <summary>
+        /// 货物默认保价比率
+        /// </summary>
+        [EnumMember]
+        [Description("货物保价比率")]
+        PriceThan = 10,
+
+        /// <summary>
+        /// 费用计算类型
+        /// </summary>
+        [EnumMember]
+        [Description("计算类型")]
+        CalculateType = 15,
+
+        /// <summary>
+        /// 重量价格比例
+        /// </summary>
+        [EnumMember]
+        [Description("重量价格比例")]
+        WeightThan = 20,
+
+        /// <summary>
+        /// 体积价格比例
+        /// </summary>
+        [EnumMember]
+        [Description("体积价格比例")]
+        VolumeThan = 25,
+
+        /// <summary>
+        /// 是否使用托运人自填托运单号
+        /// </summary>
+        [EnumMember]
+        [Description("手动托运单")]
+        IsHandSn = 30,
+
+        /// <summary>
+        /// 配载单目的网点筛选
+        /// </summary>
+        [EnumMember]
+        [Description("配载单目的网点筛选")]
+        IsStowageEndBrancdSel = 35,
+
+        /// <summary>
+        /// 托运单查询时间选择
+        /// </summary>
+        [EnumMember]
+        [Description("托运单查询时间选择")]
+        ConsignSeletTimeType = 40,
+
+        /// <summary>
+        /// 是否为简版运单
+        /// </summary>
+        [EnumMember]
+        [Description("是否为简版运单")]
+        IsConsignmentSampleType = 45,
+
+        #endregion
+    }
+
+    /// <summary>
+    /// 计算收费标准的对象类型{网点，站点，全部}
+    /// </summary>
+    [DataContract]
+    public enum ScopeTypes : byte
+    {
+        #region 变量
+
+        /// <summary>
+        /// 网点
+        /// </summary>
+        [EnumMember]
+        [Description("网点")]
+        Website = 5,
+
+        /// <summary>
+        /// 站点
+        /// </summary>
+        [EnumMember]
+        [Description("站点")]
+        Site = 10,
+        /// <summary>
+        /// 全部
+        /// </summary>
+        [EnumMember]
+        [Description("全部")]
+        ALL = 15
+        #endregion
+    }
+
+    /// <summary>
+    /// 是否默认参数
+    /// </summary>
+    [DataContract]
+    [System.SerializableAttribute()]
+    public enum IsDefaultPara : byte
+    {
+        #region 变量
+
+        /// <summary>
+        /// 否
+        /// </summary>
+        [EnumMember]
+        [Description("否")]
+        No = 5,
+
+        /// <summary>
+        /// 是
+        /// </summary>
+        [EnumMember]
+        [Description("是")]
+        Yes = 10
+        #endregion
+    }
+
+    /// <summary>
+    /// The values rise in steps of 5 from none (0) to professor (50). They follow the order of the
+    /// levels, so a numeric comparison such as "&gt;= undergraduate" (30) picks that level and
+    /// every level above it. A new level has to fit into this order. none is 0, so an unset field
+    /// reads as "not selected".
+    /// </summary>
+    [DataContract]
+    public enum Education
+    {
+        /// <summary>
+        /// 没选
+        /// </summary>
+        [EnumMember]
+        [Description("没选")]
+        none = 0,
+        /// <summary>
+        /// 小学
+        /// </summary>
+        [EnumMember]
+        [Description("小学")]
+        primary = 5,
+        /// <summary>
+        /// 初中
+        /// </summary>
+        [EnumMember]
+        [Description("初中")]
+        junior = 10,
+        /// <summary>
+        /// 高中
+        /// </summary>
+        [EnumMember]
+        [Description("高中")]
+        senior = 15,
+        /// <summary>
+        /// 中专
+        /// </summary>
+        [EnumMember]
+        [Description("中专")]
+        technical = 20,
+        /// <summary>
+        /// 大专
+        /// </summary>
+        [EnumMember]
+        [Description("大专")]
+        juniorCollege = 25,
+        /// <summary>
+        /// 本科
+        /// </summary>
+        [EnumMember]
+        [Description("本科")]
+        undergraduate = 30,
+        /// <summary>
+        /// 硕士
+        /// </summary>
+        [EnumMember]
+        [Description("硕士")]
+        master = 35,
+        /// <summary>
+        /// 博士
+        /// </summary>
+        [EnumMember]
+        [Description("博士")]
+        doctor = 40,
+        /// <summary>
+        /// 博士后
+        /// </summary>
+        [EnumMember]
+        [Description("博士后")]
+        postdoctor = 45,
+        /// <summary>
+        /// 教授
+        /// </summary>
+        [EnumMember]
+        [Description("教授")]
+        professor = 50,
+    }
+
+    /// <summary>
+    ///包装类型
+    /// </summary>
+    [DataContract]
+    public enum PackageType
+    {
+        /// <summary>
+        /// The member names and Descriptions are the same text. The values are consecutive from 0,
+        /// so 纸袋 is also the default for an unset field.
+        /// </summary>
+        [EnumMember]
+        [Description("纸袋")]
+        纸袋 = 0,
+        [EnumMember]
+        [Description("编织袋")]
+        编织袋 = 1,
+        [EnumMember]
+        [Description("纸包")]
+        纸包 = 2,
+        [EnumMember]
+        [Description("桶")]
+        桶 = 3,
+        [EnumMember]
+        [Description("纸箱")]
+        纸箱 = 4,
+        /// <summary>
+        /// 铁箱 is 5 here. This is a position in the list, not a status code, even though 5 is also
+        /// StatusEnum.Normal.
+        /// </summary>
+        [EnumMember]
+        [Description("铁箱")]
+        铁箱 = 5,
+        [EnumMember]
+        [Description("木箱")]
+        木箱 = 6,
+        [EnumMember]
+        [Description("木架")]
+        木架 = 7
+    }
+
+    #region 机器绑定状态(自绑或被绑)
+
+    /// <summary>
+    /// No member is 0, so default(MachineBindingStates) matches no named state. NoneBinding is 5,
+    /// not 0.
+    /// </summary>
+    [DataContract]
+    public enum MachineBindingStates
+    {
+        /// <summary>
+        /// 未绑定
+        /// </summary>
+        [EnumMember]
+        NoneBinding = 5,
+        /// <summary>
+        /// 自绑
+        /// </summary>
+        [EnumMember]
+        SelfBinding = 10,
+        /// <summary>
+        /// 被绑
+        /// </summary>
+        [EnumMember]
+        OtherBinding = 15
+    }
+    #endregion
+
+    /// <summary>
+    /// 费用分支站点类型
+    /// </summary>
+    [DataContract]
+    [System.SerializableAttribute()]
+    public enum FeeBranchTypes : byte
+    {
+        /// <summary>
+        ///空
+        /// </summary>
+        [EnumMember]
+        [Description]
+        Null = 0,
+
+        /// <summary>
+        ///中间站点
+        /// </summary>
+        [EnumMember]
+        [Description("中间站点")]
+        Middle = 1,
+
+        /// <summary>
+        /// 起始站点
+        /// </summary>
+        [EnumMember]
+        [Description("起始站点")]
+        Start = 2,
+
+        /// <summary>
+        /// 目的站点
+        /// </summary>
+        [EnumMember]
+        [Description("目的站点")]
+        End = 3,
+
+    }
+
+    /// <summary>
+    /// 费用分支网点类型
+    /// </summary>
+    [DataContract]
+    [System.SerializableAttribute()]
+    public enum FeeParentBranchTypes : byte
+    {
+        /// <summary>
+        ///空
+        /// </summary>
+        [EnumMember]
+        [Description]
+        Null = 0,
+
+        /// <summary>
+        ///中间网点
+        /// </summary>
+        [EnumMember]
+        [Description("中间网点")]
+        Middle = 1,
+
+        /// <summary>
+        /// 起始网点
+        /// </summary>
+        [EnumMember]
+        [Description("起始网点")]
+        Start = 2,
+
+        /// <summary>
+        /// 目的网点
+        /// </summary>
+        [EnumMember]
+        [Description("目的网点")]
+        End = 3,
+
+    }
+}

@@ -1,0 +1,97 @@
+using System;
+using System.Windows.Forms;
+using TaldaNia.LeasedLine.WinForm.Business;
+using TaldaNia.LeasedLine.WinForm.UIBase;
+
+namespace TaldaNia.LeasedLine.WinForm.ExchangeManage
+{
+    /// <summary>
+    /// 交换代码tabpage
+    /// </summary>
+    public partial class FrmExchangeCodeTabpage : FormBase
+    {
+        public FrmExchangeCodeTabpage()
+        {
+            InitializeComponent();
+        }
+
+        private void FrmExchangeCodeTabpage_Load(object sender, EventArgs e)
+        {
+            //添加第一个子窗体
+            FrmExchangeActivation m_form = new FrmExchangeActivation();
+            // A Form must stop being top-level before it can be added to another control's
+            // Controls.
+            m_form.TopLevel = false;
+            m_form.Visible = true;
+            m_form.Dock = DockStyle.Fill;
+            if (tabControlList.TabPages.Count != 0)
+            {
+                tabControlList.TabPages[0].Controls.Add(m_form);
+            }
+
+            m_form.Show();
+        }
+
+        private void tabControlList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Each selection builds a new child form, so a tab keeps no state between visits.
+            tabControlList.TabPages[tabControlList.SelectedIndex].Controls.Clear();          
+            // Case strings must match the designer's tab Name values; an unmatched name leaves the
+            // page empty.
+            switch (tabControlList.SelectedTab.Name)
+            {
+                case "tabPageExchangeCodeAcivation":
+                    FrmExchangeActivation frmFeatureLine = new FrmExchangeActivation();
+                    frmFeatureLine.TopLevel = false;
+                    frmFeatureLine.Visible = true;
+                    frmFeatureLine.Dock = DockStyle.Fill;
+                    tabControlList.TabPages["tabPageExchangeCodeAcivation"].Controls.Add(frmFeatureLine);
+                    frmFeatureLine.Show();
+                    break;
+                case "tabPageExchangeCodeSearch":
+                    FrmExchangeCodeSearch frmLineManage = new FrmExchangeCodeSearch();
+                    frmLineManage.TopLevel = false;
+                    frmLineManage.Visible = true;
+                    frmLineManage.Dock = DockStyle.Fill;
+                    tabControlList.TabPages["tabPageExchangeCodeSearch"].Controls.Add(frmLineManage);
+                    frmLineManage.Show();
+                    break;
+                case "tabPageFirewalls":
+                    FrmFirewalls frmCollectingForwarding = new FrmFirewalls();
+                    frmCollectingForwarding.TopLevel = false;
+                    frmCollectingForwarding.Visible = true;
+                    frmCollectingForwarding.Dock = DockStyle.Fill;
+                    tabControlList.TabPages["tabPageFirewalls"].Controls.Add(frmCollectingForwarding);
+                    frmCollectingForwarding.Show();
+                    break;
+
+                case "tabPageFriends":
+                    FrmFriends frmInvoiceQuire = new FrmFriends();
+                    frmInvoiceQuire.TopLevel = false;
+                    frmInvoiceQuire.Visible = true;
+                    frmInvoiceQuire.Dock = DockStyle.Fill;
+                    tabControlList.TabPages["tabPageFriends"].Controls.Add(frmInvoiceQuire);
+                    frmInvoiceQuire.Show();
+                    break;
+
+            }
+        }
+
+        private void tabControlList_Selecting(object sender, TabControlCancelEventArgs e)
+        {
+            // Selecting fires before SelectedIndexChanged, so cancelling here means the locked
+            // forms are never built; the activation tab stays open so activation is always
+            // reachable.
+            if (e.TabPage.Name == "tabPageExchangeCodeSearch" || e.TabPage.Name == "tabPageFirewalls" || e.TabPage.Name == "tabPageFriends")
+            {
+                if (!AppContext.IsHaveExchange())
+                {
+
+                    e.Cancel = true;
+                    MessageBox.Show("您还没有激活!无法进行操作！", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                }
+            }
+        }
+    }
+}
