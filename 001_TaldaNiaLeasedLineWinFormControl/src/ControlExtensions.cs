@@ -47,9 +47,9 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                 {
                     (ctrl as DateTimePicker).Value = DateTime.Now.Date;
                 }
-                else if (ctrl is DataGridView)
+                else if (ctrl is System.Windows.Forms.DataGridView)
                 {
-                    (ctrl as DataGridView).DataSource = null;
+                    (ctrl as System.Windows.Forms.DataGridView).DataSource = null;
                 }
 
             }

@@ -40,8 +40,8 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
         /// <summary>
         /// 文本对齐
         /// </summary>
-        [DefaultValue((int)DataGridViewContentAlignment.MiddleCenter)]
-        public int CellTextAlignment
+        [DefaultValue(DataGridViewContentAlignment.MiddleCenter)]
+        public DataGridViewContentAlignment CellTextAlignment
         {
             get { return _celltextAlignment; }
             set { _celltextAlignment = value; }
@@ -62,10 +62,6 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
         /// serializer what counts as unchanged.
         /// </summary>
         private bool _readOnly = true;
-        /// <summary>
-        /// Stored as the int value of DataGridViewContentAlignment, so callers cast back when
-        /// applying it.
-        /// </summary>
-        private int _celltextAlignment = (int)DataGridViewContentAlignment.MiddleCenter;
+        private DataGridViewContentAlignment _celltextAlignment = DataGridViewContentAlignment.MiddleCenter;
     }
 }

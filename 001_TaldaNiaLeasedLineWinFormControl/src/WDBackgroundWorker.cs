@@ -125,7 +125,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
             }
         }
 
-        [Description("自定义消息提示文字，只有MessageTipType为Custom时有效")]
+        [Description("自定义消息提示文字，只有MessageTipType为Custom、Information或WATING时有效")]
         public string MessageTip
         {
             get
@@ -214,6 +214,8 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                             tip = "正在登录...";
                             break;
                         case MessageTipType.Custom:
+                        case MessageTipType.Information:
+                        case MessageTipType.WATING:
                             tip = messageTip;
                             break;
                         case MessageTipType.Default:

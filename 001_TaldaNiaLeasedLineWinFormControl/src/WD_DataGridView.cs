@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using LeasedLine.Common.Model.DbBase;
 using System.Drawing.Drawing2D;
 
 namespace TaldaNia.LeasedLine.WinForm.Controls
@@ -13,7 +12,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
     /// <summary>
     /// 自定义的DataGridView
     /// </summary>
-    public class WD_DataGridView : DataGridView
+    public class WD_DataGridView : System.Windows.Forms.DataGridView
     {
         /// <summary>
         /// 序号列的列名
@@ -46,7 +45,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
         /// <summary>
         /// 合计的DataGridView控件
         /// </summary>
-        DataGridView amonutDGView;
+        System.Windows.Forms.DataGridView amonutDGView;
 
         /// <summary>
         /// 列的宽度是否改变（防止无限循环）
@@ -160,7 +159,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                     //设置表头可见性
                     Columns[_listNameAndOrder[i].OldName].Visible = true;
                     //设置单元格内容对齐方式
-                    Columns[_listNameAndOrder[i].OldName].DefaultCellStyle.Alignment = (DataGridViewContentAlignment)_listNameAndOrder[i].CellTextAlignment;
+                    Columns[_listNameAndOrder[i].OldName].DefaultCellStyle.Alignment = _listNameAndOrder[i].CellTextAlignment;
                     //设置单元格是否禁用
                     Columns[_listNameAndOrder[i].OldName].ReadOnly = _listNameAndOrder[i].ReadOnly;
                     //跳过序号列
@@ -264,7 +263,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
             OpenDoubleBuffered();
             // This second grid is only configured and resized by AddAmount; it is never added to
             // Controls here.
-            amonutDGView = new DataGridView();
+            amonutDGView = new System.Windows.Forms.DataGridView();
             amonutDGView.ColumnHeadersVisible = false;
             amonutDGView.ScrollBars = ScrollBars.None;
             this.RowHeadersVisible = false;
@@ -528,8 +527,12 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                 {
                     // Row numbers are 1-based and are written while the row paints, so they follow
                     // display order after sorting. The catch covers the case where the serial
-                    // column is missing.
-                    Rows[e.RowIndex].Cells[WD_DataGridView.myDataGridViewNo].Value = e.RowIndex + 1;
+                    // column is missing. Only a changed number is written, and none on the new-row
+                    // placeholder, which keeps no value: every write repaints the cell, which would
+                    // run this again without end.
+                    DataGridViewCell noCell = Rows[e.RowIndex].Cells[WD_DataGridView.myDataGridViewNo];
+                    if (!Rows[e.RowIndex].IsNewRow && !Equals(noCell.Value, e.RowIndex + 1))
+                        noCell.Value = e.RowIndex + 1;
                 }
                 catch (Exception)
                 {

@@ -23,7 +23,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
 
         private DataTable m_dt;
 
-        private DataGridView m_showSelectData;
+        private System.Windows.Forms.DataGridView m_showSelectData;
 
         private Panel m_form;
 
@@ -74,7 +74,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
         public WD_DataTextBoxEx()
         {
             InitializeComponent();
-            this.m_showSelectData = new DataGridView();
+            this.m_showSelectData = new System.Windows.Forms.DataGridView();
             this.m_showSelectData.ReadOnly = true;
             this.m_showSelectData.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.m_showSelectData.RowHeadersVisible = false;   

@@ -232,6 +232,27 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                 case SeekState.TwoYear:
                     this.palTwoYear.Visible = true;
                     break;
+                case SeekState.Week:
+                    // Monday to Sunday of the current week, shown as a day range.
+                    dtTwoDayBegin.Value = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+                    dtTwoDayEnd.Value = dtTwoDayBegin.Value.AddDays(6);
+                    _estate = SeekState.TwoDay;
+                    this.palTwoDay.Visible = true;
+                    break;
+                case SeekState.Quarter:
+                    // The three months of the current quarter, shown as a month range.
+                    dtTwoMonthBegin.Value = new DateTime(DateTime.Today.Year, (DateTime.Today.Month - 1) / 3 * 3 + 1, 1);
+                    dtTwoMonthEnd.Value = dtTwoMonthBegin.Value.AddMonths(2);
+                    _estate = SeekState.TwoMonth;
+                    this.palTwoMonth.Visible = true;
+                    break;
+                case SeekState.All:
+                    // No date limit: the day range spans the pickers' whole MinDate..MaxDate.
+                    dtTwoDayBegin.Value = dtTwoDayBegin.MinDate;
+                    dtTwoDayEnd.Value = dtTwoDayEnd.MaxDate;
+                    _estate = SeekState.TwoDay;
+                    this.palTwoDay.Visible = true;
+                    break;
                 default:
                     this.palOneDay.Visible = true;
                     break;

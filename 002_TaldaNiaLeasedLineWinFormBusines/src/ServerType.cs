@@ -41,5 +41,22 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessGate
         /// 手机定位服务
         /// </summary>
         手机定位服务 = 8,
+
+        /// <summary>
+        /// 版本更新服务
+        /// </summary>
+        WebUpdateService = 版本更新服务,
+        /// <summary>
+        /// 核心业务服务
+        /// </summary>
+        WindowServer = 核心业务服务,
+        /// <summary>
+        /// 充值站点
+        /// </summary>
+        MainWebSite = 充值站点,
+        /// <summary>
+        /// 定位服务
+        /// </summary>
+        Map = 定位服务,
     }
 }

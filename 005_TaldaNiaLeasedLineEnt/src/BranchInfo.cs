@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Runtime.Serialization;
 
 namespace TaldaNia.LeasedLine.Ent
@@ -29,7 +30,28 @@ namespace TaldaNia.LeasedLine.Ent
         /// 唯一节点
         /// </summary>
         [EnumMember]
-        OnlyNode = 20
+        OnlyNode = 20,
+        // 计算收费标准的对象类型{网点，站点，全部}
+
+        /// <summary>
+        /// 网点
+        /// </summary>
+        [EnumMember]
+        [Description("网点")]
+        Website = 5,
+
+        /// <summary>
+        /// 站点
+        /// </summary>
+        [EnumMember]
+        [Description("站点")]
+        Site = 10,
+        /// <summary>
+        /// 全部
+        /// </summary>
+        [EnumMember]
+        [Description("全部")]
+        ALL = 15
     }
     /// <summary>
     /// Branch record; the constructor sets BranchType to All and ScopeType to OtherCompany.

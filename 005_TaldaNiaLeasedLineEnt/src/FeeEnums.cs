@@ -78,36 +78,6 @@ namespace TaldaNia.LeasedLine.Ent
     }
 
     /// <summary>
-    /// 计算收费标准的对象类型{网点，站点，全部}
-    /// </summary>
-    [DataContract]
-    public enum ScopeTypes : byte
-    {
-        #region 变量
-
-        /// <summary>
-        /// 网点
-        /// </summary>
-        [EnumMember]
-        [Description("网点")]
-        Website = 5,
-
-        /// <summary>
-        /// 站点
-        /// </summary>
-        [EnumMember]
-        [Description("站点")]
-        Site = 10,
-        /// <summary>
-        /// 全部
-        /// </summary>
-        [EnumMember]
-        [Description("全部")]
-        ALL = 15
-        #endregion
-    }
-
-    /// <summary>
     /// 是否默认参数
     /// </summary>
     [DataContract]

@@ -1,7 +1,6 @@
 using System;
 
 using System.Xml.Serialization;
-using TaldaNia.Utility;
 namespace TaldaNia.LeasedLine.Ent.Exchange
 {
     /// <summary>

@@ -37,6 +37,16 @@ namespace TaldaNia.LeasedLine.Ent.Exchange
     /// 已取消.
     /// </summary>
     [EnumMember]
-    已取消 = 2
+    已取消 = 2,
+    /// <summary>
+    /// 处理中
+    /// </summary>
+    [EnumMember]
+    Processing = 5,
+    /// <summary>
+    /// 成功导入
+    /// </summary>
+    [EnumMember]
+    Success = 10,
   }
 }

@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.Serialization;
 
 using TaldaNia.LeasedLine.Ent;
-using TaldaNia.LeasedLine.Ent.Exchange._2_3_1;
 using TaldaNia.LeasedLine.Ent.Exchange;
 using TaldaNia.LeasedLine.Ent.Exchange._3_1_1;
 

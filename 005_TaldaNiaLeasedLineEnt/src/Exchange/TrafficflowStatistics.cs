@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using TaldaNia.Utility;
 namespace TaldaNia.LeasedLine.Ent.Exchange
 {
    /// <summary>

@@ -4,24 +4,6 @@ using TaldaNia.LeasedLine.Ent.Exchange;
 
 namespace TaldaNia.LeasedLine.Ent.Exchange
 {
-    /// <summary>
-    /// Values are spaced by 5 and only 5 and 10 exist; stored or sent integers must match these
-    /// numbers, so renumbering breaks saved data.
-    /// </summary>
-    [Serializable]
-    public enum ConsignmentBillReceiveState
-    {
-        /// <summary>
-        /// 处理中
-        /// </summary>
-        [EnumMember]
-        Processing = 5,
-        /// <summary>
-        /// 成功导入
-        /// </summary>
-        [EnumMember]
-        Success = 10,
-    }
 }
 
 /// <summary>

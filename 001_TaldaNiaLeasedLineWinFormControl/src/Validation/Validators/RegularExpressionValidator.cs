@@ -67,7 +67,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls.Validation.Validators
                     break;
                 case ValidationRegxType.IdentityCard:
                     // 15 or 18 digits, or 17 digits followed by x or X.
-                    ValidationExpression = @"^(\d{18,18}|\d{15,15}|\d{17,17}[x,X])|\s{0}$";
+                    ValidationExpression = @"^((\d{18,18}|\d{15,15}|\d{17,17}[x,X])|\s{0})$";
                     break;
                 case ValidationRegxType.Email:
                     ValidationExpression = @"^((\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*)|\s{0})$";
