@@ -49,6 +49,8 @@ namespace TaldaNia.LeasedLine.WinForm.DataAdapter
                     // Guids are kept as text, so the literal filters the callers build
                     // (e.g. u_CorporationID='...') match them.
                     builder.BinaryGUID = false;
+                    // Local work never joins an ambient System.Transactions transaction.
+                    builder.Enlist = false;
                     string connectionString = builder.ToString();
 
                     if (!File.Exists(DatabaseFile))

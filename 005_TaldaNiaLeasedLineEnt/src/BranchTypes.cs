@@ -27,6 +27,25 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("目的网点")]
         End = 15,
-
+        /// <summary>
+        /// 网点（全部类型）
+        /// </summary>
+        [EnumMember]
+        Branch = All,
+        /// <summary>
+        /// 中转
+        /// </summary>
+        [EnumMember]
+        Transfer = All,
+        /// <summary>
+        /// 营业中心
+        /// </summary>
+        [EnumMember]
+        BizCenter = Start,
+        /// <summary>
+        /// 外仓
+        /// </summary>
+        [EnumMember]
+        OutWhs = End,
     }
 }

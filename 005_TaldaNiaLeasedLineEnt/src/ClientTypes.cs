@@ -22,6 +22,48 @@ namespace TaldaNia.LeasedLine.Ent
         /// 承运人
         /// </summary>
         [EnumMember]
-        Transportation = 15
+        Transportation = 15,
+        /// <summary>
+        /// A端（托运方）
+        /// </summary>
+        [EnumMember]
+        AEnd = Shipper,
+        /// <summary>
+        /// Z端（收货方）
+        /// </summary>
+        [EnumMember]
+        ZEnd = Receiver,
+        /// <summary>
+        /// 发货方
+        /// </summary>
+        [EnumMember]
+        Sender = Shipper,
+        /// <summary>
+        /// 收货人
+        /// </summary>
+        [EnumMember]
+        Recipient = Receiver,
+        [EnumMember]
+        托运方 = Shipper,
+        /// <summary>
+        /// 运输方
+        /// </summary>
+        [EnumMember]
+        Transport = Transportation,
+        /// <summary>
+        /// 运输单位
+        /// </summary>
+        [EnumMember]
+        TransportUnit = Transportation,
+        /// <summary>
+        /// 采购方
+        /// </summary>
+        [EnumMember]
+        Buyer = 20,
+        /// <summary>
+        /// 采购单位
+        /// </summary>
+        [EnumMember]
+        PurchaseDepartment = Buyer,
     }
 }

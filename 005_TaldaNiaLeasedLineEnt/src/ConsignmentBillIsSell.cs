@@ -22,6 +22,11 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         [Description("是")]
-        Yes = 10
+        Yes = 10,
+        /// <summary>
+        /// 自营
+        /// </summary>
+        [EnumMember]
+        Sell = No,
     }
 }

@@ -64,6 +64,16 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         [Description("到货")]
-        Consignee = 50
+        Consignee = 50,
+        /// <summary>
+        /// 新建
+        /// </summary>
+        [EnumMember]
+        InCreate = New,
+        /// <summary>
+        /// 补录（离线开单上传）
+        /// </summary>
+        [EnumMember]
+        Correction = New,
     }
 }

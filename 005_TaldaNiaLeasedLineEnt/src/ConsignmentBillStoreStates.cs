@@ -28,6 +28,11 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         [Description("已入库")]
-        CompleteIn = 20
+        CompleteIn = 20,
+        /// <summary>
+        /// 未入库
+        /// </summary>
+        [EnumMember]
+        Store = None,
     }
 }

@@ -40,6 +40,11 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         [Description("有建立过送货单")]
-        Delived = 20
+        Delived = 20,
+        /// <summary>
+        /// 未配载
+        /// </summary>
+        [EnumMember]
+        Normal = No,
     }
 }

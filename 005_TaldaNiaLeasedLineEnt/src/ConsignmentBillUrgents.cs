@@ -24,6 +24,11 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         [Description("加急")]
-        Yes = 10
+        Yes = 10,
+        /// <summary>
+        /// 一般
+        /// </summary>
+        [EnumMember]
+        General = No,
     } 
 }

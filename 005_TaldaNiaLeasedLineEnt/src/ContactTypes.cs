@@ -20,6 +20,26 @@ namespace TaldaNia.LeasedLine.Ent
         /// 提货方.
         /// </summary>
         [System.Runtime.Serialization.EnumMember]
-        Transportation = 15
+        Transportation = 15,
+        /// <summary>
+        /// A端（托运方）
+        /// </summary>
+        [System.Runtime.Serialization.EnumMember]
+        AEnd = Shipper,
+        /// <summary>
+        /// Z端（收货方）
+        /// </summary>
+        [System.Runtime.Serialization.EnumMember]
+        ZEnd = Receiver,
+        /// <summary>
+        /// 托运方
+        /// </summary>
+        [System.Runtime.Serialization.EnumMember]
+        Consignor = Shipper,
+        /// <summary>
+        /// 采购方
+        /// </summary>
+        [System.Runtime.Serialization.EnumMember]
+        Buyer = 20,
     }
 }

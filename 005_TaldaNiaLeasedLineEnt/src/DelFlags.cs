@@ -22,6 +22,11 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         [Description("已经删除的")]
-        Deleted = 10
+        Deleted = 10,
+        /// <summary>
+        /// 当前（未删除）
+        /// </summary>
+        [EnumMember]
+        Current = Normal,
     }
 }

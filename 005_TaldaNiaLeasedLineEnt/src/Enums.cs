@@ -515,7 +515,26 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [Description("否")]
         [EnumMember]
-        NO = 0
+        NO = 0,
+        /// <summary>
+        /// 超级管理员
+        /// </summary>
+        [EnumMember]
+        ADMIN = Yes,
+        /// <summary>
+        /// 超级管理员
+        /// </summary>
+        [EnumMember]
+        Administrator = Yes,
+        /// <summary>
+        /// 普通用户
+        /// </summary>
+        [EnumMember]
+        Normal = NO,
+        [EnumMember]
+        是 = Yes,
+        [EnumMember]
+        否 = NO,
     }
 
     #endregion
@@ -823,6 +842,31 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         ConsignmentBill = 2,
+        /// <summary>
+        /// 运单条款
+        /// </summary>
+        [EnumMember]
+        WaybillClause = ConsignmentBill,
+        /// <summary>
+        /// 运输合同条款
+        /// </summary>
+        [EnumMember]
+        Transport = StowageBill,
+        /// <summary>
+        /// 注意事项
+        /// </summary>
+        [EnumMember]
+        Notice = 3,
+        /// <summary>
+        /// 托运须知
+        /// </summary>
+        [EnumMember]
+        Consideration = 4,
+        /// <summary>
+        /// 月结客户
+        /// </summary>
+        [EnumMember]
+        MonthLineClients = 5,
     }
 
     /// <summary>

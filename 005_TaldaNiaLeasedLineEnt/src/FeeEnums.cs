@@ -317,6 +317,20 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("目的网点")]
         End = 3,
-
+        /// <summary>
+        /// 无网点
+        /// </summary>
+        [EnumMember]
+        NoDeliver = Null,
+        /// <summary>
+        /// 途经网点
+        /// </summary>
+        [EnumMember]
+        Via = Middle,
+        /// <summary>
+        /// 到站入库网点
+        /// </summary>
+        [EnumMember]
+        WarehouseStorage = End,
     }
 }

@@ -33,14 +33,12 @@ u_RemPassWord,u_AutoLogin,u_LastTime,u_EmployeeName,u_BranchInfoID,u_BranchInfoN
             string Corporation = string.Empty;
             foreach (DataRow row in dt.Rows)
             {
-                // This compares u_ComPerPassport but then stores u_CorporationName in Corporation,
-                // so only back-to-back rows with the same account name and matching values are
-                // skipped.
+                // Back-to-back rows with the same corporation account and user name are skipped.
                 if (Corporation != row["u_ComPerPassport"].ToString() 
                     || UserAccount!= row["u_UserName"].ToString())
                 {
                     UserAccount = row["u_UserName"].ToString();
-                    Corporation = row["u_CorporationName"].ToString();
+                    Corporation = row["u_ComPerPassport"].ToString();
                     Users tmpResult = new Users();
                     tmpResult.u_ID = (Guid)row["u_ID"];
                     tmpResult.u_CorporationID = (Guid)row["u_CorporationID"];
@@ -97,7 +95,7 @@ u_RemPassWord,u_AutoLogin,u_LastTime,u_EmployeeName,u_BranchInfoID,u_BranchInfoN
                     || UserAccount != row["u_UserName"].ToString())
                 {
                     UserAccount = row["u_UserName"].ToString();
-                    Corporation = row["u_CorporationName"].ToString();
+                    Corporation = row["u_ComPerPassport"].ToString();
                     Users tmpResult = new Users();
                     tmpResult.u_ID = (Guid)row["u_ID"];
                     tmpResult.u_CorporationID = (Guid)row["u_CorporationID"];

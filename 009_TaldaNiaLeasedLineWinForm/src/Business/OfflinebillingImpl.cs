@@ -601,9 +601,9 @@ namespace TaldaNia.LeasedLine.WinForm.Business
             #region 货物清单编辑
             // Exactly two goods are sent per bill, built from the One and Two fields of the view
             // object, each marked Current.
-            List<ConsignmentGood> goodlist = new List<ConsignmentGood>();
+            List<Ent.ConsignmentGood> goodlist = new List<Ent.ConsignmentGood>();
 
-            goodlist.Add(new ConsignmentGood
+            goodlist.Add(new Ent.ConsignmentGood
             {
                 ID = obj.IDOne,
                 DelFlag = DelFlags.Current,
@@ -621,7 +621,7 @@ namespace TaldaNia.LeasedLine.WinForm.Business
                 CorporationID = AppContext.User.CorporationID
             });
 
-            goodlist.Add(new ConsignmentGood
+            goodlist.Add(new Ent.ConsignmentGood
             {
                 ID = obj.IDTwo,
                 DelFlag = DelFlags.Current,

@@ -1,0 +1,40 @@
+// Stand-in for the company's business server (not the product's own code).
+using System;
+using System.ServiceModel;
+using TaldaNia.LeasedLine.WcfExtend.ServiceLocation;
+
+namespace TaldaNia.LeasedLine.Stubs
+{
+    /// <summary>
+    /// 启动替身服务器：一个 ServiceHost 承载全部 IBll 契约，
+    /// 契约 T 的地址为 http://127.0.0.1:port/T的名称（与 ServiceLocator.Build 一致）。
+    /// </summary>
+    public static class LeasedLineServer
+    {
+        /// <summary>
+        /// 种子数据文件名（与程序放在一起）
+        /// </summary>
+        public const string SeedFileName = "LeasedLineSeed.xml";
+
+        /// <summary>
+        /// 以种子文件建立新的内存数据，并在给定端口打开服务
+        /// </summary>
+        /// <param name="port">端口</param>
+        /// <param name="seedFile">种子数据文件</param>
+        /// <returns>已打开的服务宿主；Close() 停止服务</returns>
+        public static ServiceHost Start(int port, string seedFile)
+        {
+            LeasedLineService service = new LeasedLineService(Store.Load(seedFile));
+            ServiceHost host = new ServiceHost(service, new Uri(string.Format("http://127.0.0.1:{0}/", port)));
+            foreach (Type contract in typeof(LeasedLineService).GetInterfaces())
+            {
+                if (contract.IsDefined(typeof(ServiceContractAttribute), false))
+                {
+                    host.AddServiceEndpoint(contract, ServiceLocator.CreateBinding(), contract.Name);
+                }
+            }
+            host.Open();
+            return host;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the company's business server (not the product's own code).
+using TaldaNia.LeasedLine.Ent;
+using TaldaNia.LeasedLine.IBll;
+
+namespace TaldaNia.LeasedLine.Stubs
+{
+    /// <summary>
+    /// 系统设置（全局一条）
+    /// </summary>
+    internal partial class LeasedLineService : ISystemSettingBll
+    {
+        public SystemSetting GetSystemSetting()
+        {
+            return store.SystemSetting;
+        }
+    }
+}

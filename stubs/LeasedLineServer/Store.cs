@@ -1,0 +1,132 @@
+// Stand-in for the company's business server (not the product's own code).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Reflection;
+using System.Xml.Linq;
+using TaldaNia.LeasedLine.Ent;
+
+namespace TaldaNia.LeasedLine.Stubs
+{
+    /// <summary>
+    /// 内存数据：每类实体一个列表，启动时由种子文件填充。
+    /// </summary>
+    internal sealed class Store
+    {
+        public readonly List<Corporation> Corporations = new List<Corporation>();
+        public readonly List<UserAccount> UserAccounts = new List<UserAccount>();
+        public readonly List<BranchInfo> BranchInfos = new List<BranchInfo>();
+        public readonly List<User> Users = new List<User>();
+        public readonly List<UserRight> UserRights = new List<UserRight>();
+        public readonly List<MachineBinding> MachineBindings = new List<MachineBinding>();
+        public readonly List<Empolyee> Empolyees = new List<Empolyee>();
+        public readonly List<Role> Roles = new List<Role>();
+        public readonly List<RoleRight> RoleRights = new List<RoleRight>();
+        public readonly List<ModuleInfos> ModuleInfos = new List<ModuleInfos>();
+        public readonly List<RightMeta> RightMetas = new List<RightMeta>();
+        public readonly List<ProcessSet> ProcessSets = new List<ProcessSet>();
+        public readonly List<ParaSet> ParaSets = new List<ParaSet>();
+        public readonly List<PrintPageChoose> PrintPageChooses = new List<PrintPageChoose>();
+        public readonly List<PrintModel> PrintModels = new List<PrintModel>();
+        public readonly List<Provision> Provisions = new List<Provision>();
+        public readonly List<ClientInfo> ClientInfos = new List<ClientInfo>();
+        public readonly List<Contact> Contacts = new List<Contact>();
+        public readonly List<SystemLog> SystemLogs = new List<SystemLog>();
+        public SystemSetting SystemSetting;
+
+        /// <summary>
+        /// 读取种子文件：根元素下每个子元素是一个实体，元素名为 Ent 中的类型名，属性为该类型的属性。
+        /// </summary>
+        public static Store Load(string seedFile)
+        {
+            Store store = new Store();
+            Assembly ent = typeof(ObjectOwner).Assembly;
+            foreach (XElement element in XDocument.Load(seedFile).Root.Elements())
+            {
+                Type type = ent.GetType("TaldaNia.LeasedLine.Ent." + element.Name.LocalName, true);
+                object entity = Activator.CreateInstance(type);
+                foreach (XAttribute attribute in element.Attributes())
+                {
+                    PropertyInfo property = FindProperty(type, attribute.Name.LocalName);
+                    property.SetValue(entity, Parse(property.PropertyType, attribute.Value), null);
+                }
+                // 关联行（RoleRight、UserRight）在种子中不写ID
+                PropertyInfo id = FindProperty(type, "ID");
+                if (id != null && id.PropertyType == typeof(Guid) && (Guid)id.GetValue(entity, null) == Guid.Empty)
+                {
+                    id.SetValue(entity, Guid.NewGuid(), null);
+                }
+                store.Add(entity);
+            }
+            return store;
+        }
+
+        /// <summary>
+        /// 按名称找属性；派生类重新声明的同名属性（如 RightMeta.ID）优先
+        /// </summary>
+        private static PropertyInfo FindProperty(Type type, string name)
+        {
+            for (Type t = type; t != null; t = t.BaseType)
+            {
+                PropertyInfo property = t.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (property != null)
+                {
+                    return property;
+                }
+            }
+            return null;
+        }
+
+        private static object Parse(Type type, string text)
+        {
+            Type target = Nullable.GetUnderlyingType(type) ?? type;
+            if (target == typeof(string))
+            {
+                return text;
+            }
+            if (target == typeof(Guid))
+            {
+                return Guid.Parse(text);
+            }
+            if (target.IsEnum)
+            {
+                return Enum.Parse(target, text);
+            }
+            return Convert.ChangeType(text, target, CultureInfo.InvariantCulture);
+        }
+
+        private void Add(object entity)
+        {
+            switch (entity)
+            {
+                case Corporation corporation: Corporations.Add(corporation); break;
+                case UserAccount account: UserAccounts.Add(account); break;
+                case BranchInfo branch: BranchInfos.Add(branch); break;
+                case User user: Users.Add(user); break;
+                case UserRight userRight: UserRights.Add(userRight); break;
+                case Empolyee employee: Empolyees.Add(employee); break;
+                case Role role: Roles.Add(role); break;
+                case RoleRight roleRight: RoleRights.Add(roleRight); break;
+                case ModuleInfos module: ModuleInfos.Add(module); break;
+                case RightMeta right: RightMetas.Add(right); break;
+                case ProcessSet processSet: ProcessSets.Add(processSet); break;
+                case ParaSet paraSet: ParaSets.Add(paraSet); break;
+                case Provision provision: Provisions.Add(provision); break;
+                case ClientInfo client: ClientInfos.Add(client); break;
+                case Contact contact: Contacts.Add(contact); break;
+                case SystemSetting setting: SystemSetting = setting; break;
+                default: throw new NotSupportedException("Seed element " + entity.GetType().Name + " is not kept by the stand-in");
+            }
+        }
+    }
+
+    /// <summary>
+    /// 用户的机器绑定（User 实体没有机器码与绑定状态字段，单独保存）
+    /// </summary>
+    internal sealed class MachineBinding
+    {
+        public Guid UserID;
+        public string MachineCode;
+        public int State;
+    }
+}
