@@ -1,3 +1,4 @@
+using System;
 using System.ServiceModel;
 using TaldaNia.LeasedLine.Ent;
 
@@ -12,5 +13,9 @@ namespace TaldaNia.LeasedLine.IBll
         /// <summary> 获取全局系统设置（短信单价、最低充值额等） </summary>
         [OperationContract]
         SystemSetting GetSystemSetting();
+
+        /// <summary> 服务器当前时间（客户端以此校准时间） </summary>
+        [OperationContract]
+        DateTime GetServerTime();
     }
 }

@@ -47,6 +47,18 @@ namespace TaldaNia.LeasedLine.IBll
         [OperationContract]
         int SetUserPassWordByID(string passwordMd5, Guid userID);
 
+        /// <summary> 登录：State 0 成功，1 密码错误，2 账号不存在，3 限制登录；成功时带用户ID和本次登录的令牌 </summary>
+        [OperationContract]
+        LoginToken Login(string corporationAccount, string userName, string passwordMd5);
+
+        /// <summary> 登录用户的公司、网点、员工、权限和交换平台信息 </summary>
+        [OperationContract]
+        LoginSet GetLoginSet(Guid userID);
+
+        /// <summary> 心跳：State 1 正常，0 服务器异常，-1 账号已在别处登录，-2 登录超时 </summary>
+        [OperationContract]
+        HeartBeatResponse HeartBeat(Guid userID, Guid token);
+
         /// <summary> 以 user.UserRights 替换用户的权限：1 成功 </summary>
         [OperationContract]
         int SetUserRights(User user);

@@ -68,7 +68,7 @@ namespace TaldaNia.LeasedLine.WinForm.Launcher
             //启动本地心跳
             ConnectTest.Start();
             //2014-06-23 加载设置向导
-            if (AppContext.User.IsAdmin == UserIsAdmin.Administrator && AppContext.GuideFinished == Corporation.GuideStatus.Finished) 
+            if (AppContext.User.IsAdmin == UserIsAdmin.Administrator && AppContext.GuideFinished == Corporation.GuideStatus.UnFinished) 
             {
                 // A failure to open the guide is only logged, and the form still loads.
                 try
@@ -159,7 +159,7 @@ namespace TaldaNia.LeasedLine.WinForm.Launcher
         /// </summary>
         public void CheckNetVersionHeartBeat(object message, object attachment)
         {
-            var mes = message as UpdateService.DownLoadPersoVernReturn;
+            var mes = message as Business.UpdateService.DownLoadPersoVernReturn;
             if (mes != null)
             {
                 if (mes.UpdateFlag)

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using TaldaNia.LeasedLine.WinForm.Business.LocalUsrsHelp;
+using Users = TaldaNia.LeasedLine.WinForm.Business.LocalUsrsHelp.Users;
 
 namespace TaldaNia.LeasedLine.WinForm.Launcher
 {

@@ -22,17 +22,13 @@ CREATE TABLE VersionInfo (
     VersionType INT
 );
 
--- Columns of the update service's PersonalVersionModule (009 Business/UpdateService/Reference.cs).
+-- Files a new version needs, written by the version check and read by the updater.
 CREATE TABLE TempUpdateVersionInfo (
-    VersionID INT,
-    VersionCode VARCHAR(50),
+    Version VARCHAR(50),
     FileName VARCHAR(200),
     Download VARCHAR(500),
-    PublishTime DATETIME,
-    RefVersionID INT,
-    VersionDes TEXT,
     FileMD5 VARCHAR(64),
-    Visible INT
+    PublishTime DATETIME
 );
 
 CREATE TABLE UserLoginCache (

@@ -30,7 +30,8 @@ namespace TaldaNia.LeasedLine.Stubs
             {
                 if (contract.IsDefined(typeof(ServiceContractAttribute), false))
                 {
-                    host.AddServiceEndpoint(contract, ServiceLocator.CreateBinding(), contract.Name);
+                    // 版本更新服务沿用客户端 Web 引用的地址
+                    host.AddServiceEndpoint(contract, ServiceLocator.CreateBinding(), contract == typeof(ICheckUpdate) ? "CheckUpdate.asmx" : contract.Name);
                 }
             }
             host.Open();

@@ -33,6 +33,10 @@ namespace TaldaNia.LeasedLine.Stubs
         public readonly List<Contact> Contacts = new List<Contact>();
         public readonly List<SystemLog> SystemLogs = new List<SystemLog>();
         public SystemSetting SystemSetting;
+        /// <summary>
+        /// 在线会话：用户ID → 最近一次登录的令牌
+        /// </summary>
+        public readonly Dictionary<Guid, Guid> Sessions = new Dictionary<Guid, Guid>();
 
         /// <summary>
         /// 读取种子文件：根元素下每个子元素是一个实体，元素名为 Ent 中的类型名，属性为该类型的属性。

@@ -64,11 +64,12 @@ namespace TaldaNia.LeasedLine.Tests
         {
             var offline = new OfflinebillingImpl();
             var id = Guid.NewGuid();
-            var shipper = new ClientInfo { ID = Guid.NewGuid(), Name = "离线托运方" + id, ClientType = (int)ClientTypes.Shipper, CorporationID = ServerFixture.Corporation };
+            var corporation = AppContext.LocalUsers.u_CorporationID = Guid.NewGuid();   // kept apart from the exit upload's bills
+            var shipper = new ClientInfo { ID = Guid.NewGuid(), Name = "离线托运方", ClientType = (int)ClientTypes.Shipper, CorporationID = corporation };
             Assert.True(offline.AddConsignment("<bill/>", id, shipper, null));
 
-            Assert.Equal("<bill/>", offline.GetConsignmentAndGoodsListByID(id).Rows[0]["cb_Content"]);
-            Assert.Contains(offline.GetClientInfoData(ClientTypes.Shipper, ServerFixture.Corporation).Rows.Cast<System.Data.DataRow>(), r => (string)r["ci_Name"] == shipper.Name);
+            Assert.Equal("<bill/>", offline.GetConsignmentData(corporation).Rows[0]["cb_Content"]);
+            Assert.Equal("离线托运方", offline.GetClientInfoData(ClientTypes.Shipper, corporation).Rows[0]["ci_Name"]);
         }
     }
 

@@ -1,7 +1,6 @@
 using System;
+using System.Diagnostics;
 using System.IO;
-using System.ServiceModel;
-using TaldaNia.LeasedLine.Stubs;
 using TaldaNia.LeasedLine.WinForm.Business;
 using TaldaNia.LeasedLine.WinForm.BusinessGate;
 using Xunit;
@@ -11,30 +10,33 @@ using Xunit;
 namespace TaldaNia.LeasedLine.Tests
 {
     /// <summary>
-    /// Starts the server stand-in in-process on a free loopback port and points the client's
-    /// ServerInfo setting (and the address cache the proxies read) at it.
+    /// Starts the server stand-in on a free loopback port and points the client's ServerInfo setting
+    /// (and the address cache the proxies read) at it. It runs as a child process: hosted inside the
+    /// test process, Mono's WCF listeners would hold the client's pool threads and leave their
+    /// ambient transaction scopes on them.
     /// </summary>
     public sealed class ServerFixture : IDisposable
     {
         public static readonly Guid Corporation = new Guid("10000000-0000-0000-0000-000000000001");
         public static readonly Guid Admin = new Guid("30000000-0000-0000-0000-000000000001");
 
-        public readonly ServiceHost Host;
+        public readonly Process Server;
         public readonly int Port;
 
         public ServerFixture()
         {
-            for (int tries = 0; Host == null; tries++)
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Server", "LeasedLineServer.exe");
+            for (int tries = 0; Server == null && tries < 5; tries++)
             {
                 Port = FreePort();
-                try
-                {
-                    Host = LeasedLineServer.Start(Port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Server", LeasedLineServer.SeedFileName));
-                }
-                catch (AddressAlreadyInUseException) when (tries < 5)
-                {
-                }
+                var start = new ProcessStartInfo("mono", string.Format("\"{0}\" {1}", exe, Port)) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
+                start.EnvironmentVariables["MONO_THREADS_PER_CPU"] = "50";
+                var server = Process.Start(start);
+                string line = server.StandardOutput.ReadLine();     // "... listening on ..." once it is open
+                if (line != null && line.Contains("listening"))
+                    Server = server;
             }
+            Assert.NotNull(Server);
             PointAt(Port);
         }
 
@@ -55,7 +57,8 @@ namespace TaldaNia.LeasedLine.Tests
 
         public void Dispose()
         {
-            Host.Close();
+            Server.Kill();
+            Server.WaitForExit();
         }
     }
 

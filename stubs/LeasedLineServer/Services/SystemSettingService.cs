@@ -1,4 +1,5 @@
 // Stand-in for the company's business server (not the product's own code).
+using System;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.IBll;
 
@@ -12,6 +13,11 @@ namespace TaldaNia.LeasedLine.Stubs
         public SystemSetting GetSystemSetting()
         {
             return store.SystemSetting;
+        }
+
+        public DateTime GetServerTime()
+        {
+            return DateTime.Now;
         }
     }
 }
