@@ -34,7 +34,10 @@ namespace TaldaNia.LeasedLine.Tests
                 var server = Process.Start(start);
                 string line = server.StandardOutput.ReadLine();     // "... listening on ..." once it is open
                 if (line != null && line.Contains("listening"))
+                {
                     Server = server;
+                    new System.Threading.Thread(() => server.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
+                }
             }
             Assert.NotNull(Server);
             PointAt(Port);
