@@ -12,6 +12,14 @@ namespace TaldaNia.LeasedLine.Common.Log
         private static readonly object syncRoot = new object();
 
         /// <summary>
+        /// 今天的日志文件
+        /// </summary>
+        public static string LogFile
+        {
+            get { return Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log"), DateTime.Now.ToString("yyyy-MM-dd") + ".log"); }
+        }
+
+        /// <summary>
         /// 记录调试信息
         /// </summary>
         /// <param name="message">信息</param>
@@ -45,11 +53,10 @@ namespace TaldaNia.LeasedLine.Common.Log
                 }
                 text.Append(Environment.NewLine);
 
-                string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log");
-                string file = Path.Combine(dir, DateTime.Now.ToString("yyyy-MM-dd") + ".log");
+                string file = LogFile;
                 lock (syncRoot)
                 {
-                    Directory.CreateDirectory(dir);
+                    Directory.CreateDirectory(Path.GetDirectoryName(file));
                     File.AppendAllText(file, text.ToString(), Encoding.UTF8);
                 }
             }

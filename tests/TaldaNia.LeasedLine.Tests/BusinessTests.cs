@@ -10,11 +10,8 @@ namespace TaldaNia.LeasedLine.Tests
     [Collection("server")]
     public class BusinessTests
     {
-        readonly ServerFixture server;
-
         public BusinessTests(ServerFixture server)
         {
-            this.server = server;
             AppContext.User = new UserCache { ID = ServerFixture.Admin, CorporationID = ServerFixture.Corporation, U_UserName = "admin", EmployeeName = "张三" };
             AppContext.LocalUsers = new LocalUsrsHelp.Users { u_ID = ServerFixture.Admin, u_CorporationID = ServerFixture.Corporation };
         }

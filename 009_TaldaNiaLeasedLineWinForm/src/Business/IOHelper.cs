@@ -1,6 +1,6 @@
-using System;
 using System.IO;
 using System.Text;
+using TaldaNia.LeasedLine.Common.Log;
 
 namespace TaldaNia.LeasedLine.WinForm.Business
 {
@@ -14,7 +14,7 @@ namespace TaldaNia.LeasedLine.WinForm.Business
         /// </summary>
         public static string ReadFile()
         {
-            string file = Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log"), DateTime.Now.ToString("yyyy-MM-dd") + ".log");
+            string file = LoggingService.LogFile;
             return File.Exists(file) ? File.ReadAllText(file, Encoding.UTF8) : string.Empty;
         }
     }
