@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.ServiceModel;
+using System.Threading;
 
 namespace TaldaNia.LeasedLine.WcfExtend.ServiceLocation
 {
@@ -46,7 +50,42 @@ namespace TaldaNia.LeasedLine.WcfExtend.ServiceLocation
                     factories.Add(address, factory);
                 }
             }
-            return ((ChannelFactory<T>)factory).CreateChannel();
+            return (T)new ContextFreeProxy<T>(((ChannelFactory<T>)factory).CreateChannel()).GetTransparentProxy();
+        }
+
+        /// <summary>
+        /// 在没有同步上下文的情况下调用服务：Mono 的 HTTP 客户端把回应的回调投递到调用线程的同步上下文，
+        /// 界面线程同步等待回应时那个回调永远轮不到，调用要到超时才返回。
+        /// </summary>
+        private sealed class ContextFreeProxy<T> : RealProxy
+        {
+            private readonly T channel;
+
+            public ContextFreeProxy(T channel) : base(typeof(T))
+            {
+                this.channel = channel;
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                IMethodCallMessage call = (IMethodCallMessage)msg;
+                SynchronizationContext context = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(null);
+                try
+                {
+                    object[] args = call.Args;
+                    object result = call.MethodBase.Invoke(channel, args);
+                    return new ReturnMessage(result, args, args.Length, call.LogicalCallContext, call);
+                }
+                catch (TargetInvocationException ex)
+                {
+                    return new ReturnMessage(ex.InnerException, call);
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(context);
+                }
+            }
         }
     }
 }
