@@ -70,8 +70,16 @@ namespace TaldaNia.LeasedLine.Tests
         }
     }
 
+    [Collection("server")]
     public class UnreachableServerTests
     {
+        readonly ServerFixture server;
+
+        public UnreachableServerTests(ServerFixture server)
+        {
+            this.server = server;
+        }
+
         [Fact]
         public void Unreachable_server_is_reported_at_once()
         {
@@ -80,6 +88,7 @@ namespace TaldaNia.LeasedLine.Tests
             var watch = System.Diagnostics.Stopwatch.StartNew();
             Assert.False(WinForm.DataSynchronise.DataSynchronise.UpDownAll());
             Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), watch.Elapsed.ToString());
+            ServerFixture.PointAt(server.Port);
         }
     }
 }

@@ -23,6 +23,9 @@ namespace TaldaNia.LeasedLine.Tests
         public readonly Process Server;
         public readonly int Port;
 
+        static readonly string database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "LeasedLine.db");
+        readonly byte[] kept = File.Exists(database) ? File.ReadAllBytes(database) : null;
+
         public ServerFixture()
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Server", "LeasedLineServer.exe");
@@ -62,6 +65,10 @@ namespace TaldaNia.LeasedLine.Tests
         {
             Server.Kill();
             Server.WaitForExit();
+            if (kept == null)
+                File.Delete(database);
+            else
+                File.WriteAllBytes(database, kept);
         }
     }
 
