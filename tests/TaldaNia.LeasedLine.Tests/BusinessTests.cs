@@ -3,6 +3,7 @@ using System.Linq;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.WinForm.Business;
 using TaldaNia.LeasedLine.WinForm.BusinessGate;
+using TaldaNia.LeasedLine.WinForm.DataAdapter;
 using Xunit;
 
 namespace TaldaNia.LeasedLine.Tests
@@ -67,6 +68,16 @@ namespace TaldaNia.LeasedLine.Tests
 
             Assert.Equal("<bill/>", offline.GetConsignmentData(corporation).Rows[0]["cb_Content"]);
             Assert.Equal("离线托运方", offline.GetClientInfoData(ClientTypes.Shipper, corporation).Rows[0]["ci_Name"]);
+        }
+    }
+
+    public class MessageTableTests
+    {
+        [Fact]
+        public void Every_language_code_has_a_message_to_show()
+        {
+            var codes = typeof(LanguageCodes).GetFields().Select(f => (string)f.GetValue(null)).ToList();
+            Assert.Empty(codes.Where(code => XMLHelper.ReadXmlByKey(MessageLanguage.xmlurl, code, MessageLanguage.SingleNode) == string.Empty));
         }
     }
 

@@ -137,7 +137,7 @@ namespace TaldaNia.LeasedLine.Ent.Exchange
                 {
                     get
                     {
-                        // Serialised through the ToString(bool) extension from TaldaNia.Utility;
+                        // Serialised through the ToString(bool) extension in Exchange.Ext;
                         // an unset field gives DateTime.MinValue.
                         return goodsReceiptDateTime.ToString(true);
                     }
