@@ -1,4 +1,5 @@
 // Stand-in for the company's business server (not the product's own code).
+using System;
 using System.ServiceModel;
 using TaldaNia.LeasedLine.Ent;
 
@@ -24,6 +25,18 @@ namespace TaldaNia.LeasedLine.Stubs
         private static bool Live(ObjectOwner o)
         {
             return o.DelFlag == DelFlags.Normal;
+        }
+
+        /// <summary>
+        /// 新保存的记录：没有ID时给一个新ID，添加时间为现在
+        /// </summary>
+        private static void Stamp(ObjectOwner o)
+        {
+            if (o.ID == Guid.Empty)
+            {
+                o.ID = Guid.NewGuid();
+            }
+            o.AddTime = DateTime.Now;
         }
     }
 }

@@ -17,11 +17,7 @@ namespace TaldaNia.LeasedLine.Stubs
         /// </summary>
         public IDAndState<string> AddEmployee(Empolyee employee)
         {
-            if (employee.ID == Guid.Empty)
-            {
-                employee.ID = Guid.NewGuid();
-            }
-            employee.AddTime = DateTime.Now;
+            Stamp(employee);
             store.Empolyees.Add(employee);
             return new IDAndState<string> { ID = employee.ID.ToString(), State = 1 };
         }

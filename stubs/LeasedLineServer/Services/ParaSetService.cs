@@ -14,11 +14,7 @@ namespace TaldaNia.LeasedLine.Stubs
     {
         public int AddParaSet(ParaSet paraSet)
         {
-            if (paraSet.ID == Guid.Empty)
-            {
-                paraSet.ID = Guid.NewGuid();
-            }
-            paraSet.AddTime = DateTime.Now;
+            Stamp(paraSet);
             store.ParaSets.Add(paraSet);
             return 1;
         }

@@ -17,11 +17,7 @@ namespace TaldaNia.LeasedLine.Stubs
         public int AddProcessSet(ProcessSet processSet)
         {
             store.ProcessSets.RemoveAll(p => p.CorporationID == processSet.CorporationID);
-            if (processSet.ID == Guid.Empty)
-            {
-                processSet.ID = Guid.NewGuid();
-            }
-            processSet.AddTime = DateTime.Now;
+            Stamp(processSet);
             store.ProcessSets.Add(processSet);
             return 1;
         }

@@ -17,11 +17,7 @@ namespace TaldaNia.LeasedLine.Stubs
         public int AddProvision(Provision provision)
         {
             store.Provisions.RemoveAll(p => p.CorporationID == provision.CorporationID && p.ByType == provision.ByType);
-            if (provision.ID == Guid.Empty)
-            {
-                provision.ID = Guid.NewGuid();
-            }
-            provision.AddTime = DateTime.Now;
+            Stamp(provision);
             store.Provisions.Add(provision);
             return 1;
         }

@@ -21,11 +21,7 @@ namespace TaldaNia.LeasedLine.Stubs
             {
                 return -2;
             }
-            if (role.ID == Guid.Empty)
-            {
-                role.ID = Guid.NewGuid();
-            }
-            role.AddTime = DateTime.Now;
+            Stamp(role);
             ReplaceRoleRights(role);
             role.RoleRights = null;
             store.Roles.Add(role);

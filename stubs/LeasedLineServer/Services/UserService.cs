@@ -18,11 +18,7 @@ namespace TaldaNia.LeasedLine.Stubs
         public int AddPrintModel(PrintModel printModel)
         {
             store.PrintModels.RemoveAll(p => p.CorporationID == printModel.CorporationID && p.TypeCode == printModel.TypeCode);
-            if (printModel.ID == Guid.Empty)
-            {
-                printModel.ID = Guid.NewGuid();
-            }
-            printModel.AddTime = DateTime.Now;
+            Stamp(printModel);
             store.PrintModels.Add(printModel);
             return 1;
         }
@@ -37,11 +33,7 @@ namespace TaldaNia.LeasedLine.Stubs
             {
                 return new IDAndState<Guid> { ID = Guid.Empty, State = state };
             }
-            if (user.ID == Guid.Empty)
-            {
-                user.ID = Guid.NewGuid();
-            }
-            user.AddTime = DateTime.Now;
+            Stamp(user);
             // 有岗位的用户不带单独的权限
             if (user.UserRights != null)
             {
