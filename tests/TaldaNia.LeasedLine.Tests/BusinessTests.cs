@@ -96,10 +96,16 @@ namespace TaldaNia.LeasedLine.Tests
         {
             AppContext.User = new UserCache { ID = ServerFixture.Admin, CorporationID = ServerFixture.Corporation };
             ServerFixture.PointAt(ServerFixture.FreePort());
-            var watch = System.Diagnostics.Stopwatch.StartNew();
-            Assert.False(WinForm.DataSynchronise.DataSynchronise.UpDownAll());
-            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), watch.Elapsed.ToString());
-            ServerFixture.PointAt(server.Port);
+            try
+            {
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                Assert.False(WinForm.DataSynchronise.DataSynchronise.UpDownAll());
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), watch.Elapsed.ToString());
+            }
+            finally
+            {
+                ServerFixture.PointAt(server.Port);   // the other tests go on with the stand-in
+            }
         }
     }
 }

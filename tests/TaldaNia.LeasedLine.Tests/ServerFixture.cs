@@ -46,13 +46,15 @@ namespace TaldaNia.LeasedLine.Tests
             PointAt(Port);
         }
 
-        /// <summary>A random port that is most likely free.</summary>
+        /// <summary>A loopback port that nothing listens on: the system hands one out and it is let go at once.</summary>
         public static int FreePort()
         {
-            return random.Next(20000, 40000);
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
-
-        static readonly Random random = new Random();
 
         public static void PointAt(int port)
         {
