@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 
 namespace TaldaNia.LeasedLine.Common
@@ -11,7 +12,7 @@ namespace TaldaNia.LeasedLine.Common
     public static class EnumHelper
     {
         /// <summary>
-        /// 将枚举转换为数据表，用于绑定下拉框：Text 列为描述，Value 列为枚举数值
+        /// 将枚举转换为数据表，用于绑定下拉框：Text 列为描述，Value 列为枚举数值；同值的别名只列一次
         /// </summary>
         /// <param name="enumType">枚举类型</param>
         /// <returns>含 Text、Value 两列的数据表</returns>
@@ -20,7 +21,7 @@ namespace TaldaNia.LeasedLine.Common
             DataTable table = new DataTable();
             table.Columns.Add("Text", typeof(string));
             table.Columns.Add("Value", typeof(int));
-            foreach (Enum value in Enum.GetValues(enumType))
+            foreach (Enum value in Enum.GetValues(enumType).Cast<Enum>().Distinct())
             {
                 table.Rows.Add(value.GetEnumDescription(), Convert.ToInt32(value));
             }

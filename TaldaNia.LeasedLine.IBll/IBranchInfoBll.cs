@@ -26,5 +26,17 @@ namespace TaldaNia.LeasedLine.IBll
         /// <summary> 按网点类型获取公司的网点 </summary>
         [OperationContract]
         IList<BranchInfo> GetBranchInfosByCorporationIDAndType(BranchTypes branchType, Guid corporationID);
+
+        /// <summary> 新增网点（站点）：1 成功，-1 失败 </summary>
+        [OperationContract]
+        int AddBranchInfo(BranchInfo branchInfo);
+
+        /// <summary> 按ID获取网点，不存在返回 null </summary>
+        [OperationContract]
+        BranchInfo GetBranchInfoByID(Guid branchInfoID);
+
+        /// <summary> 修改网点（按 branchInfo.ID）：1 成功，-2 不存在 </summary>
+        [OperationContract]
+        int SetBranchInfoByID(BranchInfo branchInfo);
     }
 }

@@ -30,5 +30,9 @@ namespace TaldaNia.LeasedLine.IBll
         /// <summary> 设置联系人删除标识 </summary>
         [OperationContract]
         int SetContactDelFlagByID(DelFlags delFlag, Guid contactID);
+
+        /// <summary> 新增联系人：1 成功，-1 失败 </summary>
+        [OperationContract]
+        int AddContact(Contact contact);
     }
 }

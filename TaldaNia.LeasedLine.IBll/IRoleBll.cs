@@ -23,6 +23,10 @@ namespace TaldaNia.LeasedLine.IBll
         [OperationContract]
         IList<Guid> GetRoleRights(Guid roleID);
 
+        /// <summary> 公司的全部岗位 </summary>
+        [OperationContract]
+        IList<Role> GetRolesByCorporationID(Guid corporationID);
+
         /// <summary> 按ID获取岗位 </summary>
         [OperationContract]
         Role GetRolesByID(Guid roleID);

@@ -35,6 +35,10 @@ namespace TaldaNia.LeasedLine.IBll
         [OperationContract]
         IList<Guid> GetUserRights(Guid userID);
 
+        /// <summary> 公司的全部账号 </summary>
+        [OperationContract]
+        IList<User> GetUsersByCorporationID(Guid corporationID);
+
         /// <summary> 修改用户：1 成功，-2 账号已存在，-3 用户数已满 </summary>
         [OperationContract]
         int SetUser(User user);

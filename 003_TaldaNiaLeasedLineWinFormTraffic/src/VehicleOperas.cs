@@ -11,7 +11,6 @@ using TaldaNia.LeasedLine.WinForm.Business;
 using TaldaNia.LeasedLine.WinForm.Controls;
 using TaldaNia.LeasedLine.WinForm.Controls.Validation.Validators;
 using TaldaNia.LeasedLine.WinForm.DataAdapter;
-using TaldaNia.LeasedLine.WinForm.BusinessManage;
 using System.Text.RegularExpressions;
 
 namespace TaldaNia.LeasedLine.WinForm.TrafficCapacity
@@ -165,8 +164,8 @@ namespace TaldaNia.LeasedLine.WinForm.TrafficCapacity
                 // Load is always shown as a whole number, matching the non-negative integer rule
                 // on this field.
                 this.txtTransportWeight.Text = carInfo.MaxLoad.ToString("F0");
-                this.cboTransportationType.SelectedValue = carInfo.CarType;
-                this.cboTransportColor.SelectedValue = carInfo.LicensePlateColor;
+                this.cboTransportationType.SelectedValue = (int)carInfo.CarType;
+                this.cboTransportColor.SelectedValue = (int)carInfo.LicensePlateColor;
                 this.rtfDesc.Text = carInfo.Remark;
             }
             else

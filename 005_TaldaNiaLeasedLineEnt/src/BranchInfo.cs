@@ -46,6 +46,13 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("站点")]
         Site = 10,
+
+        /// <summary>
+        /// 本公司的站点（站点信息列表）
+        /// </summary>
+        [EnumMember]
+        [Description("站点")]
+        WODE = Site,
         /// <summary>
         /// 全部
         /// </summary>

@@ -31,21 +31,25 @@ namespace TaldaNia.LeasedLine.Ent
         /// 网点（全部类型）
         /// </summary>
         [EnumMember]
+        [Description("全部")]
         Branch = All,
         /// <summary>
         /// 中转
         /// </summary>
         [EnumMember]
+        [Description("全部")]
         Transfer = All,
         /// <summary>
         /// 营业中心
         /// </summary>
         [EnumMember]
+        [Description("起始网点")]
         BizCenter = Start,
         /// <summary>
         /// 外仓
         /// </summary>
         [EnumMember]
+        [Description("目的网点")]
         OutWhs = End,
     }
 }

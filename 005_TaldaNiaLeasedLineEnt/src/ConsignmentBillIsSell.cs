@@ -27,6 +27,7 @@ namespace TaldaNia.LeasedLine.Ent
         /// 自营
         /// </summary>
         [EnumMember]
+        [Description("否")]
         Sell = No,
     }
 }

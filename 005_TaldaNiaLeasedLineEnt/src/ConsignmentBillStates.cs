@@ -69,11 +69,31 @@ namespace TaldaNia.LeasedLine.Ent
         /// 新建
         /// </summary>
         [EnumMember]
+        [Description("待收货")]
         InCreate = New,
         /// <summary>
         /// 补录（离线开单上传）
         /// </summary>
         [EnumMember]
+        [Description("待收货")]
         Correction = New,
+        /// <summary>
+        /// 网点待收货确认
+        /// </summary>
+        [EnumMember]
+        [Description("待收货")]
+        AlreadityConfirm = New,
+        /// <summary>
+        /// 已收货待入库
+        /// </summary>
+        [EnumMember]
+        [Description("待入库")]
+        AlreadyPickup = TakeDelivery,
+        /// <summary>
+        /// 已入库（库存）
+        /// </summary>
+        [EnumMember]
+        [Description("库存")]
+        AlreadyStorage = Stock,
     }
 }

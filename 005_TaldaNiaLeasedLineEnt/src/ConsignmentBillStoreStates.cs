@@ -33,6 +33,7 @@ namespace TaldaNia.LeasedLine.Ent
         /// 未入库
         /// </summary>
         [EnumMember]
+        [Description("待入库")]
         Store = None,
     }
 }

@@ -45,6 +45,25 @@ namespace TaldaNia.LeasedLine.Ent
         /// 未配载
         /// </summary>
         [EnumMember]
+        [Description("没有建立过单据")]
         Normal = No,
+        /// <summary>
+        /// 中转
+        /// </summary>
+        [EnumMember]
+        [Description("有建立中转单")]
+        transfer = Transit,
+        /// <summary>
+        /// 送货
+        /// </summary>
+        [EnumMember]
+        [Description("有建立过送货单")]
+        delivery = Delived,
+        /// <summary>
+        /// 自提
+        /// </summary>
+        [EnumMember]
+        [Description("有建立自提单")]
+        will = PickedUp,
     }
 }

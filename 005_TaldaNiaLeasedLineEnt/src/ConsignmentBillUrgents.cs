@@ -29,6 +29,7 @@ namespace TaldaNia.LeasedLine.Ent
         /// 一般
         /// </summary>
         [EnumMember]
+        [Description("不加急")]
         General = No,
     } 
 }

@@ -119,7 +119,19 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         [Description("完成")]
-        Finished = 20
+        Finished = 20,
+        /// <summary>
+        /// 待出库（已建立，未出库）
+        /// </summary>
+        [EnumMember]
+        [Description("新建")]
+        AlreadyOut = New,
+        /// <summary>
+        /// 待入库（已到站）
+        /// </summary>
+        [EnumMember]
+        [Description("到站")]
+        AlreadyStorage = Arrived,
 
         #endregion
     }
@@ -520,20 +532,25 @@ namespace TaldaNia.LeasedLine.Ent
         /// 超级管理员
         /// </summary>
         [EnumMember]
+        [Description("是")]
         ADMIN = Yes,
         /// <summary>
         /// 超级管理员
         /// </summary>
         [EnumMember]
+        [Description("是")]
         Administrator = Yes,
         /// <summary>
         /// 普通用户
         /// </summary>
         [EnumMember]
+        [Description("否")]
         Normal = NO,
         [EnumMember]
+        [Description("是")]
         是 = Yes,
         [EnumMember]
+        [Description("否")]
         否 = NO,
     }
 
@@ -673,7 +690,11 @@ namespace TaldaNia.LeasedLine.Ent
         /// This member uses the same value, 10, as the Partial states and InBound. Comparisons must
         /// stay within this type.
         /// </summary>
-        UserDisable = 10//账号无效
+        UserDisable = 10,//账号无效
+        /// <summary>
+        /// 账号有效
+        /// </summary>
+        有效 = UserEnabled,
     }
     #endregion
 
@@ -794,6 +815,12 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         StowageAddPage =2,
 
+        /// <summary>
+        /// 配载清单（货物托运清单）打印
+        /// </summary>
+        [EnumMember]
+        StowageList = 3,
+
     }
 
     /// <summary>
@@ -824,6 +851,31 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         IndexFour = 4,
+        /// <summary>
+        /// 货物托运清单打印样式1
+        /// </summary>
+        [EnumMember]
+        HwtdyqdIndexType = IndexOne,
+        /// <summary>
+        /// 货物托运清单打印样式2
+        /// </summary>
+        [EnumMember]
+        HwtdyqdIndexType2 = IndexTwo,
+        /// <summary>
+        /// 货物托运清单打印样式3
+        /// </summary>
+        [EnumMember]
+        HwtdyqdIndexType3 = IndexThree,
+        /// <summary>
+        /// 货物托运清单打印样式4
+        /// </summary>
+        [EnumMember]
+        HwtdyqdIndexType4 = IndexFour,
+        /// <summary>
+        /// 货物托运清单打印样式5
+        /// </summary>
+        [EnumMember]
+        HwtdyqdIndexType5 = 5,
     }
 
     /// <summary>

@@ -73,6 +73,36 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("是否为简版运单")]
         IsConsignmentSampleType = 45,
+        /// <summary>
+        /// 重量价格比例
+        /// </summary>
+        [EnumMember]
+        [Description("重量价格比例")]
+        WeightPriceThan = WeightThan,
+        /// <summary>
+        /// 体积价格比例
+        /// </summary>
+        [EnumMember]
+        [Description("体积价格比例")]
+        VolumePriceThan = VolumeThan,
+        /// <summary>
+        /// 是否使用托运人自填托运单号
+        /// </summary>
+        [EnumMember]
+        [Description("手动托运单")]
+        CheckHandSn = IsHandSn,
+        /// <summary>
+        /// 配载单目的网点筛选
+        /// </summary>
+        [EnumMember]
+        [Description("配载单目的网点筛选")]
+        isStowageEndBranceSelect = IsStowageEndBrancdSel,
+        /// <summary>
+        /// 托运单查询时间选择
+        /// </summary>
+        [EnumMember]
+        [Description("托运单查询时间选择")]
+        WaybillDefaultQueryTime = ConsignSeletTimeType,
 
         #endregion
     }
@@ -242,7 +272,22 @@ namespace TaldaNia.LeasedLine.Ent
         /// 被绑
         /// </summary>
         [EnumMember]
-        OtherBinding = 15
+        OtherBinding = 15,
+        /// <summary>
+        /// 未绑定
+        /// </summary>
+        [EnumMember]
+        NotBinding = NoneBinding,
+        /// <summary>
+        /// 自绑
+        /// </summary>
+        [EnumMember]
+        Binding = SelfBinding,
+        /// <summary>
+        /// 被绑（不能自行更改绑定）
+        /// </summary>
+        [EnumMember]
+        ChangeBindingMachineCode = OtherBinding,
     }
     #endregion
 
@@ -326,11 +371,13 @@ namespace TaldaNia.LeasedLine.Ent
         /// 途经网点
         /// </summary>
         [EnumMember]
+        [Description("中间网点")]
         Via = Middle,
         /// <summary>
         /// 到站入库网点
         /// </summary>
         [EnumMember]
+        [Description("目的网点")]
         WarehouseStorage = End,
     }
 }

@@ -25,9 +25,89 @@ namespace TaldaNia.LeasedLine.Ent
             Hasalibrary = 25,
             [EnumMember]
             [Description("未出库")]
-            Notalibrary = 30
+            Notalibrary = 30,
+            /// <summary>
+            /// 待派送出库
+            /// </summary>
+            [EnumMember]
+            [Description("未出库")]
+            DeliveryLibrary = Notalibrary,
 
         }
+        /// <summary>
+        /// 公司可开关的流程环节（流程设置按位保存，与 AllProcesses 同位）
+        /// </summary>
+        [DataContract]
+        [Flags]
+        public enum HasACourseOfaction
+        {
+            /// <summary>
+            /// 启始站收货确认
+            /// </summary>
+            [EnumMember]
+            StationConfirm = AllProcesses.StationConfirm,
+            /// <summary>
+            /// 托运单入库
+            /// </summary>
+            [EnumMember]
+            ConsignmentStorage = AllProcesses.ConsignmentStorage,
+            /// <summary>
+            /// 配单出库
+            /// </summary>
+            [EnumMember]
+            StowageLibrary = AllProcesses.StowageLibrary,
+            /// <summary>
+            /// 配载入库
+            /// </summary>
+            [EnumMember]
+            StowageStorage = AllProcesses.StowageStorage,
+            /// <summary>
+            /// 中转出库
+            /// </summary>
+            [EnumMember]
+            TransitLibrary = AllProcesses.TransitLibrary,
+            /// <summary>
+            /// 自提出库
+            /// </summary>
+            [EnumMember]
+            MentionedLibrary = AllProcesses.MentionedLibrary,
+            /// <summary>
+            /// 送货出库
+            /// </summary>
+            [EnumMember]
+            DeliveryLibrary = AllProcesses.DeliveryLibrary,
+            /// <summary>
+            /// 托运单管理与打包（不可取消）
+            /// </summary>
+            [EnumMember]
+            ConsignmentSigning = AllProcesses.ConsignmentManage | AllProcesses.Pack,
+            /// <summary>
+            /// 配载单管理（不可取消）
+            /// </summary>
+            [EnumMember]
+            SigningConfirm = AllProcesses.StowageManage,
+            /// <summary>
+            /// 配载单接收（不可取消）
+            /// </summary>
+            [EnumMember]
+            Acceptance = AllProcesses.StowageAccept,
+            /// <summary>
+            /// 中转管理（不可取消）
+            /// </summary>
+            [EnumMember]
+            ConsignmentSettlement = AllProcesses.TransitManage,
+            /// <summary>
+            /// 送货管理（不可取消）
+            /// </summary>
+            [EnumMember]
+            SendGoodsSigning = AllProcesses.DeliveryManage,
+            /// <summary>
+            /// 自提管理（不可取消）
+            /// </summary>
+            [EnumMember]
+            SendGoodsSettlement = AllProcesses.MentionedManage,
+        }
+
         [DataMember]
         public bool Check { get; set; }
 

@@ -21,6 +21,14 @@ namespace TaldaNia.LeasedLine.Ent
     public class User : ObjectOwner
 
     {
+        /// <summary>
+        /// A new user starts unbound, because MachineBindingStates has no member 0.
+        /// </summary>
+        public User()
+        {
+            this.MachineBingdingState = MachineBindingStates.NoneBinding;
+        }
+
 
         /// <summary>
         /// The user name for the intermodal portal account.
@@ -223,6 +231,18 @@ namespace TaldaNia.LeasedLine.Ent
             set;
 
         }
+
+        /// <summary>
+        /// 终端绑定类型
+        /// </summary>
+        [DataMember]
+        public MachineBindingStates MachineBingdingState { get; set; }
+
+        /// <summary>
+        /// 用户注册码
+        /// </summary>
+        [DataMember]
+        public string RegCode { get; set; }
 
     }
 }

@@ -36,6 +36,7 @@ namespace TaldaNia.LeasedLine.WinForm.BasicInfo
             this.InitializeComponent();
             this.Id = id;
         }
+        public FrmAccountInformation() : this(TaldaNia.LeasedLine.WinForm.Business.AppContext.User.CorporationID) { }//主界面菜单：新增账号
         #endregion
         /// <summary>
         /// 窗体加载时，获取相关的数据

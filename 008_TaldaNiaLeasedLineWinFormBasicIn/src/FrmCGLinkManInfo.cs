@@ -161,13 +161,13 @@ namespace TaldaNia.LeasedLine.WinForm.BasicInfo
         {
             // Only one load runs at a time. A reload asked for while one is running is not queued;
             // the user gets the busy message and the grid keeps its old rows.
-            if (!base.wdBackgroundWorker1.IsBusy)
+            if (!this.wdBackgroundWorker1.IsBusy)
             {
                 // Assigning the only field makes the struct definitely assigned without calling
                 // new.
                 ServerSearchArgs serchArgs;
                 serchArgs.clientInfoID = this.clientInfoID;            
-                base.wdBackgroundWorker1.RunWorkerAsync(serchArgs);
+                this.wdBackgroundWorker1.RunWorkerAsync(serchArgs);
             }
             else
             {

@@ -7,6 +7,7 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
     using System.Windows.Forms;
     using TaldaNia.LeasedLine.IBll;
     using TaldaNia.LeasedLine.WinForm.Business;
+    using AppContext = TaldaNia.LeasedLine.WinForm.Business.AppContext;
     using TaldaNia.LeasedLine.WinForm.Controls;
     using TaldaNia.LeasedLine.WinForm.UIBase;
 

@@ -9,6 +9,7 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
     using TaldaNia.LeasedLine.Ent;
     using TaldaNia.LeasedLine.IBll;
     using TaldaNia.LeasedLine.WinForm.Business;
+    using AppContext = TaldaNia.LeasedLine.WinForm.Business.AppContext;
     using TaldaNia.LeasedLine.WinForm.Controls;
     using TaldaNia.LeasedLine.WinForm.Controls.Validation;
     using TaldaNia.LeasedLine.WinForm.Controls.Validation.Validators;

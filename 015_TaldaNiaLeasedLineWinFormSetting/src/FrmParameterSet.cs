@@ -360,7 +360,7 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
                         }
                         else if (p.ParaType == ParaType.CalculateType)
                         {//费用计算方式
-                            this.cboCalculateType.SelectedValue = p.ParaValue;
+                            this.cboCalculateType.SelectedValue = Convert.ToInt32(p.ParaValue); // the Value column holds ints, and Mono matches SelectedValue without converting it
                         }
                         else if (p.ParaType == ParaType.WeightPriceThan)
                         {//重量价格比率

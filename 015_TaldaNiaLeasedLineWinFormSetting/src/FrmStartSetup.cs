@@ -91,7 +91,7 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
 
             //读取注册表中启动项
 
-            Microsoft.Win32.RegistryKey RKL = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+            Microsoft.Win32.RegistryKey RKL = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true) ?? Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
             string[] str = RKL.GetValueNames();
             RKL.Close();
             // Auto-start shows as on only when the Run key has a value named after

@@ -61,6 +61,8 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
 
         private void wdBackgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            // Opened without a list (from the menu), the corporation's posts are fetched.
+            if (rolelist == null || rolelist.Count == 0) rolelist = wcfService.GetRolesByCorporationID(AppContext.User.CorporationID).ToList();
             e.Result = RightMetawcfService.GetModuleInfos();
         }
 
@@ -95,6 +97,8 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                 else
                 {
                     cboPostName.SelectedIndex = 0;
+                    // The first role is already selected by the binding, so no event loads its rights.
+                    cboPostName_SelectedIndexChanged(null, null);
                 }
             }
             

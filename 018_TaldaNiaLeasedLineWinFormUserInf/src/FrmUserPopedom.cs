@@ -541,6 +541,8 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
         #region wdBackgroundWorker
         private void wdBackgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            // Opened without a list (from the menu), the corporation's accounts are fetched.
+            if (uall == null || uall.Count == 0) uall = UserwcfService.GetUsersByCorporationID(AppContext.User.CorporationID).ToList();
             e.Result = RightMetawcfService.GetModuleInfos();
         }
 
@@ -577,6 +579,8 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                     else
                     {
                         cboUserName.SelectedIndex = 0;
+                        // The first user is already selected by the binding, so no event loads the rights.
+                        this.cboUserName_SelectedIndexChanged(null, null);
                     }
                 }
             }

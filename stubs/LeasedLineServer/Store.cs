@@ -32,6 +32,10 @@ namespace TaldaNia.LeasedLine.Stubs
         public readonly List<ClientInfo> ClientInfos = new List<ClientInfo>();
         public readonly List<Contact> Contacts = new List<Contact>();
         public readonly List<SystemLog> SystemLogs = new List<SystemLog>();
+        public readonly List<CarInfo> CarInfos = new List<CarInfo>();
+        public readonly List<SMStemplates> SMStemplates = new List<SMStemplates>();
+        public readonly List<ConsignmentBill4D> ConsignmentBills = new List<ConsignmentBill4D>();
+        public readonly List<StowageBill> StowageBills = new List<StowageBill>();
         public SystemSetting SystemSetting;
         /// <summary>
         /// 在线会话：用户ID → 最近一次登录的令牌
@@ -118,6 +122,8 @@ namespace TaldaNia.LeasedLine.Stubs
                 case Provision provision: Provisions.Add(provision); break;
                 case ClientInfo client: ClientInfos.Add(client); break;
                 case Contact contact: Contacts.Add(contact); break;
+                case CarInfo car: CarInfos.Add(car); break;
+                case SMStemplates template: SMStemplates.Add(template); break;
                 case SystemSetting setting: SystemSetting = setting; break;
                 default: throw new NotSupportedException("Seed element " + entity.GetType().Name + " is not kept by the stand-in");
             }
@@ -125,7 +131,7 @@ namespace TaldaNia.LeasedLine.Stubs
     }
 
     /// <summary>
-    /// 用户的机器绑定（User 实体没有机器码与绑定状态字段，单独保存）
+    /// 用户的机器码与绑定状态（User 实体没有机器码字段，单独保存）
     /// </summary>
     internal sealed class MachineBinding
     {

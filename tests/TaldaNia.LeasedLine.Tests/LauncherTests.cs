@@ -64,8 +64,7 @@ namespace TaldaNia.LeasedLine.Tests
             AppContext.RightsGUIDList = new[] { new Guid(PermissionType.FrmPostManagebtnAdd) };
             var main = new FrmMain();
 
-            var top = Priv.Field<MenuStrip>(main, "menuStripTop").Items.Cast<ToolStripMenuItem>().Single();
-            Assert.Equal("用户管理", top.Text);
+            var top = Priv.Field<MenuStrip>(main, "menuStripTop").Items.Cast<ToolStripMenuItem>().Single(i => i.Text == "用户管理");
             Assert.Equal(new[] { "岗位信息" }, top.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
         }
 

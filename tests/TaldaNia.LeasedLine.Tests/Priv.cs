@@ -1,4 +1,11 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using TaldaNia.LeasedLine.WinForm.Launcher.Menu;
 
 namespace TaldaNia.LeasedLine.Tests
 {
@@ -12,7 +19,64 @@ namespace TaldaNia.LeasedLine.Tests
 
         public static T Field<T>(object target, string name)
         {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+            Type type = target.GetType();
+            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
+                type = type.BaseType;     // a form that inherits another keeps the controls in its base class
+            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>Opens a form of a plug-in as its menu entry does, and shows it.</summary>
+        public static Form Open(string part, string form)
+        {
+            var item = new ToolStripMenuItem { Tag = new MenuTagItem("TaldaNia.LeasedLine.WinForm." + part, "", form) };
+            Form opened = new MenuAction(item).CreateForm();
+            opened.Show();
+            return opened;
+        }
+
+        /// <summary>Lets the form's background workers and their completions run until done holds (at most a minute).</summary>
+        public static bool Until(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.Elapsed < TimeSpan.FromSeconds(60))
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return done();
+        }
+    }
+
+    /// <summary>Answers each message box the code shows with OK / Yes, as a user would, and keeps its text.</summary>
+    sealed class Dialogs : IDisposable
+    {
+        public readonly List<string> Shown = new List<string>();
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+        public Dialogs()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    Shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                    box.Controls.OfType<Button>().OrderBy(b => b.Text == "OK" || b.Text == "Yes" ? 0 : 1).First().PerformClick();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+
+    /// <summary>Drops what a background worker posts back when it ends, so a completion that would restart the program does not run.</summary>
+    sealed class DropCompletions : SynchronizationContext
+    {
+        public override void Post(SendOrPostCallback d, object state)
+        {
         }
     }
 }

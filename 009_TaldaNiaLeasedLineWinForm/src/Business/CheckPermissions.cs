@@ -29,7 +29,7 @@ namespace TaldaNia.LeasedLine.WinForm.Business
         /// <param name="ControlsButton">按钮列表</param>
         /// <param name="FormName">窗体的权限代码分类</param>
         /// <param name="ControlsTabControl">包含所要控制的按钮或显示的页面容器</param>
-        public void ValidatePermission(List<Button> ControlsButton, string FormName, TabControl ControlsTabControl)
+        public void ValidatePermission(List<Button> ControlsButton, string FormName, TabControl ControlsTabControl = null)
         {
             try
             {

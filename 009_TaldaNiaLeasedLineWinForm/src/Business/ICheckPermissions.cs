@@ -13,7 +13,7 @@ namespace TaldaNia.LeasedLine.WinForm.Business
         /// <param name="ControlsButton">按钮集合</param>
         /// <param name="FormName">窗体名称</param>
         /// <param name="ControlsTabControl">选项卡控件</param>
-       void ValidatePermission(List<Button> ControlsButton,string FormName,TabControl ControlsTabControl);
+       void ValidatePermission(List<Button> ControlsButton,string FormName,TabControl ControlsTabControl = null);
         /// <summary>
         /// 验证菜单权限
         /// </summary>

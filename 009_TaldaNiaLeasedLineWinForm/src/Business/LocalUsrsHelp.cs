@@ -186,8 +186,8 @@ u_RemPassWord,u_AutoLogin,u_LastTime,u_EmployeeName,u_BranchInfoID,u_BranchInfoN
                 where  u_ID=@u_ID";
             }
            
-            // The update overwrites the binding state, RegCode and MachineCode with the fixed
-            // values below on every save.
+            // The update overwrites the binding state, RegCode and MachineCode with the user's
+            // values on every save.
             sqlItem.Parameters = new SQLiteParameter[]
             {
                 new SQLiteParameter { ParameterName = "u_ID", Value = user.u_ID},
@@ -206,9 +206,9 @@ u_RemPassWord,u_AutoLogin,u_LastTime,u_EmployeeName,u_BranchInfoID,u_BranchInfoN
                     new SQLiteParameter { ParameterName = "u_ParentBranchInfoID", Value = user.u_ParentBranchInfoID==null?Guid.Empty:user.u_ParentBranchInfoID}, 
                     new SQLiteParameter { ParameterName = "u_ParentBranchInfoName", Value = user.u_ParentBranchInfoName==null?"":user.u_ParentBranchInfoName}, 
 
-                    new SQLiteParameter { ParameterName = "u_MachineBingdingState", Value = 5}, 
-                    new SQLiteParameter { ParameterName = "u_RegCode", Value = ""}, 
-                    new SQLiteParameter { ParameterName = "u_MachineCode", Value = ""} 
+                    new SQLiteParameter { ParameterName = "u_MachineBingdingState", Value = user.u_MachineBingdingState}, 
+                    new SQLiteParameter { ParameterName = "u_RegCode", Value = user.u_RegCode==null?"":user.u_RegCode}, 
+                    new SQLiteParameter { ParameterName = "u_MachineCode", Value = user.u_MachineCode==null?"":user.u_MachineCode} 
             };
 
             sqlItems.Add(sqlItem);
@@ -303,6 +303,21 @@ u_RemPassWord,u_AutoLogin,u_LastTime,u_EmployeeName,u_BranchInfoID,u_BranchInfoN
             /// </summary>
             public string u_ParentBranchInfoName { set; get; }
             public string u_CorporationName { set; get; }
+
+            /// <summary>
+            /// 终端机器码
+            /// </summary>
+            public string u_MachineCode { set; get; }
+
+            /// <summary>
+            /// 终端绑定状态（MachineBindingStates 的值，默认未绑定）
+            /// </summary>
+            public int u_MachineBingdingState { set; get; } = 5;
+
+            /// <summary>
+            /// 用户注册码
+            /// </summary>
+            public string u_RegCode { set; get; }
         }
     }
 }

@@ -41,5 +41,44 @@ namespace TaldaNia.LeasedLine.Stubs
         {
             return store.BranchInfos.Where(b => Live(b) && b.CorporationID == corporationID && (branchType == BranchTypes.All || b.BranchType == branchType)).ToList();
         }
+
+        /// <summary>
+        /// 新增网点（站点）：1 成功
+        /// </summary>
+        public int AddBranchInfo(BranchInfo branchInfo)
+        {
+            Stamp(branchInfo);
+            store.BranchInfos.Add(branchInfo);
+            return 1;
+        }
+
+        public BranchInfo GetBranchInfoByID(Guid branchInfoID)
+        {
+            return store.BranchInfos.FirstOrDefault(b => Live(b) && b.ID == branchInfoID);
+        }
+
+        /// <summary>
+        /// 修改网点资料（类型、范围与登记信息不变）：1 成功，-2 不存在（或已删除）
+        /// </summary>
+        public int SetBranchInfoByID(BranchInfo branchInfo)
+        {
+            BranchInfo stored = GetBranchInfoByID(branchInfo.ID);
+            if (stored == null)
+            {
+                return -2;
+            }
+            stored.Name = branchInfo.Name;
+            stored.Contact = branchInfo.Contact;
+            stored.Tel = branchInfo.Tel;
+            stored.Mobile = branchInfo.Mobile;
+            stored.Fax = branchInfo.Fax;
+            stored.PostCode = branchInfo.PostCode;
+            stored.Address = branchInfo.Address;
+            stored.Areacode = branchInfo.Areacode;
+            stored.Remark = branchInfo.Remark;
+            stored.ParentId = branchInfo.ParentId;
+            stored.ParentName = branchInfo.ParentName;
+            return 1;
+        }
     }
 }

@@ -30,5 +30,44 @@ namespace TaldaNia.LeasedLine.Stubs
             client.DelFlag = DelFlags.Deleted;
             return 1;
         }
+
+        /// <summary>
+        /// 新增客户：1 成功
+        /// </summary>
+        public int AddClientInfo(ClientInfo clientInfo)
+        {
+            Stamp(clientInfo);
+            store.ClientInfos.Add(clientInfo);
+            return 1;
+        }
+
+        public ClientInfo GetClientInfoByID(Guid clientInfoID)
+        {
+            return store.ClientInfos.FirstOrDefault(c => Live(c) && c.ID == clientInfoID);
+        }
+
+        /// <summary>
+        /// 修改客户资料（类型与登记信息不变）：1 成功，-2 不存在（或已删除）
+        /// </summary>
+        public int SetClientInfoByID(ClientInfo clientInfo)
+        {
+            ClientInfo stored = GetClientInfoByID(clientInfo.ID);
+            if (stored == null)
+            {
+                return -2;
+            }
+            stored.Name = clientInfo.Name;
+            stored.LinkMan = clientInfo.LinkMan;
+            stored.Tel = clientInfo.Tel;
+            stored.Mobile = clientInfo.Mobile;
+            stored.Fax = clientInfo.Fax;
+            stored.PostCode = clientInfo.PostCode;
+            stored.Areacode = clientInfo.Areacode;
+            stored.Address = clientInfo.Address;
+            stored.HelpCode = clientInfo.HelpCode;
+            stored.Remark = clientInfo.Remark;
+            stored.defaultContact = clientInfo.defaultContact;
+            return 1;
+        }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the company's business server (not the product's own code).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.Ent.Exp;
 using TaldaNia.LeasedLine.IBll;
@@ -8,7 +9,7 @@ using TaldaNia.LeasedLine.IBll;
 namespace TaldaNia.LeasedLine.Stubs
 {
     /// <summary>
-    /// 托运单：尚未由替身服务器提供（调用它的部分接入时补上）
+    /// 托运单：按状态查询已由替身服务器提供，其余尚未提供（调用它的部分接入时补上）
     /// </summary>
     internal partial class LeasedLineService : IConsignmentBill
     {
@@ -54,7 +55,7 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public ConsignmentBill4D[] GetConsignmentBillsByState(Guid corporationID, ConsignmentBillStates state)
         {
-            throw new NotSupportedException("IConsignmentBill.GetConsignmentBillsByState is not served by the stand-in yet");
+            return store.ConsignmentBills.Where(b => Live(b) && b.CorporationID == corporationID && b.State == state).ToArray();
         }
 
         public ConsignmentGood[] GetConsignmentGoodNPSBySN(string consignmentSN, Guid corporationID)

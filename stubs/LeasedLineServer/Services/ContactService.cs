@@ -71,5 +71,15 @@ namespace TaldaNia.LeasedLine.Stubs
             stored.DelFlag = delFlag;
             return ContactSuccess;
         }
+
+        /// <summary>
+        /// 新增联系人：1 成功
+        /// </summary>
+        public int AddContact(Contact contact)
+        {
+            Stamp(contact);
+            store.Contacts.Add(contact);
+            return ContactSuccess;
+        }
     }
 }

@@ -1,13 +1,14 @@
 // Stand-in for the company's business server (not the product's own code).
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using TaldaNia.LeasedLine.Ent.Exchange;
 using TaldaNia.LeasedLine.IBll;
 
 namespace TaldaNia.LeasedLine.Stubs
 {
     /// <summary>
-    /// 交换请求（好友、防火墙、意见反馈、版本比对、激活）：尚未由替身服务器提供（调用它的部分接入时补上）
+    /// 交换请求：门户首页地址已由替身服务器提供；好友、防火墙、意见反馈、版本比对、激活尚未提供（调用它的部分接入时补上）
     /// </summary>
     internal partial class LeasedLineService : IExchangeRequest
     {
@@ -36,9 +37,12 @@ namespace TaldaNia.LeasedLine.Stubs
             throw new NotSupportedException("IExchangeRequest.GetFriends is not served by the stand-in yet");
         }
 
+        /// <summary>
+        /// 交换门户首页地址（App.config 的 CategoryPage）
+        /// </summary>
         public string GetLogionCategoryPage()
         {
-            throw new NotSupportedException("IExchangeRequest.GetLogionCategoryPage is not served by the stand-in yet");
+            return ConfigurationManager.AppSettings["CategoryPage"];
         }
 
         public OpinionEntity GetOpinion(Guid opinionID)

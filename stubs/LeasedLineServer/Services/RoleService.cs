@@ -38,6 +38,11 @@ namespace TaldaNia.LeasedLine.Stubs
             return store.RoleRights.Where(r => r.RoleID == roleID).Select(r => r.RightID).ToList();
         }
 
+        public IList<Role> GetRolesByCorporationID(Guid corporationID)
+        {
+            return store.Roles.Where(r => Live(r) && r.CorporationID == corporationID).ToList();
+        }
+
         /// <summary>
         /// 按ID获取岗位（带权限），不存在返回 null
         /// </summary>

@@ -1,44 +1,69 @@
 // Stand-in for the company's business server (not the product's own code).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.IBll;
 
 namespace TaldaNia.LeasedLine.Stubs
 {
     /// <summary>
-    /// 短信模板：尚未由替身服务器提供（调用它的部分接入时补上）
+    /// 短信模板：级联ID为0的是模板类型，其余模板的级联ID是所属类型的ID；状态5正常，10已删除
     /// </summary>
     internal partial class LeasedLineService : ISendSMSBll
     {
+        /// <summary>
+        /// 新增模板或类型，返回新ID
+        /// </summary>
         public int AddSMStemplates(SMStemplates template)
         {
-            throw new NotSupportedException("ISendSMSBll.AddSMStemplates is not served by the stand-in yet");
+            template.ID = store.SMStemplates.Count == 0 ? 1 : store.SMStemplates.Max(t => t.ID) + 1;
+            template.Time = DateTime.Now;
+            store.SMStemplates.Add(template);
+            return template.ID;
         }
 
+        /// <summary>
+        /// 内容包含关键字的模板（不含类型）
+        /// </summary>
         public IList<SMStemplates> GetSMStemplatesByContent(string keyword, byte status, Guid corporationID)
         {
-            throw new NotSupportedException("ISendSMSBll.GetSMStemplatesByContent is not served by the stand-in yet");
+            return store.SMStemplates.Where(t => t.Status == status && t.EnterpriseID == corporationID && t.CascadeID != 0 && (t.Content ?? string.Empty).Contains(keyword)).ToList();
         }
 
         public SMStemplates GetSMStemplatesByID(int templateID)
         {
-            throw new NotSupportedException("ISendSMSBll.GetSMStemplatesByID is not served by the stand-in yet");
+            return store.SMStemplates.FirstOrDefault(t => t.ID == templateID);
         }
 
         public IList<SMStemplates> GetSMStemplatesListByCascadeID(byte status, Guid corporationID, int cascadeID)
         {
-            throw new NotSupportedException("ISendSMSBll.GetSMStemplatesListByCascadeID is not served by the stand-in yet");
+            return store.SMStemplates.Where(t => t.Status == status && t.EnterpriseID == corporationID && t.CascadeID == cascadeID).ToList();
         }
 
+        /// <summary>
+        /// 修改内容与所属类型：1 成功，0 不存在
+        /// </summary>
         public int SetSMStemplatesByID(SMStemplates template)
         {
-            throw new NotSupportedException("ISendSMSBll.SetSMStemplatesByID is not served by the stand-in yet");
+            SMStemplates stored = GetSMStemplatesByID(template.ID);
+            if (stored == null)
+            {
+                return 0;
+            }
+            stored.Content = template.Content;
+            stored.CascadeID = template.CascadeID;
+            return 1;
         }
 
+        /// <summary>
+        /// 设置模板的状态；类型连同其下的模板一起设置。返回设置的条数
+        /// </summary>
         public int SetSMStemplatesDelFlagByID(byte delFlag, int templateID)
         {
-            throw new NotSupportedException("ISendSMSBll.SetSMStemplatesDelFlagByID is not served by the stand-in yet");
+            List<SMStemplates> templates = store.SMStemplates.Where(t => t.ID == templateID || (t.CascadeID != 0 && t.CascadeID == templateID)).ToList();
+            templates.ForEach(t => t.Status = delFlag);
+            return templates.Count;
         }
     }
 }

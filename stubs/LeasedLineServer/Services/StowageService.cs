@@ -1,13 +1,14 @@
 // Stand-in for the company's business server (not the product's own code).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.IBll;
 
 namespace TaldaNia.LeasedLine.Stubs
 {
     /// <summary>
-    /// 配载单：尚未由替身服务器提供（调用它的部分接入时补上）
+    /// 配载单：按状态计数已由替身服务器提供，其余尚未提供（调用它的部分接入时补上）
     /// </summary>
     internal partial class LeasedLineService : IStowageBll
     {
@@ -53,7 +54,7 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int GetSotwageBillCountByState(Guid corporationID, StowageBillStates state)
         {
-            throw new NotSupportedException("IStowageBll.GetSotwageBillCountByState is not served by the stand-in yet");
+            return store.StowageBills.Count(b => Live(b) && b.CorporationID == corporationID && b.State == state);
         }
 
         public StowageBill GetStowageBill(Guid stowageBillID)

@@ -67,6 +67,11 @@ namespace TaldaNia.LeasedLine.Stubs
             return store.UserRights.Where(r => r.UserID == userID).Select(r => r.RightID).ToList();
         }
 
+        public IList<User> GetUsersByCorporationID(Guid corporationID)
+        {
+            return store.Users.Where(u => Live(u) && u.CorporationID == corporationID).ToList();
+        }
+
         /// <summary>
         /// 修改用户（密码与权限另有方法）：1 成功，-2 账号已存在，0 用户不存在。
         /// 修改已有用户不占用新的账号名额，所以不会返回 -3。
@@ -97,10 +102,12 @@ namespace TaldaNia.LeasedLine.Stubs
         /// </summary>
         public int SetUserMachineCodeAndStateByID(Guid userID, string machineCode, int machineBindingState)
         {
-            if (GetUserByID(userID) == null)
+            User stored = GetUserByID(userID);
+            if (stored == null)
             {
                 return 0;
             }
+            stored.MachineBingdingState = (MachineBindingStates)machineBindingState;
             store.MachineBindings.RemoveAll(m => m.UserID == userID);
             store.MachineBindings.Add(new MachineBinding { UserID = userID, MachineCode = machineCode, State = machineBindingState });
             return 1;
