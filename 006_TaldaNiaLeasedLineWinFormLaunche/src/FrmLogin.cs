@@ -380,7 +380,7 @@ namespace TaldaNia.LeasedLine.WinForm.Launcher
             this.MinimizeBox = false;
             this.Name = "FrmLogin";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "专线宝系统登录";
+            this.Text = "系统登录";
             this.Load += new EventHandler(this.FrmLogin_Load);
             this.Shown += new EventHandler(this.FrmLogin_Shown);
             this.ResumeLayout(false);

@@ -24,7 +24,7 @@ namespace TaldaNia.LeasedLine.WinForm.Launcher
                 ShowInTaskbar = false,
                 TopMost = true
             };
-            splash.Controls.Add(new Label { Text = "专线宝系统正在启动，请稍候...", ForeColor = Color.White, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
+            splash.Controls.Add(new Label { Text = "系统正在启动，请稍候...", ForeColor = Color.White, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
             splash.Show();
             Application.DoEvents();
         }
