@@ -18,5 +18,9 @@ namespace TaldaNia.LeasedLine.IBll
         /// <summary> 获取公司的用户（登记人姓名） </summary>
         [OperationContract]
         IList<User> GetRealName(Guid corporationID);
+
+        /// <summary> 日期范围内公司的支出记录（按删除标识） </summary>
+        [OperationContract]
+        IList<Expenditure> GetExpenditure(DateTime start, DateTime end, Guid corporationID, DelFlags delFlag);
     }
 }

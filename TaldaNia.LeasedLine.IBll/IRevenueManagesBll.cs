@@ -26,5 +26,13 @@ namespace TaldaNia.LeasedLine.IBll
         /// <summary> 作废收入记录（设置状态） </summary>
         [OperationContract]
         int InvalidRevenue(Guid revenueID, StatusEnum status, CreateTypes createType);
+
+        /// <summary> 新增收入记录：1 成功 </summary>
+        [OperationContract]
+        int AddRevenue(Revenue revenue);
+
+        /// <summary> 修改收入记录（摘要、金额、日期、月份、类别、凭证、核算网点、备注）：1 成功，0 不存在 </summary>
+        [OperationContract]
+        int UpdateRevenue(Revenue revenue);
     }
 }

@@ -85,6 +85,7 @@ namespace TaldaNia.LeasedLine.WinForm.Print
             {
                 File = InOutPut.SaveFile(this.documentSpaceDesign.designer),
                 TypeCode = TypeCodeEnum,
+                CorporationID = AppContext.User.CorporationID,
             };
             // A second save is refused while one is running; RunWorkerAsync on a busy worker would
             // throw.

@@ -113,5 +113,17 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("收货确认")]
         StationConfirm = 1 << 13,
+        /// <summary>
+        /// 托运单打包（同 Pack，值 2）
+        /// </summary>
+        [EnumMember]
+        [Description("托运单打包生成条码")]
+        ConsignmentBill2b = Pack,
+        /// <summary>
+        /// 托运单入库（同 ConsignmentStorage，值 4）
+        /// </summary>
+        [EnumMember]
+        [Description("托运单入库")]
+        ConsignmentBill4d = ConsignmentStorage,
     }
 }

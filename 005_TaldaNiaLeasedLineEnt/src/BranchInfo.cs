@@ -54,6 +54,78 @@ namespace TaldaNia.LeasedLine.Ent
         [Description("站点")]
         WODE = Site,
         /// <summary>
+        /// 网点
+        /// </summary>
+        [EnumMember]
+        [Description("网点")]
+        网点 = Website,
+        /// <summary>
+        /// 站点
+        /// </summary>
+        [EnumMember]
+        [Description("站点")]
+        站点 = Site,
+        /// <summary>
+        /// 中心（大站，即网点）
+        /// </summary>
+        [EnumMember]
+        [Description("网点")]
+        Center = Website,
+        /// <summary>
+        /// 分站（即站点）
+        /// </summary>
+        [EnumMember]
+        [Description("站点")]
+        Branch = Site,
+        /// <summary>
+        /// 制单网点（即网点）
+        /// </summary>
+        [EnumMember]
+        [Description("网点")]
+        制单网点 = Website,
+        /// <summary>
+        /// 运行网点（即站点）
+        /// </summary>
+        [EnumMember]
+        [Description("站点")]
+        运行网点 = Site,
+        /// <summary>
+        /// 城市办事处（即网点）
+        /// </summary>
+        [EnumMember]
+        [Description("网点")]
+        城市办事处 = Website,
+        /// <summary>
+        /// 直营点（即站点）
+        /// </summary>
+        [EnumMember]
+        [Description("站点")]
+        直营点 = Site,
+        /// <summary>
+        /// 所属网点（即网点）
+        /// </summary>
+        [EnumMember]
+        [Description("网点")]
+        Scope_Branch = Website,
+        /// <summary>
+        /// 企业分校（全部网点、站点）
+        /// </summary>
+        [EnumMember]
+        [Description("全部")]
+        Scope_SubCorporation = ALL,
+        /// <summary>
+        /// 所属网点（取父网点下拉框）
+        /// </summary>
+        [EnumMember]
+        [Description("网点")]
+        BranchAndParentBranch = Website,
+        /// <summary>
+        /// 所含站点（取站点下拉框）
+        /// </summary>
+        [EnumMember]
+        [Description("站点")]
+        BranchHaveContain = Site,
+        /// <summary>
         /// 全部
         /// </summary>
         [EnumMember]

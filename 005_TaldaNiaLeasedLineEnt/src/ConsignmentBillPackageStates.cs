@@ -20,6 +20,12 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         [Description("是")]
-        Stored = 20
+        Stored = 20,
+        /// <summary>
+        /// 新打的包，未入库（同 UnStored）
+        /// </summary>
+        [EnumMember]
+        [Description("否")]
+        UnPackaging = UnStored,
     }
 }

@@ -17,6 +17,16 @@ namespace TaldaNia.LeasedLine.Ent
         /// 整单打包.
         /// </summary>
         [EnumMember]
-        Packaged = 10
+        Packaged = 10,
+        /// <summary>
+        /// 打包生成的包（同 Packaged）
+        /// </summary>
+        [EnumMember]
+        Packaging = Packaged,
+        /// <summary>
+        /// 打印包清单的包（同 Packaged）
+        /// </summary>
+        [EnumMember]
+        Print = Packaged,
     }
 }

@@ -95,5 +95,17 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("库存")]
         AlreadyStorage = Stock,
+        /// <summary>
+        /// 已收货（同 TakeDelivery）
+        /// </summary>
+        [EnumMember]
+        [Description("待入库")]
+        Received = TakeDelivery,
+        /// <summary>
+        /// 在库（同 Stock）
+        /// </summary>
+        [EnumMember]
+        [Description("库存")]
+        InStock = Stock,
     }
 }

@@ -65,5 +65,11 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("有建立自提单")]
         will = PickedUp,
+        /// <summary>
+        /// 未配载完（同 No）
+        /// </summary>
+        [EnumMember]
+        [Description("没有建立过单据")]
+        UnFinished = No,
     }
 }

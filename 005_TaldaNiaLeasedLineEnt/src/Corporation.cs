@@ -99,7 +99,14 @@ namespace TaldaNia.LeasedLine.Ent
 
             [EnumMember]
 
-            Finished = 10
+            Finished = 10,
+
+            /// <summary>
+            /// 向导未完成（流程未设置），同 UnFinished
+            /// </summary>
+            [EnumMember]
+
+            ProcessNotXmlSet = UnFinished
 
         }
 

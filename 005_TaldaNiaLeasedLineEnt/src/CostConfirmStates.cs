@@ -18,6 +18,21 @@ namespace TaldaNia.LeasedLine.Ent
         /// 未核销过的
         /// </summary>
         [EnumMember, Description("核销")]
-        UnConfirmed = 10
+        UnConfirmed = 10,
+        /// <summary>
+        /// 已核销
+        /// </summary>
+        [EnumMember, Description("反核销")]
+        已核销 = Confirmed,
+        /// <summary>
+        /// 未核销
+        /// </summary>
+        [EnumMember, Description("核销")]
+        未核销 = UnConfirmed,
+        /// <summary>
+        /// 未确认（未核销）
+        /// </summary>
+        [EnumMember, Description("核销")]
+        UnConfirm = UnConfirmed
     }
 }

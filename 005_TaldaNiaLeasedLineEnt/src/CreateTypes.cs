@@ -21,6 +21,13 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         [Description("用户新增")]
-        New = 10
+        New = 10,
+
+        /// <summary>
+        /// 用户输入（用户新增）
+        /// </summary>
+        [EnumMember]
+        [Description("用户新增")]
+        输入 = New
     }
 }

@@ -52,5 +52,23 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         AreaIsDefault = 15,
+        /// <summary>
+        /// 无（未删除，意见反馈新增时使用）
+        /// </summary>
+        [EnumMember]
+        [Description("正常的")]
+        None = Normal,
+        /// <summary>
+        /// 未删除
+        /// </summary>
+        [EnumMember]
+        [Description("正常的")]
+        NoDelete = Normal,
+        /// <summary>
+        /// 未删除（同 Normal）
+        /// </summary>
+        [EnumMember]
+        [Description("正常的")]
+        UnDelete = Normal,
     }
 }

@@ -23,7 +23,19 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [Description("正常状态")]
         [EnumMember]
-        Normal = 5
+        Normal = 5,
+        /// <summary>
+        /// 启用（正常状态）
+        /// </summary>
+        [Description("正常状态")]
+        [EnumMember]
+        启用 = Normal,
+        /// <summary>
+        /// 已作废（作废状态）
+        /// </summary>
+        [Description("作废状态")]
+        [EnumMember]
+        已作废 = Invalid
 
         #endregion
     }
@@ -504,6 +516,11 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         FrmWatillbXieYiPrint,
+        /// <summary>
+        /// 托运单包信息（包标签）打印
+        /// </summary>
+        [EnumMember]
+        ConsignmentBillPackageInfo,
     }
     #endregion
 
@@ -670,7 +687,19 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [Description("网银")]
         [EnumMember]
-        OnlineBank = 25
+        OnlineBank = 25,
+        /// <summary>
+        /// 网银充值（充值页面的网银一项）
+        /// </summary>
+        [Description("网银")]
+        [EnumMember]
+        PayPal = OnlineBank,
+        /// <summary>
+        /// 支付宝充值（充值页面的支付宝一项）
+        /// </summary>
+        [Description("支付宝充值")]
+        [EnumMember]
+        CloggingGroup = AliPay
         #endregion
     }
 

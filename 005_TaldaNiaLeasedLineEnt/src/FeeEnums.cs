@@ -148,6 +148,12 @@ namespace TaldaNia.LeasedLine.Ent
         [Description("没选")]
         none = 0,
         /// <summary>
+        /// 不明（同 none）
+        /// </summary>
+        [EnumMember]
+        [Description("没选")]
+        不明 = none,
+        /// <summary>
         /// 小学
         /// </summary>
         [EnumMember]

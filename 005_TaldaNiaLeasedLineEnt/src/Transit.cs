@@ -176,6 +176,18 @@ namespace TaldaNia.LeasedLine.Ent
             [EnumMember()]
             [Description("未出库")]
             Notalibrary = 30,
+            /// <summary>
+            /// 已到、可出库（同 Notalibrary）
+            /// </summary>
+            [EnumMember]
+            [Description("未出库")]
+            Have = Notalibrary,
+            /// <summary>
+            /// 已出库（同 Hasalibrary）
+            /// </summary>
+            [EnumMember]
+            [Description("已出库")]
+            Yeslibrary = Hasalibrary,
         }
     }
 }

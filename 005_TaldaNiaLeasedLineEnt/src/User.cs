@@ -233,6 +233,12 @@ namespace TaldaNia.LeasedLine.Ent
         }
 
         /// <summary>
+        /// 职员编号（用户对应的职员）
+        /// </summary>
+        [DataMember]
+        public Guid? EmployeeID { get; set; }
+
+        /// <summary>
         /// 终端绑定类型
         /// </summary>
         [DataMember]

@@ -148,10 +148,10 @@ namespace TaldaNia.Logistics.Management.Client.AutoUpdate {
                 LoggingService.Info("更新完成，本次更新属于显示更新，更新完成关闭自身程序，启动主程序");
                 try {
                     Thread.Sleep(1000);
-                    Process.Start(StringExtension.MapPath("LeasedLine.exe"));  //启动主程序 
+                    Process.Start(StringExtension.MapPath("TaldaNia.LeasedLine.WinForm.Launcher.exe"));  //启动主程序 
                 }
                 catch (Exception exp) {
-                    LoggingService.Error("启动应用程序（StartUp.exe）错误" + exp);
+                    LoggingService.Error("启动应用程序（TaldaNia.LeasedLine.WinForm.Launcher.exe）错误" + exp);
                 }
             }
             else                           //显示更新，更新完成关闭更新程序
@@ -203,12 +203,12 @@ namespace TaldaNia.Logistics.Management.Client.AutoUpdate {
             String[] filesName = Directory.GetFiles(saveUpdatePath);   //获取更新文件夹下面的文件名获取
             foreach (string str in filesName) {
                 string extension = str.Substring(str.LastIndexOf(".") + 1);      //获取文件后缀名
-                string[] strExt = str.Split(@"\".ToCharArray());
+                string[] strExt = str.Split((@"\" + Path.DirectorySeparatorChar).ToCharArray());
                 string strFileName = string.Empty;
                 if (strExt.Length > 0) {
                     strFileName = strExt[strExt.Length - 1];
                 }
-                if (strFileName.Equals(sversion.FileName) && "zip".ToLower().IndexOf(extension) > -1) {
+                if (strFileName.Equals(sversion.FileName) && extension.ToLower().IndexOf("zip") > -1) {
                     String downLoadFileMD5 = IOHelper.GetFileMD5(str);                             //获取下载文件的MD5值
                     if (downLoadFileMD5.Equals(sversion.FileMD5, StringComparison.CurrentCultureIgnoreCase)) //下载文件正确
                         isCheck = true;
@@ -259,16 +259,16 @@ namespace TaldaNia.Logistics.Management.Client.AutoUpdate {
         private void RunUpdate(PersonalVersionModule sversion) {
             int _length = sversion.FileName.LastIndexOf(".");//10.15更新修改如果文件包含.exe结尾，会导致setup.exe.exe不存在情况
             string _strFileName = sversion.FileName.Substring(0, _length);
-            string SetupPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update\\") + _strFileName + "\\" + _strFileName + ".exe";
+            string SetupPath = Path.Combine(Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update"), _strFileName), _strFileName + ".exe");
             string Setupconfig = _strFileName + ".exe";//setup.exe.config不进行设置
 
             string MainConfig = AppDomain.CurrentDomain.BaseDirectory;//程序根目录
 
             ProcessStartInfo app = new ProcessStartInfo();
             app.FileName = SetupPath;
-            app.Arguments = String.Format("\"{0}", MainConfig);
+            app.Arguments = String.Format("\"{0}\"", MainConfig);
             app.WindowStyle = ProcessWindowStyle.Hidden;
-            Process.Start(app);
+            Process.Start(app).WaitForExit();
 
             Thread monitorthread = new Thread(this.MonitorExecution);
             monitorthread.Start(_strFileName);   //启动监控线程进程
@@ -303,7 +303,7 @@ namespace TaldaNia.Logistics.Management.Client.AutoUpdate {
                 }
             }
             else {
-                LoggingService.Error(sversion + "   更新文件时获取主版本号时错误");
+                LoggingService.Error(sversion.Version + "   更新文件时获取主版本号时错误");
                 if (DialogResult.Cancel == System.Windows.Forms.MessageBox.Show(this, "更新失败，是否需要重新进行更新?", "更新下载", MessageBoxButtons.RetryCancel, MessageBoxIcon.Error))
                     Application.Exit();
             }

@@ -332,7 +332,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
         /// <summary>
         /// 视图列注释
         /// </summary>
-        private class SetViewColumn
+        internal class SetViewColumn
         {
             /// <summary>
             /// 设置列模型
@@ -409,7 +409,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
         /// <summary>
         /// 客户查询参数
         /// </summary>
-        private class ClientSearchArag
+        public class ClientSearchArag
         {
             /// <summary>
             /// This is client-side filter state only. Guid.Empty in either branch field means no
@@ -424,7 +424,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
         /// <summary>
         /// 运费类型枚举
         /// </summary>
-        private enum VerificationTypes
+        public enum VerificationTypes
         {
             /// <summary>
             /// The descriptions are passed to the date dialog as StrType, so each must stay in step

@@ -49,6 +49,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
         private ComboBox CboParentBranchInfo = new ComboBox();
         private ComboBox CboBranchInfo = new ComboBox();
+        private IList<ReportAccount> curAccountList = new List<ReportAccount>();
 
         #endregion
 

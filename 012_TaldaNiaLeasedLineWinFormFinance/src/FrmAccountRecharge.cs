@@ -11,6 +11,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
     using TaldaNia.LeasedLine.Ent;
     using TaldaNia.LeasedLine.IBll;
     using TaldaNia.LeasedLine.WinForm.Business;
+    using AppContext = TaldaNia.LeasedLine.WinForm.Business.AppContext;
     using TaldaNia.LeasedLine.WinForm.BusinessGate;
     using TaldaNia.LeasedLine.WinForm.Controls;
     using TaldaNia.LeasedLine.WinForm.UIBase;

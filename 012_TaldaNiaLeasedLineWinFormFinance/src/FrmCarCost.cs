@@ -186,6 +186,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
         }
 
         ComboBox parentCbo = new ComboBox();
+        IList<ReportCarCost> curCarCostList = new List<ReportCarCost>();
         public FrmCarCost()
         {
             InitializeComponent();

@@ -358,8 +358,8 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
                     }
                 }
                 // This local hides the revenuetype field inside the loop body.
-                var revenuetype = from e in Common.EnumHelper.EnumToList(typeof(Ent.Enums.FeeTypes))
-                                  select new Common.EnumHelper.FeeTypeHelpC
+                var revenuetype = from e in global::TaldaNia.LeasedLine.Common.EnumHelper.EnumToList(typeof(Ent.Enums.FeeTypes))
+                                  select new global::TaldaNia.LeasedLine.Common.EnumHelper.FeeTypeHelpC
                                   {
                                       ID = e.ID,
                                       Name = e.Name
@@ -944,7 +944,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
         {
             // Every handler calls this first, and a false result stops the action. When offline,
             // the Button and TextBox controls among this.Controls are disabled.
-            if (!Common.NetWorkHelper.IsConnectedToInternet())
+            if (!global::TaldaNia.LeasedLine.Common.NetWorkHelper.IsConnectedToInternet())
             {
                 foreach (Control control in this.Controls)
                 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using TaldaNia.LeasedLine.WinForm.Business;
 using TaldaNia.LeasedLine.Ent;
-using TaldaNia.LeasedLine.WinForm.Finance.Properties;
 using TaldaNia.LeasedLine.WinForm.Finance.StatisticalForm;
 using TaldaNia.LeasedLine.WinForm.UIBase;
 using TaldaNia.LeasedLine.Common;
@@ -80,7 +79,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             {
                 // The error is logged and swallowed, so the window still opens with an empty Stow
                 // tab.
-                Log.LoggingService.Error(System.Reflection.MethodBase.GetCurrentMethod().Name, ex);
+                global::TaldaNia.LeasedLine.Common.Log.LoggingService.Error(System.Reflection.MethodBase.GetCurrentMethod().Name, ex);
             }
         }
         #endregion

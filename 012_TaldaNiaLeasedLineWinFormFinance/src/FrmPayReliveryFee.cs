@@ -102,20 +102,20 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
                 return new List<GridColumnsStyleModel>
                 {
                     new GridColumnsStyleModel { NewName = "全选", OldName = "ConsignmentCheck", ReadOnly = false, SortMode = false, Width = 100 },
-                    new GridColumnsStyleModel { NewName = "起始网点", OldName = "ParentBranchInfoNameStart", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = (int)DataGridViewContentAlignment.MiddleLeft },
-                    new GridColumnsStyleModel { NewName = "起始站", OldName = "BranchInfoNameStart", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = (int)DataGridViewContentAlignment.MiddleLeft },
-                    new GridColumnsStyleModel { NewName = "目的网点", OldName = "ParentBranchInfoNameEnd", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = (int)DataGridViewContentAlignment.MiddleLeft },
-                    new GridColumnsStyleModel { NewName = "目的站", OldName = "BranchInfoNameEnd", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = (int)DataGridViewContentAlignment.MiddleLeft },
+                    new GridColumnsStyleModel { NewName = "起始网点", OldName = "ParentBranchInfoNameStart", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = DataGridViewContentAlignment.MiddleLeft },
+                    new GridColumnsStyleModel { NewName = "起始站", OldName = "BranchInfoNameStart", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = DataGridViewContentAlignment.MiddleLeft },
+                    new GridColumnsStyleModel { NewName = "目的网点", OldName = "ParentBranchInfoNameEnd", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = DataGridViewContentAlignment.MiddleLeft },
+                    new GridColumnsStyleModel { NewName = "目的站", OldName = "BranchInfoNameEnd", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = DataGridViewContentAlignment.MiddleLeft },
                     new GridColumnsStyleModel { NewName = "运单日期", OldName = "Time", ReadOnly = true, SortMode = true, Width = 100, FormatString = "{0:yyyy-MM-dd}" },
                     new GridColumnsStyleModel { NewName = "运单号", OldName = "SN", ReadOnly = true, SortMode = false, Width = 100 },
-                    new GridColumnsStyleModel { NewName = "状态", OldName = "State", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = (int)DataGridViewContentAlignment.MiddleLeft },
-                    new GridColumnsStyleModel { NewName = "【托】公司名称", OldName = "ShipperContactCorp", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = (int)DataGridViewContentAlignment.MiddleLeft },
-                    new GridColumnsStyleModel { NewName = "【托】联系人", OldName = "ShipperContactName", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = (int)DataGridViewContentAlignment.MiddleLeft },
-                    new GridColumnsStyleModel { NewName = "【收】公司名称", OldName = "ReceiverContactCorp", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = (int)DataGridViewContentAlignment.MiddleLeft },
-                    new GridColumnsStyleModel { NewName = "【收】联系人", OldName = "ReceiverContactName", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = (int)DataGridViewContentAlignment.MiddleLeft },
+                    new GridColumnsStyleModel { NewName = "状态", OldName = "State", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = DataGridViewContentAlignment.MiddleLeft },
+                    new GridColumnsStyleModel { NewName = "【托】公司名称", OldName = "ShipperContactCorp", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = DataGridViewContentAlignment.MiddleLeft },
+                    new GridColumnsStyleModel { NewName = "【托】联系人", OldName = "ShipperContactName", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = DataGridViewContentAlignment.MiddleLeft },
+                    new GridColumnsStyleModel { NewName = "【收】公司名称", OldName = "ReceiverContactCorp", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = DataGridViewContentAlignment.MiddleLeft },
+                    new GridColumnsStyleModel { NewName = "【收】联系人", OldName = "ReceiverContactName", ReadOnly = true, SortMode = false, Width = 100, CellTextAlignment = DataGridViewContentAlignment.MiddleLeft },
                     new GridColumnsStyleModel { NewName = "收支网点", OldName = "OfEndParentBranchName", ReadOnly = true, SortMode = false, Width = 100 },
                     new GridColumnsStyleModel { NewName = "收支站点", OldName = "OfEndBranchName", ReadOnly = true, SortMode = false, Width = 100 },
-                    new GridColumnsStyleModel { NewName = "派送费", OldName = "DeliveryFee", ReadOnly = true, SortMode = false, Width = 100, FormatString = "{0:N0}", CellTextAlignment = (int)DataGridViewContentAlignment.MiddleRight },
+                    new GridColumnsStyleModel { NewName = "派送费", OldName = "DeliveryFee", ReadOnly = true, SortMode = false, Width = 100, FormatString = "{0:N0}", CellTextAlignment = DataGridViewContentAlignment.MiddleRight },
                     new GridColumnsStyleModel { NewName = "核销派送费日期", OldName = "DeliveryFeeChargeOff", ReadOnly = true, SortMode = true, Width = 100, FormatString = "{0:yyyy-MM-dd}" }
                 };
             }

@@ -8,7 +8,6 @@ using TaldaNia.LeasedLine.WinForm.UIBase;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.WinForm.DataAdapter;
 using TaldaNia.LeasedLine.WinForm.Business;
-using TaldaNia.LeasedLine.WinForm.Business.ReprotForms;
 using TaldaNia.LeasedLine.IBll;
 
 namespace TaldaNia.LeasedLine.WinForm.Finance

@@ -12,6 +12,7 @@ namespace TaldaNia.LeasedLine.WinForm.Help
     using TaldaNia.LeasedLine.Ent;
     using TaldaNia.LeasedLine.IBll;
     using TaldaNia.LeasedLine.WinForm.Business;
+    using AppContext = TaldaNia.LeasedLine.WinForm.Business.AppContext;
 
     public class FrmGuideLoader : Form
     {

@@ -251,7 +251,7 @@ namespace TaldaNia.LeasedLine.WinForm.Help
             this.bgWorkerSet.IsShowMessage = false;
             this.bgWorkerSet.MessageTip = null;
             this.bgWorkerSet.ShowControl = this.pnl;
-            this.bgWorkerSet.WaitingDate = ((uint)(0u));
+            this.bgWorkerSet.WaitingDate = 0;
             this.bgWorkerSet.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgWorkerSet_DoWork);
             this.bgWorkerSet.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgWorkerSet_RunWorkerCompleted);
             // 

@@ -10,7 +10,7 @@ namespace TaldaNia.LeasedLine.WinForm.OtherTools
 {   [System.Runtime.InteropServices.ComVisible(true)]
     public partial class FrmPhoneInquiry : FormBase
     {
-        private const string QueryUrl = "http://www.ip138.com:8080/search.asp?action=mobile&mobile={0}";
+        private static string QueryUrl { get { return "http://" + WinForm.Business.Cache.ServerInfoCache[WinForm.BusinessGate.ServerType.WindowServer].ServerIP + ":" + WinForm.Business.Cache.ServerInfoCache[WinForm.BusinessGate.ServerType.WindowServer].ServerPort + "/search.asp?action=mobile&mobile={0}"; } }
         public FrmPhoneInquiry()
         {
             InitializeComponent();

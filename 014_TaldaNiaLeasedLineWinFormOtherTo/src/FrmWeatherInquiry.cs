@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using TaldaNia.LeasedLine.Common.WinService.MilageQuery;
+using TaldaNia.LeasedLine.Common.WinService;
 using TaldaNia.LeasedLine.WinForm.Business;
 using TaldaNia.LeasedLine.WinForm.Controls;
 using TaldaNia.LeasedLine.WinForm.Controls.Validation.Validators;

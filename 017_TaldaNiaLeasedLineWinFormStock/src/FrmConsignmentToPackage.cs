@@ -13,6 +13,7 @@ using TaldaNia.LeasedLine.WinForm.Controls;
 using TaldaNia.LeasedLine.WinForm.Controls.Validation.Validators;
 using TaldaNia.LeasedLine.WinForm.UIBase;
 using TaldaNia.LeasedLine.WinForm.Print;
+using ConsignmentGood = TaldaNia.LeasedLine.Ent.ConsignmentGood;
 
 namespace TaldaNia.LeasedLine.WinForm.Stock
 {

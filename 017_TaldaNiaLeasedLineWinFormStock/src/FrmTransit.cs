@@ -281,7 +281,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = 32,
+                        CellTextAlignment = (DataGridViewContentAlignment)32,
                         NewName = "中转单号",
                         OldName = "TransitID",
                         Order = 1,
@@ -292,7 +292,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = 32,
+                        CellTextAlignment = (DataGridViewContentAlignment)32,
                         NewName = "中转日期",
                         OldName = "Time",
                         Order = 2,
@@ -305,7 +305,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = 32,
+                        CellTextAlignment = (DataGridViewContentAlignment)32,
                         NewName = "出库状态",
                         OldName = "Status",
                         Order = 3,
@@ -316,7 +316,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = 32,
+                        CellTextAlignment = (DataGridViewContentAlignment)32,
                         NewName = "出库日期",
                         OldName = "ThelibraryTime",
                         Order = 4,
@@ -328,7 +328,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = 32,
+                        CellTextAlignment = (DataGridViewContentAlignment)32,
                         NewName = "托运单号",
                         OldName = "Consignmentnote",
                         Order = 5,
@@ -340,7 +340,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = 64,
+                        CellTextAlignment = (DataGridViewContentAlignment)64,
                         NewName = "代收货款",
                         OldName = "CareOfCharges",
                         Order = 6,
@@ -352,7 +352,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = 16,
+                        CellTextAlignment = (DataGridViewContentAlignment)16,
                         NewName = "中转方",
                         OldName = "Transitside",
                         Order = 7,
@@ -363,7 +363,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = 16,
+                        CellTextAlignment = (DataGridViewContentAlignment)16,
                         NewName = "中转网点",
                         OldName = "NetworkName",
                         Order = 8,
@@ -374,7 +374,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = 16,
+                        CellTextAlignment = (DataGridViewContentAlignment)16,
                         NewName = "中转站点",
                         OldName = "NetworkName",
                         Order = 9,
@@ -386,7 +386,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                         CellTextAlignment = 64,
+                         CellTextAlignment = (DataGridViewContentAlignment)64,
                         NewName = "派送费",
                         OldName = "Fee",
                         Order = 10,
@@ -398,7 +398,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = 64,
+                        CellTextAlignment = (DataGridViewContentAlignment)64,
                         NewName = "车牌号",
                         OldName = "CarNo",
                         Order = 11,
@@ -409,7 +409,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = 64,
+                        CellTextAlignment = (DataGridViewContentAlignment)64,
                         NewName = "司机",
                         OldName = "Driver",
                         Order = 12,
@@ -420,7 +420,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = 64,
+                        CellTextAlignment = (DataGridViewContentAlignment)64,
                         NewName = "随车电话",
                         OldName = "Phone",
                         Order = 13,
@@ -431,7 +431,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = 64,
+                        CellTextAlignment = (DataGridViewContentAlignment)64,
                         NewName = "目的站电话",
                         OldName = "Phone2",
                         Order = 14,
@@ -442,7 +442,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = 64,
+                        CellTextAlignment = (DataGridViewContentAlignment)64,
                         NewName = "备注",
                         OldName = "Remarks",
                         Order = 15,

@@ -1,5 +1,6 @@
 // Stand-in for the company's business server (not the product's own code).
 using System;
+using System.Linq;
 using System.ServiceModel;
 using TaldaNia.LeasedLine.WcfExtend.ServiceLocation;
 
@@ -26,14 +27,19 @@ namespace TaldaNia.LeasedLine.Stubs
         {
             LeasedLineService service = new LeasedLineService(Store.Load(seedFile));
             ServiceHost host = new ServiceHost(service, new Uri(string.Format("http://127.0.0.1:{0}/", port)));
-            foreach (Type contract in typeof(LeasedLineService).GetInterfaces())
+            // 名称较长的地址先登记：Mono 按前缀匹配请求地址，否则 IConsignmentBillsChargeOffBll 的请求会落到 IConsignmentBill 上
+            foreach (Type contract in typeof(LeasedLineService).GetInterfaces().OrderByDescending(t => t.Name.Length))
             {
-                if (contract.IsDefined(typeof(ServiceContractAttribute), false))
+                if (contract.IsDefined(typeof(ServiceContractAttribute), false) && contract != typeof(IPhoneQuery))
                 {
                     // 版本更新服务沿用客户端 Web 引用的地址
                     host.AddServiceEndpoint(contract, ServiceLocator.CreateBinding(), contract == typeof(ICheckUpdate) ? "CheckUpdate.asmx" : contract.Name);
                 }
             }
+            // 更新包下载（版本更新服务给出的地址 Update/文件名）
+            host.AddServiceEndpoint(typeof(IUpdateFiles), new WebHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "Update").Behaviors.Add(new System.ServiceModel.Description.WebHttpBehavior());
+            // 手机号码归属地查询页：客户端以 HTTP GET 读取 search.asp
+            host.AddServiceEndpoint(typeof(IPhoneQuery), new System.ServiceModel.WebHttpBinding(), "search.asp").Behaviors.Add(new System.ServiceModel.Description.WebHttpBehavior());
             host.Open();
             return host;
         }

@@ -36,6 +36,16 @@ namespace TaldaNia.LeasedLine.Stubs
         public readonly List<SMStemplates> SMStemplates = new List<SMStemplates>();
         public readonly List<ConsignmentBill4D> ConsignmentBills = new List<ConsignmentBill4D>();
         public readonly List<StowageBill> StowageBills = new List<StowageBill>();
+        public readonly List<Revenue> Revenues = new List<Revenue>();
+        public readonly List<RevenueType> RevenueTypes = new List<RevenueType>();
+        public readonly List<Expenditure> Expenditures = new List<Expenditure>();
+        public readonly List<Borrow> Borrows = new List<Borrow>();
+        public readonly List<RechargeHistory> RechargeHistories = new List<RechargeHistory>();
+        public readonly List<ConsumeHistory> ConsumeHistories = new List<ConsumeHistory>();
+        public readonly List<ConsignmentGood> ConsignmentGoods = new List<ConsignmentGood>();
+        public readonly List<ConsignmentBillPackage> Packages = new List<ConsignmentBillPackage>();
+        public readonly List<PackageGood> PackageGoods = new List<PackageGood>();
+        public readonly List<Transit> Transits = new List<Transit>();
         public SystemSetting SystemSetting;
         /// <summary>
         /// 在线会话：用户ID → 最近一次登录的令牌
@@ -124,6 +134,16 @@ namespace TaldaNia.LeasedLine.Stubs
                 case Contact contact: Contacts.Add(contact); break;
                 case CarInfo car: CarInfos.Add(car); break;
                 case SMStemplates template: SMStemplates.Add(template); break;
+                case Revenue revenue: Revenues.Add(revenue); break;
+                case RevenueType revenueType: RevenueTypes.Add(revenueType); break;
+                case Expenditure expenditure: Expenditures.Add(expenditure); break;
+                case Borrow borrow: Borrows.Add(borrow); break;
+                case RechargeHistory recharge: RechargeHistories.Add(recharge); break;
+                case ConsumeHistory consume: ConsumeHistories.Add(consume); break;
+                case ConsignmentBill4D consignmentBill: ConsignmentBills.Add(consignmentBill); break;
+                case ConsignmentGood good: ConsignmentGoods.Add(good); break;
+                case StowageBill stowageBill: StowageBills.Add(stowageBill); break;
+                case Transit transit: Transits.Add(transit); break;
                 case SystemSetting setting: SystemSetting = setting; break;
                 default: throw new NotSupportedException("Seed element " + entity.GetType().Name + " is not kept by the stand-in");
             }

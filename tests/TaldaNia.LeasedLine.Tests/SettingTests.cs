@@ -61,15 +61,16 @@ namespace TaldaNia.LeasedLine.Tests
         {
             var processes = WCFServiceProxies.Build<IProcessSetBll>();
             Form form = Loaded("Setting", "FrmProcessSet", "bgWorkerGet");
-            Priv.Call(form, "picPeiDanButton_Click", null, EventArgs.Empty);     // 配单出库 off
-            Priv.Call(form, "bgWorkerCanDo_DoWork", null, null);                // no stowage bill is waiting to go out
+            Priv.Call(form, "picPeiZaiRuKuButton_Click", null, EventArgs.Empty);     // 配载入库 off
+            Priv.Call(form, "bgWorkerCanDo_DoWork", null, null);                    // no stowage bill waits to be put into storage
             Assert.True(Priv.Field<bool>(form, "nothing"));
             var context = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new DropCompletions());   // a changed process restarts the program when saved
             try
             {
                 Priv.Call(form, "saveProcess");
-                Assert.True(Priv.Until(() => !processes.ExistsProcess(AllProcesses.StowageLibrary, ServerFixture.Corporation)));
+                Assert.True(Priv.Until(() => !processes.ExistsProcess(AllProcesses.StowageStorage, ServerFixture.Corporation)));
+                Assert.True(processes.ExistsProcess(AllProcesses.StowageLibrary, ServerFixture.Corporation));
                 Assert.True(processes.ExistsProcess(AllProcesses.StowageManage, ServerFixture.Corporation));
                 Assert.True(processes.ExistsProcess(AllProcesses.ConsignmentStorage, ServerFixture.Corporation));
             }

@@ -26,5 +26,41 @@ namespace TaldaNia.LeasedLine.Ent.Exchange
     /// </summary>
     [EnumMember]
     Attachment = 3
+    ,
+    /// <summary>
+    /// 激活请求（XML格式）
+    /// </summary>
+    [EnumMember]
+    Activation = Xml,
+    /// <summary>
+    /// 先发后收（XML格式，防火墙请求）
+    /// </summary>
+    [EnumMember]
+    FirstSendSecond = Xml,
+    /// <summary>
+    /// 代发（XML格式，好友请求）
+    /// </summary>
+    [EnumMember]
+    Proxy = Xml,
+    /// <summary>
+    /// 在线同步传输（XML格式，意见反馈）
+    /// </summary>
+    [EnumMember]
+    在线同步传输 = Xml,
+    /// <summary>
+    /// 请求（XML格式，版本比对）
+    /// </summary>
+    [EnumMember]
+    Request = Xml,
+    /// <summary>
+    /// 队列模式（XML格式，数据单元下载）
+    /// </summary>
+    [EnumMember]
+    队列模式 = Xml,
+    /// <summary>
+    /// 非在线（XML格式，代码值域下载）
+    /// </summary>
+    [EnumMember]
+    NoLine = Xml
   }
 }

@@ -6,5 +6,10 @@ namespace TaldaNia.LeasedLine.Ent.Exchange {
     public enum LogType { 
         Send,
         Receive        
+        ,
+        /// <summary>
+        /// 收（接收日志）
+        /// </summary>
+        收 = Receive
     }
 }

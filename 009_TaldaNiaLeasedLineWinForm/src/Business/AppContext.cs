@@ -85,10 +85,20 @@ namespace TaldaNia.LeasedLine.WinForm.Business
         }
 
         /// <summary>
-        /// 是否已开通交换平台（有交换代码）
+        /// 是否已开通交换平台（有交换代码）；本地还没有交换代码时，向服务器取公司当前激活的交换代码与密码
         /// </summary>
         public static bool IsHaveExchange()
         {
+            if (string.IsNullOrEmpty(ExchangeCode) && User != null)
+            {
+                gz_CorpExchangeCode exchange = WCFServiceProxies.Build<TaldaNia.LeasedLine.IBll.IUserBll>().GetLoginSet(User.ID).gz_CorpExchangeCode;
+                if (exchange != null)
+                {
+                    ExchangeCode = exchange.C_exchangeID;
+                    ExchangeCropName = exchange.username;
+                    ExchangePassWord = exchange.passWord;
+                }
+            }
             return !string.IsNullOrEmpty(ExchangeCode);
         }
 

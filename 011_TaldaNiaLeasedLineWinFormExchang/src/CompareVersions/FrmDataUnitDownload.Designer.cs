@@ -68,8 +68,10 @@ namespace TaldaNia.LeasedLine.WinForm.ExchangeManage.CompareVersions
             this.wdRefresh.IsNesshadeLayer = false;
             this.wdRefresh.IsShowMessage = true;
             this.wdRefresh.MessageTip = null;
-            this.wdRefresh.ShowControl = null;
+            this.wdRefresh.ShowControl = this;
             this.wdRefresh.WaitingDate = 0;
+            this.wdRefresh.DoWork += new System.ComponentModel.DoWorkEventHandler(this.wdRefresh_DoWork);
+            this.wdRefresh.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.wdRefresh_RunWorkerCompleted);
             // 
             // BtnRefresh
             // 

@@ -5,7 +5,7 @@ using TaldaNia.LeasedLine.IBll;
 using TaldaNia.LeasedLine.WinForm.Business;
 using TaldaNia.LeasedLine.WinForm.Controls;
 using TaldaNia.LeasedLine.Ent.Exchange;
-using TaldaNia.LeasedLine.Ent.Exchange.DataUnitDownloadResponse.Body;
+using DataUnit = TaldaNia.LeasedLine.Ent.Exchange.DataUnitDownloadResponse.Body.DataUnit;
 using TaldaNia.LeasedLine.Common;
 using System.ComponentModel;
 using System.Drawing;

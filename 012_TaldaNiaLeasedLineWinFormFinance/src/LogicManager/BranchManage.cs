@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TaldaNia.LeasedLine.Ent;
-using TaldaNia.LeasedLine.WinForm.UIBase.FormBase;
 using TaldaNia.LeasedLine.IBll;
 using TaldaNia.LeasedLine.WinForm.Business;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using TaldaNia.LeasedLine.IBll;
 using TaldaNia.LeasedLine.WinForm.Business;
-using TaldaNia.LeasedLine.WinForm.Business.Others;
-using TaldaNia.LeasedLine.WinForm.Business.DataModel;
 using TaldaNia.LeasedLine.Ent;
 
 namespace TaldaNia.LeasedLine.WinForm.Finance.LogicManager

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using TaldaNia.LeasedLine.IBll;
 using TaldaNia.LeasedLine.WinForm.Business;
-using TaldaNia.LeasedLine.WinForm.Business.ReprotForms;
 using System.ComponentModel;
 using TaldaNia.LeasedLine.WinForm.Finance.Common;
 using TaldaNia.LeasedLine.Ent;

@@ -6,6 +6,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance.StatisticalForm
     using System.Windows.Forms;
     using TaldaNia.LeasedLine.Ent;
     using TaldaNia.LeasedLine.WinForm.Business;
+    using AppContext = TaldaNia.LeasedLine.WinForm.Business.AppContext;
 
     /// <summary>
     /// 控制父窗体下拉框选项状态(统计分析界面)

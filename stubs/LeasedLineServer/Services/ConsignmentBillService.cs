@@ -35,7 +35,7 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public ConsignmentBill4D GetBySN(string consignmentSN, Guid corporationID)
         {
-            throw new NotSupportedException("IConsignmentBill.GetBySN is not served by the stand-in yet");
+            return store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.CorporationID == corporationID && b.SN == consignmentSN);
         }
 
         public IList<ConsignmentBill> GetByShipper(Guid shipperID, Guid corporationID, DateTime start, DateTime end)
@@ -50,7 +50,8 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public IList<ConsignmentBill4D> GetConsignmentBillsAndBranchInfos(Guid corporationID, DateTime start, DateTime end)
         {
-            throw new NotSupportedException("IConsignmentBill.GetConsignmentBillsAndBranchInfos is not served by the stand-in yet");
+            // 开单时间在范围内的托运单（核销窗体据此筛选未核销、已核销）
+            return store.ConsignmentBills.Where(b => Live(b) && b.CorporationID == corporationID && b.Time >= start && b.Time <= end).ToList();
         }
 
         public ConsignmentBill4D[] GetConsignmentBillsByState(Guid corporationID, ConsignmentBillStates state)
@@ -60,7 +61,7 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public ConsignmentGood[] GetConsignmentGoodNPSBySN(string consignmentSN, Guid corporationID)
         {
-            throw new NotSupportedException("IConsignmentBill.GetConsignmentGoodNPSBySN is not served by the stand-in yet");
+            return UnpackedGoods(corporationID, consignmentSN);
         }
 
         public ConsignmentBill GetConsignmentInfoByID(Guid consignmentBillID)
@@ -75,7 +76,7 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public IList<PackageGood> GetPackagesGoodsByPackageID(Guid packageID)
         {
-            throw new NotSupportedException("IConsignmentBill.GetPackagesGoodsByPackageID is not served by the stand-in yet");
+            return store.PackageGoods.Where(g => g.PackageID == packageID.ToString()).ToList();
         }
 
         public IList<ConsignmentBill> GetUnpaidList(Guid shipperID, Guid corporationID, DateTime start, DateTime end)
@@ -85,7 +86,52 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int Packaging(string consignmentSN, Guid corporationID, ConsignmentBillPackage package)
         {
-            throw new NotSupportedException("IConsignmentBill.Packaging is not served by the stand-in yet");
+            // 1 成功，0 失败（件数超出未打包的），-1 托运单状态不允许打包，-2 货物不在托运单上
+            ConsignmentBill4D bill = GetBySN(consignmentSN, corporationID);
+            if (bill == null || (bill.State != ConsignmentBillStates.Received && bill.State != ConsignmentBillStates.InStock))
+            {
+                return -1;
+            }
+            ConsignmentGood[] unpacked = UnpackedGoods(corporationID, consignmentSN);
+            if (package.Goods == null || package.Goods.Length == 0)
+            {
+                return 0;
+            }
+            foreach (ConsignmentGood good in package.Goods)
+            {
+                ConsignmentGood left = unpacked.FirstOrDefault(g => g.ID == good.ID);
+                if (left == null)
+                {
+                    return -2;
+                }
+                if (good.Amount2 <= 0 || good.Amount2 > left.Amount)
+                {
+                    return 0;
+                }
+            }
+            Stamp(package);
+            package.ConsignmentBillSN = consignmentSN;
+            package.CorporationID = corporationID;
+            package.DelFlag = DelFlags.Normal;
+            package.SN = consignmentSN + "-" + (store.Packages.Count(p => p.ConsignmentBillSN == consignmentSN) + 1).ToString("00");
+            package.RealAmount = package.Amount;
+            package.RealWeight = package.Weight;
+            package.RealSize = package.Size;
+            package.NetworkID = bill.BranchInfoID ?? Guid.Empty;
+            package.NetworkName = bill.BranchInfoName;
+            package.ParentBranchID = bill.parentBranchInfoID;
+            foreach (ConsignmentGood good in package.Goods)
+            {
+                store.PackageGoods.Add(new PackageGood
+                {
+                    ID = Guid.NewGuid(), PackageID = package.ID.ToString(), ConsignmentBillSN = consignmentSN, ConsignmentGoodID = good.ID,
+                    CorporationID = corporationID, Name = good.Name, UnitType = good.UnitType, Amount = good.Amount2, Weight = good.Weight2, Size = good.Size2,
+                });
+            }
+            package.Goods = null;
+            package.RemainGoods = null;
+            store.Packages.Add(package);
+            return 1;
         }
 
         public int SendArrival(string shipperSmsText, string receiverSmsText, Guid startBranchID, string startBranchSmsText, Guid consignmentBillID)
@@ -120,7 +166,19 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int UnPackaging(Guid packageID, Guid corporationID, string consignmentSN)
         {
-            throw new NotSupportedException("IConsignmentBill.UnPackaging is not served by the stand-in yet");
+            // 1 成功，-1 托运单状态不允许拆包，-2 包不存在
+            ConsignmentBillPackage package = store.Packages.FirstOrDefault(p => Live(p) && p.ID == packageID && p.CorporationID == corporationID && p.ConsignmentBillSN == consignmentSN);
+            if (package == null)
+            {
+                return -2;
+            }
+            ConsignmentBill4D bill = GetBySN(consignmentSN, corporationID);
+            if (bill == null || (bill.State != ConsignmentBillStates.Received && bill.State != ConsignmentBillStates.InStock))
+            {
+                return -1;
+            }
+            package.DelFlag = DelFlags.Deleted;
+            return 1;
         }
     }
 }

@@ -56,7 +56,8 @@ namespace TaldaNia.LeasedLine.Stubs
                 entBranchInfo = store.BranchInfos.Where(b => Live(b) && b.CorporationID == user.CorporationID).ToList(),
                 RightsGUIDList = store.UserRights.Where(r => r.UserID == userID).Select(r => r.RightID)
                     .Union(store.RoleRights.Where(r => roleIDs.Contains(r.RoleID)).Select(r => r.RightID)).ToList(),
-                gzActionTypeList = new List<GZActionType>()
+                gzActionTypeList = exchange.ActionTypes,
+                gz_CorpExchangeCode = exchange.Activations.FirstOrDefault(a => a.corporationID == user.CorporationID)
             };
         }
 

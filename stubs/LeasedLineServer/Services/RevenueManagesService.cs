@@ -1,34 +1,80 @@
 // Stand-in for the company's business server (not the product's own code).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.IBll;
 
 namespace TaldaNia.LeasedLine.Stubs
 {
     /// <summary>
-    /// 收入管理：尚未由替身服务器提供（调用它的部分接入时补上）
+    /// 收入管理：公司的收入记录
     /// </summary>
     internal partial class LeasedLineService : IRevenueManagesBll
     {
+        /// <summary>
+        /// 收入日期在范围内、删除标识相符的收入记录
+        /// </summary>
         public IList<Revenue> GetRevenue(DateTime start, DateTime end, Guid corporationID, DelFlags delFlag)
         {
-            throw new NotSupportedException("IRevenueManagesBll.GetRevenue is not served by the stand-in yet");
+            return store.Revenues.Where(r => r.CorporationID == corporationID && r.DelFlag == delFlag
+                && r.RevenueDate >= start && r.RevenueDate <= end).OrderBy(r => r.RevenueDate).ToList();
         }
 
         public Revenue GetRevenueByID(Guid revenueID)
         {
-            throw new NotSupportedException("IRevenueManagesBll.GetRevenueByID is not served by the stand-in yet");
+            return store.Revenues.FirstOrDefault(r => Live(r) && r.ID == revenueID);
         }
 
         public decimal GetRevenueSumRevenueMoney(StatusEnum status, Guid corporationID, DelFlags delFlag)
         {
-            throw new NotSupportedException("IRevenueManagesBll.GetRevenueSumRevenueMoney is not served by the stand-in yet");
+            return store.Revenues.Where(r => r.CorporationID == corporationID && r.Status == status && r.DelFlag == delFlag).Sum(r => r.RevenueMoney);
         }
 
+        /// <summary>
+        /// 设置状态（作废）：只改录入方式相符的记录；1 成功，0 不存在或不可改
+        /// </summary>
         public int InvalidRevenue(Guid revenueID, StatusEnum status, CreateTypes createType)
         {
-            throw new NotSupportedException("IRevenueManagesBll.InvalidRevenue is not served by the stand-in yet");
+            Revenue revenue = GetRevenueByID(revenueID);
+            if (revenue == null || revenue.ByType != createType)
+            {
+                return 0;
+            }
+            revenue.Status = status;
+            return 1;
+        }
+
+        public int AddRevenue(Revenue revenue)
+        {
+            Stamp(revenue);
+            store.Revenues.Add(revenue);
+            return 1;
+        }
+
+        /// <summary>
+        /// 修改可编辑的各项；1 成功，0 不存在
+        /// </summary>
+        public int UpdateRevenue(Revenue revenue)
+        {
+            Revenue kept = GetRevenueByID(revenue.ID);
+            if (kept == null)
+            {
+                return 0;
+            }
+            kept.ParentRevenueSiteID = revenue.ParentRevenueSiteID;
+            kept.ParentRevenueSiteName = revenue.ParentRevenueSiteName;
+            kept.RevenueSiteID = revenue.RevenueSiteID;
+            kept.RevenueSiteName = revenue.RevenueSiteName;
+            kept.RevenueDate = revenue.RevenueDate;
+            kept.ByMonth = revenue.ByMonth;
+            kept.RevenueTypeID = revenue.RevenueTypeID;
+            kept.RevenueTypeName = revenue.RevenueTypeName;
+            kept.RevenueSummary = revenue.RevenueSummary;
+            kept.RevenueMoney = revenue.RevenueMoney;
+            kept.Certificate = revenue.Certificate;
+            kept.Remark = revenue.Remark;
+            return 1;
         }
     }
 }

@@ -44,6 +44,27 @@ namespace TaldaNia.LeasedLine.Ent.Exchange._3_1_1
         /// </summary>
         [EnumMember]
         Duplicate = 7
+        ,
+        /// <summary>
+        /// 新建（激活请求）
+        /// </summary>
+        [EnumMember]
+        New = Addition,
+        /// <summary>
+        /// 上行（意见反馈上传）
+        /// </summary>
+        [EnumMember]
+        上行 = 8,
+        /// <summary>
+        /// 请求（防火墙、好友设置请求）
+        /// </summary>
+        [EnumMember]
+        Request = 9,
+        /// <summary>
+        /// 即时消息（好友查询）
+        /// </summary>
+        [EnumMember]
+        InstantMessage = 10
     }
 
 }
