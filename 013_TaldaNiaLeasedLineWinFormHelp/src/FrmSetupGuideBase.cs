@@ -21,5 +21,18 @@ namespace TaldaNia.LeasedLine.WinForm.Help
             this.FormBorderStyle = FormBorderStyle.None;
             this.StartPosition = FormStartPosition.CenterScreen;
         }
+
+        /// <summary>
+        /// 作为向导的一页放进 FrmGuideLoader 的面板时，从面板左上角开始（Mono 对非顶层窗体也按屏幕居中）
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (!this.TopLevel)
+            {
+                this.StartPosition = FormStartPosition.Manual;
+                this.Location = Point.Empty;
+            }
+            base.OnLoad(e);
+        }
     }
 }
