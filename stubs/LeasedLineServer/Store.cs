@@ -151,12 +151,11 @@ namespace TaldaNia.LeasedLine.Stubs
     }
 
     /// <summary>
-    /// 用户的机器码与绑定状态（User 实体没有机器码字段，单独保存）
+    /// 用户的机器码（User 实体没有机器码字段，单独保存；绑定状态在 User 上）
     /// </summary>
     internal sealed class MachineBinding
     {
         public Guid UserID;
         public string MachineCode;
-        public int State;
     }
 }

@@ -109,7 +109,7 @@ namespace TaldaNia.LeasedLine.Stubs
             }
             stored.MachineBingdingState = (MachineBindingStates)machineBindingState;
             store.MachineBindings.RemoveAll(m => m.UserID == userID);
-            store.MachineBindings.Add(new MachineBinding { UserID = userID, MachineCode = machineCode, State = machineBindingState });
+            store.MachineBindings.Add(new MachineBinding { UserID = userID, MachineCode = machineCode });
             return 1;
         }
 
