@@ -39,8 +39,7 @@ namespace TaldaNia.LeasedLine.Tests
 
         static Form Loaded(Form form)
         {
-            Assert.True(Priv.Until(() => !Priv.Field<BackgroundWorker>(form, "wdBackgroundWorker1").IsBusy));
-            return form;
+            return Priv.Idle(form, "wdBackgroundWorker1");
         }
 
         static Form Reloaded(Form list)

@@ -22,9 +22,7 @@ namespace TaldaNia.LeasedLine.Tests
 
         static Form Loaded(string part, string name, params string[] workers)
         {
-            Form form = Priv.Open(part, name);
-            Assert.True(Priv.Until(() => workers.All(w => !Priv.Field<BackgroundWorker>(form, w).IsBusy)));
-            return form;
+            return Priv.Idle(Priv.Open(part, name), workers);
         }
 
         /// <summary>Activates the demo corporation with the stand-in's exchange code GD0001 / 123456, unless it is already.</summary>

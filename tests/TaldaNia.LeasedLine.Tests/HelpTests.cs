@@ -33,19 +33,13 @@ namespace TaldaNia.LeasedLine.Tests
             return (Form)Priv.Field<Panel>(loader, "formPanel").Controls[0];
         }
 
-        static Form Loaded(Form form, string worker)
-        {
-            Assert.True(Priv.Until(() => !Priv.Field<BackgroundWorker>(form, worker).IsBusy));
-            return form;
-        }
-
         /// <summary>Presses 下一步 on the current step and waits for the next one's list.</summary>
         static Form Next(Form loader, string name, string worker = "wdBackgroundWorker1")
         {
             Priv.Call(Step(loader), "btnNextStep_Click", null, EventArgs.Empty);
             Form step = Step(loader);
             Assert.Equal(name, step.Name);
-            return worker == null ? step : Loaded(step, worker);
+            return worker == null ? step : Priv.Idle(step, worker);
         }
 
         /// <summary>Opens an add/edit dialog of the guide with the arguments its step passes, as a form of its own.</summary>
@@ -79,7 +73,7 @@ namespace TaldaNia.LeasedLine.Tests
                 // 2 员工: add one through the add dialog; the list shows it
                 Form employees = Next(loader, "FrmSetupGuideStep2");
                 Assert.Equal(new[] { "001" }, Column(employees, "colNumber"));
-                Form employee = Loaded(Dialog(employees, "FrmSetupGuideStep2Operas", "FrmSetupGuideStep2", null, Guid.Empty), "bgWorkerGetEmployeeList");
+                Form employee = Priv.Idle(Dialog(employees, "FrmSetupGuideStep2Operas", "FrmSetupGuideStep2", null, Guid.Empty), "bgWorkerGetEmployeeList");
                 Priv.Field<TextBox>(employee, "txtEmployeesNumber").Text = "002";
                 Priv.Field<TextBox>(employee, "txtEmployeeName").Text = "钱十";
                 Priv.Call(employee, "btnSave_Click", null, EventArgs.Empty);
@@ -103,7 +97,7 @@ namespace TaldaNia.LeasedLine.Tests
                 Priv.Field<TextBox>(website, "txtTel").Text = "0731-11112222";
                 Priv.Call(website, "btnSave_Click", null, EventArgs.Empty);
                 Assert.True(website.IsDisposed);
-                Loaded(websites, "wdBackgroundWorker1");
+                Priv.Idle(websites, "wdBackgroundWorker1");
                 Assert.Equal("0731-11112222", WCFServiceProxies.Build<IBranchInfoBll>().GetBranchInfoByID(GuideWebsite).Tel);
 
                 // 4.5 站点: a site added under the website

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TaldaNia.LeasedLine.WinForm.Launcher.Menu;
+using Xunit;
 
 namespace TaldaNia.LeasedLine.Tests
 {
@@ -32,6 +33,13 @@ namespace TaldaNia.LeasedLine.Tests
             Form opened = new MenuAction(item).CreateForm();
             opened.Show();
             return opened;
+        }
+
+        /// <summary>Waits until none of the form's named background workers is busy, and returns the form.</summary>
+        public static Form Idle(Form form, params string[] workers)
+        {
+            Assert.True(Until(() => workers.All(w => !Field<System.ComponentModel.BackgroundWorker>(form, w).IsBusy)));
+            return form;
         }
 
         /// <summary>Lets the form's background workers and their completions run until done holds (at most a minute).</summary>

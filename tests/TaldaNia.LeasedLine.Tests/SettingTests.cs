@@ -23,9 +23,7 @@ namespace TaldaNia.LeasedLine.Tests
 
         static Form Loaded(string part, string name, string worker)
         {
-            Form form = Priv.Open(part, name);
-            Assert.True(Priv.Until(() => !Priv.Field<BackgroundWorker>(form, worker).IsBusy));
-            return form;
+            return Priv.Idle(Priv.Open(part, name), worker);
         }
 
         [Fact]

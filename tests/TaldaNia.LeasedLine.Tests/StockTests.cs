@@ -33,7 +33,7 @@ namespace TaldaNia.LeasedLine.Tests
 
         static void Done(Form form, params string[] workers)
         {
-            Assert.True(Priv.Until(() => workers.All(w => !Priv.Field<BackgroundWorker>(form, w).IsBusy)));
+            Priv.Idle(form, workers);
             var watch = System.Diagnostics.Stopwatch.StartNew();
             while (watch.ElapsedMilliseconds < 500)      // the completions run after IsBusy drops
                 Application.DoEvents();
