@@ -38,6 +38,20 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessGate
         /// <summary>
         /// 托运方式
         /// </summary>
-        TransferMode =3
+        TransferMode =3,
+        /// <summary>
+        /// 物品单位
+        /// </summary>
+        goodsUnit = 4,
+        /// <summary>
+        /// 标签备注
+        /// </summary>
+        labelRemark = 5,
+        物品名称 = goodsName,
+        物品单位 = goodsUnit,
+        标签备注 = labelRemark,
+        品名 = goodsName,
+        单位 = goodsUnit,
+        备注 = labelRemark
     }
 }

@@ -125,5 +125,35 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("托运单入库")]
         ConsignmentBill4d = ConsignmentStorage,
+        /// <summary>
+        /// 托运单入库
+        /// </summary>
+        [EnumMember]
+        [Description("托运单入库")]
+        入库 = ConsignmentStorage,
+        /// <summary>
+        /// 托运单入库
+        /// </summary>
+        [EnumMember]
+        [Description("托运单入库")]
+        Warehousing = ConsignmentStorage,
+        /// <summary>
+        /// 收货确认
+        /// </summary>
+        [EnumMember]
+        [Description("收货确认")]
+        收货确认 = StationConfirm,
+        /// <summary>
+        /// 配载单管理
+        /// </summary>
+        [EnumMember]
+        [Description("配载单管理")]
+        Stowage = StowageManage,
+        /// <summary>
+        /// 配载单出库（发车）
+        /// </summary>
+        [EnumMember]
+        [Description("配载单出库")]
+        Departure = StowageLibrary,
     }
 }

@@ -65,5 +65,15 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         PurchaseDepartment = Buyer,
+        /// <summary>
+        /// 收货代理人
+        /// </summary>
+        [EnumMember]
+        收货代理人 = Receiver,
+        /// <summary>
+        /// 托运单位
+        /// </summary>
+        [EnumMember]
+        托运单位 = Shipper,
     }
 }

@@ -29,5 +29,41 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("否")]
         Sell = No,
+        /// <summary>
+        /// 自营（没有代结）
+        /// </summary>
+        [EnumMember]
+        [Description("否")]
+        自营单 = No,
+        /// <summary>
+        /// 已经代结
+        /// </summary>
+        [EnumMember]
+        [Description("是")]
+        是 = Yes,
+        /// <summary>
+        /// 已经代结
+        /// </summary>
+        [EnumMember]
+        [Description("是")]
+        Sold = Yes,
+        /// <summary>
+        /// 转卖单据（已经代结）
+        /// </summary>
+        [EnumMember]
+        [Description("是")]
+        转卖单据 = Yes,
+        /// <summary>
+        /// 转运（已经代结）
+        /// </summary>
+        [EnumMember]
+        [Description("是")]
+        转运 = Yes,
+        /// <summary>
+        /// 转运单（已经代结）
+        /// </summary>
+        [EnumMember]
+        [Description("是")]
+        转运单 = Yes,
     }
 }

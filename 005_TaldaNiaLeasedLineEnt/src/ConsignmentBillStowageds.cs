@@ -71,5 +71,53 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("没有建立过单据")]
         UnFinished = No,
+        /// <summary>
+        /// 未配载
+        /// </summary>
+        [EnumMember]
+        [Description("没有建立过单据")]
+        未配载 = No,
+        /// <summary>
+        /// 未配载
+        /// </summary>
+        [EnumMember]
+        [Description("没有建立过单据")]
+        NotStowaged = No,
+        /// <summary>
+        /// 未装货（未配载）
+        /// </summary>
+        [EnumMember]
+        [Description("没有建立过单据")]
+        未装货 = No,
+        /// <summary>
+        /// 未定义（没有建立过单据）
+        /// </summary>
+        [EnumMember]
+        [Description("没有建立过单据")]
+        未定义 = No,
+        /// <summary>
+        /// 配载操作（已配载）
+        /// </summary>
+        [EnumMember]
+        [Description("有建立过配载单")]
+        配载操作 = Stowaged,
+        /// <summary>
+        /// 中转
+        /// </summary>
+        [EnumMember]
+        [Description("有建立中转单")]
+        中转 = Transit,
+        /// <summary>
+        /// 自提
+        /// </summary>
+        [EnumMember]
+        [Description("有建立自提单")]
+        自提 = PickedUp,
+        /// <summary>
+        /// 送货
+        /// </summary>
+        [EnumMember]
+        [Description("有建立过送货单")]
+        送货 = Delived,
     }
 }

@@ -33,6 +33,26 @@ namespace TaldaNia.LeasedLine.Ent
         /// 未确认（未核销）
         /// </summary>
         [EnumMember, Description("核销")]
-        UnConfirm = UnConfirmed
+        UnConfirm = UnConfirmed,
+        /// <summary>
+        /// 新记录（未核销）
+        /// </summary>
+        [EnumMember, Description("核销")]
+        NewRecord = UnConfirmed,
+        /// <summary>
+        /// 未核销
+        /// </summary>
+        [EnumMember, Description("核销")]
+        Objected = UnConfirmed,
+        /// <summary>
+        /// 已核销
+        /// </summary>
+        [EnumMember, Description("反核销")]
+        Confirm = Confirmed,
+        /// <summary>
+        /// 已核销
+        /// </summary>
+        [EnumMember, Description("反核销")]
+        Reconciliated = Confirmed,
     }
 }

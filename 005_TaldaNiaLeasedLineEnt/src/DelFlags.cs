@@ -70,5 +70,119 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("正常的")]
         UnDelete = Normal,
+        /// <summary>
+        /// 未删除
+        /// </summary>
+        [EnumMember]
+        [Description("正常的")]
+        未删除 = Normal,
+        /// <summary>
+        /// 未删除（否）
+        /// </summary>
+        [EnumMember]
+        [Description("正常的")]
+        否 = Normal,
+        /// <summary>
+        /// 有效（未删除）
+        /// </summary>
+        [EnumMember]
+        [Description("正常的")]
+        有效 = Normal,
+        /// <summary>
+        /// 默认（未删除）
+        /// </summary>
+        [EnumMember]
+        [Description("正常的")]
+        Default = Normal,
+        /// <summary>
+        /// 可用（未删除）
+        /// </summary>
+        [EnumMember]
+        [Description("正常的")]
+        Enabled = Normal,
+        /// <summary>
+        /// 存在（未删除）
+        /// </summary>
+        [EnumMember]
+        [Description("正常的")]
+        Exist = Normal,
+        /// <summary>
+        /// 已删除
+        /// </summary>
+        [EnumMember]
+        [Description("已经删除的")]
+        已删除 = Deleted,
+        /// <summary>
+        /// 作废（已删除）
+        /// </summary>
+        [EnumMember]
+        [Description("已经删除的")]
+        作废 = Deleted,
+        /// <summary>
+        /// 作废未审批（已删除）
+        /// </summary>
+        [EnumMember]
+        [Description("已经删除的")]
+        作废未审批 = Deleted,
+        /// <summary>
+        /// 作废（已删除）
+        /// </summary>
+        [EnumMember]
+        [Description("已经删除的")]
+        Disable = Deleted,
+        /// <summary>
+        /// 作废（已删除）
+        /// </summary>
+        [EnumMember]
+        [Description("已经删除的")]
+        CancelOut = Deleted,
+        /// <summary>
+        /// 已删除
+        /// </summary>
+        [EnumMember]
+        [Description("已经删除的")]
+        Del = Deleted,
+        /// <summary>
+        /// 已删除
+        /// </summary>
+        [EnumMember]
+        [Description("已经删除的")]
+        Delete = Deleted,
+        /// <summary>
+        /// 已删除
+        /// </summary>
+        [EnumMember]
+        [Description("已经删除的")]
+        Remove = Deleted,
+        /// <summary>
+        /// 已删除
+        /// </summary>
+        [EnumMember]
+        [Description("已经删除的")]
+        Removed = Deleted,
+        /// <summary>
+        /// 软删除（已删除）
+        /// </summary>
+        [EnumMember]
+        [Description("已经删除的")]
+        软删除 = Deleted,
+        /// <summary>
+        /// 作废（已删除）
+        /// </summary>
+        [EnumMember]
+        [Description("已经删除的")]
+        Abolish = Deleted,
+        /// <summary>
+        /// 作废（已删除）
+        /// </summary>
+        [EnumMember]
+        [Description("已经删除的")]
+        Invalidated = Deleted,
+        /// <summary>
+        /// 是（已删除）
+        /// </summary>
+        [EnumMember]
+        [Description("已经删除的")]
+        Yes = Deleted,
     }
 }

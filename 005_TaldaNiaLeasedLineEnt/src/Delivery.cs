@@ -125,7 +125,31 @@ namespace TaldaNia.LeasedLine.Ent
             /// <summary> 未出库</summary>
             [EnumMember]
             [Description("未出库")]
-            Notalibrary = 30
+            Notalibrary = 30,
+            /// <summary>
+            /// 提货（已出库）
+            /// </summary>
+            [EnumMember]
+            [Description("已出库")]
+            提货 = Hasalibrary,
+            /// <summary>
+            /// 已出库
+            /// </summary>
+            [EnumMember]
+            [Description("已出库")]
+            YIChuKu = Hasalibrary,
+            /// <summary>
+            /// 入库（未出库）
+            /// </summary>
+            [EnumMember]
+            [Description("未出库")]
+            入库 = Notalibrary,
+            /// <summary>
+            /// 未出库
+            /// </summary>
+            [EnumMember]
+            [Description("未出库")]
+            WeiChuKu = Notalibrary,
         }
     }
 }

@@ -144,6 +144,12 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("到站")]
         AlreadyStorage = Arrived,
+        /// <summary>
+        /// 已到站（同 Arrived）
+        /// </summary>
+        [EnumMember]
+        [Description("到站")]
+        ReArriving = Arrived,
 
         #endregion
     }
@@ -521,6 +527,66 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         ConsignmentBillPackageInfo,
+        /// <summary>
+        /// 提货单打印
+        /// </summary>
+        [EnumMember]
+        TiHuoDan,
+        /// <summary>
+        /// 信封打印
+        /// </summary>
+        [EnumMember]
+        Envelope,
+        /// <summary>
+        /// 业务短驳现金费用打印
+        /// </summary>
+        [EnumMember]
+        BusinessDrayageCashFee,
+        /// <summary>
+        /// 托运单（钢板）打印
+        /// </summary>
+        [EnumMember]
+        ConsignmentBill4D,
+        /// <summary>
+        /// 运单打印
+        /// </summary>
+        [EnumMember]
+        运单,
+        /// <summary>
+        /// 专线托运单打印
+        /// </summary>
+        [EnumMember]
+        专线托运单,
+        /// <summary>
+        /// 专线托运单（套打）打印
+        /// </summary>
+        [EnumMember]
+        专线托运套,
+        /// <summary>
+        /// 运单协议模板（同 FrmWatillbXieYiPrint）
+        /// </summary>
+        [EnumMember]
+        协议 = FrmWatillbXieYiPrint,
+        /// <summary>
+        /// 卸货清单打印（同 FrmStowageUnburdenListPrint）
+        /// </summary>
+        [EnumMember]
+        打印卸货清单 = FrmStowageUnburdenListPrint,
+        /// <summary>
+        /// 配载清单打印（同 FrmStowageListPrint）
+        /// </summary>
+        [EnumMember]
+        打印配载清单 = FrmStowageListPrint,
+        /// <summary>
+        /// 零担卸货清单打印（同 FrmStowageZeroListPrint）
+        /// </summary>
+        [EnumMember]
+        打印零担卸货清单 = FrmStowageZeroListPrint,
+        /// <summary>
+        /// 配载零单打印（同 FrmStowageZeroListPrint）
+        /// </summary>
+        [EnumMember]
+        PrintIndexZero = FrmStowageZeroListPrint,
     }
     #endregion
 
@@ -616,7 +682,13 @@ namespace TaldaNia.LeasedLine.Ent
         Blue = 5,
         [Description("黄")]
         [EnumMember]
-        Yellow = 10
+        Yellow = 10,
+        /// <summary>
+        /// 蓝（同 Blue）
+        /// </summary>
+        [Description("蓝")]
+        [EnumMember]
+        蓝 = Blue,
     }
 
     /// <summary>
@@ -849,6 +921,11 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         StowageList = 3,
+        /// <summary>
+        /// 配载清单打印（同 StowageList）
+        /// </summary>
+        [EnumMember]
+        StowageBill = StowageList,
 
     }
 
@@ -905,6 +982,31 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [EnumMember]
         HwtdyqdIndexType5 = 5,
+        /// <summary>
+        /// 1
+        /// </summary>
+        [EnumMember]
+        Index1 = IndexOne,
+        /// <summary>
+        /// 2
+        /// </summary>
+        [EnumMember]
+        Index2 = IndexTwo,
+        /// <summary>
+        /// 3
+        /// </summary>
+        [EnumMember]
+        Index3 = IndexThree,
+        /// <summary>
+        /// 4
+        /// </summary>
+        [EnumMember]
+        Index4 = IndexFour,
+        /// <summary>
+        /// 5
+        /// </summary>
+        [EnumMember]
+        Index5 = HwtdyqdIndexType5,
     }
 
     /// <summary>

@@ -103,6 +103,126 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("托运单查询时间选择")]
         WaybillDefaultQueryTime = ConsignSeletTimeType,
+        /// <summary>
+        /// 托运单必填
+        /// </summary>
+        [EnumMember]
+        [Description("托运单必填")]
+        托运单必填 = 50,
+        /// <summary>
+        /// 托运单是否必须填写（同 托运单必填）
+        /// </summary>
+        [EnumMember]
+        [Description("托运单必填")]
+        托运单是否必须填写 = 托运单必填,
+        /// <summary>
+        /// 货物保价比率
+        /// </summary>
+        [EnumMember]
+        [Description("货物保价比率")]
+        InsuranceRates = PriceThan,
+        /// <summary>
+        /// 系统单价比例（货物保价比率）
+        /// </summary>
+        [EnumMember]
+        [Description("货物保价比率")]
+        系统单价比例 = PriceThan,
+        /// <summary>
+        /// 运费折扣控制（同 PriceThan）
+        /// </summary>
+        [EnumMember]
+        [Description("货物保价比率")]
+        运费折扣控制 = PriceThan,
+        /// <summary>
+        /// 计算类型
+        /// </summary>
+        [EnumMember]
+        [Description("计算类型")]
+        计算类型 = CalculateType,
+        /// <summary>
+        /// 计算公式（同 CalculateType）
+        /// </summary>
+        [EnumMember]
+        [Description("计算类型")]
+        PaymentFormula = CalculateType,
+        /// <summary>
+        /// 托运单计算公式（同 CalculateType）
+        /// </summary>
+        [EnumMember]
+        [Description("计算类型")]
+        托运单计算公式 = CalculateType,
+        /// <summary>
+        /// 重量价格比例
+        /// </summary>
+        [EnumMember]
+        [Description("重量价格比例")]
+        重量比例 = WeightThan,
+        /// <summary>
+        /// 不足1公斤算1公斤（同 WeightThan）
+        /// </summary>
+        [EnumMember]
+        [Description("重量价格比例")]
+        不足1公斤算1公斤 = WeightThan,
+        /// <summary>
+        /// 体积价格比例
+        /// </summary>
+        [EnumMember]
+        [Description("体积价格比例")]
+        体积比例 = VolumeThan,
+        /// <summary>
+        /// 体积默认数（同 VolumeThan）
+        /// </summary>
+        [EnumMember]
+        [Description("体积价格比例")]
+        体积默认数 = VolumeThan,
+        /// <summary>
+        /// 手动托运单（同 IsHandSn）
+        /// </summary>
+        [EnumMember]
+        [Description("手动托运单")]
+        QuotOpen = IsHandSn,
+        /// <summary>
+        /// 自编托运单号（同 IsHandSn）
+        /// </summary>
+        [EnumMember]
+        [Description("手动托运单")]
+        SystemConfig_BillSelfNO = IsHandSn,
+        /// <summary>
+        /// 手动托运单（同 IsHandSn）
+        /// </summary>
+        [EnumMember]
+        [Description("手动托运单")]
+        hschoosebills = IsHandSn,
+        /// <summary>
+        /// 运单模式：是否为简版运单
+        /// </summary>
+        [EnumMember]
+        [Description("是否为简版运单")]
+        运单模式 = IsConsignmentSampleType,
+        /// <summary>
+        /// 是否为简版运单
+        /// </summary>
+        [EnumMember]
+        [Description("是否为简版运单")]
+        货物运输单是否样式打印 = IsConsignmentSampleType,
+        /// <summary>
+        /// 是否为简版运单
+        /// </summary>
+        [EnumMember]
+        [Description("是否为简版运单")]
+        ConsignmentValueSample = IsConsignmentSampleType,
+        /// <summary>
+        /// 是否减版运单（同 IsConsignmentSampleType）
+        /// </summary>
+        [EnumMember]
+        [Description("是否为简版运单")]
+        系统 = IsConsignmentSampleType,
+        /// <summary>
+        /// 是否减版运单（同 IsConsignmentSampleType）
+        /// </summary>
+        [EnumMember]
+        [Description("是否为简版运单")]
+        多种 = IsConsignmentSampleType,
 
         #endregion
     }

@@ -188,6 +188,18 @@ namespace TaldaNia.LeasedLine.Ent
             [EnumMember]
             [Description("已出库")]
             Yeslibrary = Hasalibrary,
+            /// <summary>
+            /// 提货（已出库）
+            /// </summary>
+            [EnumMember]
+            [Description("已出库")]
+            提货 = Hasalibrary,
+            /// <summary>
+            /// 入库（未出库）
+            /// </summary>
+            [EnumMember]
+            [Description("未出库")]
+            入库 = Notalibrary,
         }
     }
 }

@@ -11,14 +11,13 @@ using System.Security.Permissions;
 using System.Threading;
 using System.Windows.Forms;
 using TaldaNia.LeasedLine.Common;
-using TaldaNia.LeasedLine.Common.DateExtension;
 using TaldaNia.LeasedLine.Common.Log;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.IBll;
 using TaldaNia.LeasedLine.WinForm.Business;
 using TaldaNia.LeasedLine.WinForm.BusinessGate;
 using TaldaNia.LeasedLine.WinForm.UIBase;
-using TaldaNia.LeasedLine.WinForm.UIBase.Interface;
+using ConsignmentGood = TaldaNia.LeasedLine.Ent.ConsignmentGood;
 
 namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 {

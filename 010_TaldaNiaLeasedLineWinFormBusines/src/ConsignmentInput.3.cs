@@ -8,36 +8,21 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using TaldaNia.LeasedLine.WinForm.UIBase;
-using TaldaNia.LeasedLine.WinForm.BusinessDataAdapter;
 using TaldaNia.LeasedLine.Ent;
-using TaldaNia.LeasedLine.Ent.DTO;
 using TaldaNia.LeasedLine.IBll;
 using TaldaNia.LeasedLine.WinForm.Business;
 using System.Data;
 using TaldaNia.LeasedLine.WinForm.BusinessGate;
-using Constants = TaldaNia.LeasedLine.WinForm.Business.Constants;
-using TaldaNia.LeasedLine.IBll.IAccountable;
 using TaldaNia.LeasedLine.Common.Log;
-using TaldaNia.LeasedLine.Ent.Constant;
 using TaldaNia.LeasedLine.WinForm.Business.Eitity;
-using TaldaNia.LeasedLine.Common.RuleOperation;
 using TaldaNia.LeasedLine.Common;
-using TaldaNia.LeasedLine.WinForm.Business.Security;
 using TaldaNia.LeasedLine.WinForm.Controls.DataGridView;
 using Newtonsoft.Json;
-using TaldaNia.LeasedLine.WinForm.WaybillPrint;
 using TaldaNia.LeasedLine.WinForm.Print;
-using TaldaNia.LeasedLine.WinForm.WaybillPrint.Enum;
-using TaldaNia.LeasedLine.WinForm.WaybillPrint.Model;
-using TaldaNia.LeasedLine.WinForm.WaybillPrint.Operation;
 using TaldaNia.LeasedLine.WinForm.Controls;
-using TaldaNia.LeasedLine.Common.Extension;
-using TaldaNia.LeasedLine.WinForm.Business.Log;
 using TaldaNia.LeasedLine.WinForm.Finance;
-using TaldaNia.LeasedLine.WinForm.Business.Eitity.Enums;
 
 namespace TaldaNia.LeasedLine.WinForm.BusinessManage {
-	[ComVisible(true)]
 	[PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
 	public partial class ConsignmentInput : FormBase {
         #region 创建客户表格
@@ -629,34 +614,34 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage {
             if (newConsignmentbill.Goods[0].Name.IsNullOrEmpty() == false) {
                 commoninfoService.AddCommonInfo(
                     newConsignmentbill.Goods[0].Name,
-                    (int)WSCommonInfoType.物品名称,
+                    (int)CommonInfoType.物品名称,
                     AppContext.User.CorporationID);
 
             }
             if (newConsignmentbill.Goods[1].Name.IsNullOrEmpty() == false) {
                 commoninfoService.AddCommonInfo(
                     newConsignmentbill.Goods[1].Name,
-                    (int)WSCommonInfoType.物品名称,
+                    (int)CommonInfoType.物品名称,
                     AppContext.User.CorporationID);
             }
             if (newConsignmentbill.Goods[0].UnitType.IsNullOrEmpty() == false) {
                 commoninfoService.AddCommonInfo(
                     newConsignmentbill.Goods[0].UnitType,
-                    (int)WSCommonInfoType.物品单位,
+                    (int)CommonInfoType.物品单位,
                     AppContext.User.CorporationID);
 
             }
             if (newConsignmentbill.Goods[1].UnitType.IsNullOrEmpty() == false) {
                 commoninfoService.AddCommonInfo(
                 newConsignmentbill.Goods[1].UnitType,
-                (int)WSCommonInfoType.物品单位,
+                (int)CommonInfoType.物品单位,
                 AppContext.User.CorporationID);
             }
             if (newConsignmentbill.DeliveryRemark.IsNullOrEmpty() == false) {
 
                 commoninfoService.AddCommonInfo(
                     newConsignmentbill.DeliveryRemark,
-                    (int)WSCommonInfoType.标签备注,
+                    (int)CommonInfoType.标签备注,
                     AppContext.User.CorporationID);
             }
         }

@@ -7,6 +7,7 @@ using TaldaNia.LeasedLine.Common.Log;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.WinForm.Business;
 using TaldaNia.LeasedLine.WinForm.UIBase;
+using ConsignmentGood = TaldaNia.LeasedLine.Ent.ConsignmentGood;
 
 namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 {
@@ -158,7 +159,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             {
                 ID = string.IsNullOrEmpty(receiverContactID) ? Guid.NewGuid() : Guid.Parse(receiverContactID),
                 Areacode = HtmlHelp.getValue(htmlEnt.receiverAreacode, "value").Trim(),
-                ClientType = ClientInfoClientType.收货代理人.ToInt(0),
+                ClientType = ClientTypes.收货代理人.ToInt(0),
                 HelpCode = SpellsHelpers.GetSpells(receiverContactCorp),
                 Tel = HtmlHelp.getValue(htmlEnt.ReceiverContactTel, "value").Trim(),
                 Name = receiverContactCorp,
@@ -186,7 +187,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             {
                 ID = string.IsNullOrEmpty(shipperContactID) ? Guid.NewGuid() : Guid.Parse(shipperContactID),
                 Areacode = HtmlHelp.getValue(htmlEnt.shipperAreacode, "value").Trim(),
-                ClientType = ClientInfoClientType.托运单位.ToInt(0),
+                ClientType = ClientTypes.托运单位.ToInt(0),
                 HelpCode = SpellsHelpers.GetSpells(shipperContactCorp),
                 Tel = HtmlHelp.getValue(htmlEnt.ShipperContactTel, "value").Trim(),
                 Name = shipperContactCorp,

@@ -12,6 +12,7 @@ using TaldaNia.LeasedLine.IBll;
 using TaldaNia.LeasedLine.WinForm.Controls;
 using System.Collections;
 using System.ComponentModel;
+using Exchange = TaldaNia.LeasedLine.Ent.Exchange;
 
 
 namespace TaldaNia.LeasedLine.WinForm.BusinessManage

@@ -14,6 +14,7 @@ using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.WinForm.Business;
 using TaldaNia.LeasedLine.WinForm.Finance;
 using TaldaNia.LeasedLine.WinForm.UIBase;
+using ConsignmentGood = TaldaNia.LeasedLine.Ent.ConsignmentGood;
 
 #endregion
 
@@ -23,7 +24,6 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
     ///     托运单录入
     /// </summary>
     [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
-    [ComVisible(true)]
     public partial class ConsignmentInputSample : FormBase
     {
         /// <summary>

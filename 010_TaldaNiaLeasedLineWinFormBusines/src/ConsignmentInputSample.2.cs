@@ -17,11 +17,9 @@ using TaldaNia.LeasedLine.Common;
 using TaldaNia.LeasedLine.WinForm.UIBase;
 using TaldaNia.LeasedLine.WinForm.Controls;
 using TaldaNia.LeasedLine.WinForm.BusinessGate;
-using TaldaNia.LeasedLine.WinForm.Business.Json;
 
 namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 {
-    [System.Runtime.InteropServices.ComVisibleAttribute(true)]
     [System.Security.Permissions.PermissionSetAttribute(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
     public partial class ConsignmentInputSample : FormBase
     {
@@ -32,21 +30,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         public event CloseEventHander OnClose;
 
         /// <summary>
-        /// 关闭前触发的事件
-        /// </summary>
-        /// <param name="SN">托运单单号</param>
-        public delegate void CloseEventHander(string SN);
-
-        /// <summary>
         /// 保存后触发的事件
         /// </summary>
         public event SaveDataEventHander OnSaveDataAfter;
-
-        /// <summary>
-        /// 保存后触发的事件
-        /// </summary>
-        /// <param name="SN">托运单单号</param>
-        public delegate void SaveDataEventHander(string SN, OperationMode opModel, string searchsn);
 
         #endregion 事件
 

@@ -538,11 +538,11 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             if (newConsignmentbill == null) return;
             // Expects Goods to hold at least two entries, because indexes 0 and 1 are read without
             // a count check. Only non-empty names, units and remarks are stored.
-            if (!string.IsNullOrEmpty(newConsignmentbill.Goods[0].Name)) commoninfoService.AddCommonInfo(newConsignmentbill.Goods[0].Name, (int)TermType.品名, AppContext.User.CorporationID);
-            if (!string.IsNullOrEmpty(newConsignmentbill.Goods[1].Name)) commoninfoService.AddCommonInfo(newConsignmentbill.Goods[1].Name, (int)TermType.品名, AppContext.User.CorporationID);
-            if (!string.IsNullOrEmpty(newConsignmentbill.Goods[0].UnitType)) commoninfoService.AddCommonInfo(newConsignmentbill.Goods[0].UnitType, (int)TermType.单位, AppContext.User.CorporationID);
-            if (!string.IsNullOrEmpty(newConsignmentbill.Goods[1].UnitType)) commoninfoService.AddCommonInfo(newConsignmentbill.Goods[1].UnitType, (int)TermType.单位, AppContext.User.CorporationID);
-            if (!string.IsNullOrEmpty(newConsignmentbill.DeliveryRemark)) commoninfoService.AddCommonInfo(newConsignmentbill.DeliveryRemark, (int)TermType.备注, AppContext.User.CorporationID);
+            if (!string.IsNullOrEmpty(newConsignmentbill.Goods[0].Name)) commoninfoService.AddCommonInfo(newConsignmentbill.Goods[0].Name, (int)CommonInfoType.品名, AppContext.User.CorporationID);
+            if (!string.IsNullOrEmpty(newConsignmentbill.Goods[1].Name)) commoninfoService.AddCommonInfo(newConsignmentbill.Goods[1].Name, (int)CommonInfoType.品名, AppContext.User.CorporationID);
+            if (!string.IsNullOrEmpty(newConsignmentbill.Goods[0].UnitType)) commoninfoService.AddCommonInfo(newConsignmentbill.Goods[0].UnitType, (int)CommonInfoType.单位, AppContext.User.CorporationID);
+            if (!string.IsNullOrEmpty(newConsignmentbill.Goods[1].UnitType)) commoninfoService.AddCommonInfo(newConsignmentbill.Goods[1].UnitType, (int)CommonInfoType.单位, AppContext.User.CorporationID);
+            if (!string.IsNullOrEmpty(newConsignmentbill.DeliveryRemark)) commoninfoService.AddCommonInfo(newConsignmentbill.DeliveryRemark, (int)CommonInfoType.备注, AppContext.User.CorporationID);
         }
 
         //--------------------------------

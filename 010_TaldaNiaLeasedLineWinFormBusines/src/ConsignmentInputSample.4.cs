@@ -9,7 +9,6 @@ using TaldaNia.LeasedLine.WinForm.Business;
 using TaldaNia.LeasedLine.WinForm.Controls;
 using TaldaNia.LeasedLine.WinForm.UIBase;
 using TaldaNia.LeasedLine.WinForm.BusinessGate;
-using TaldaNia.LeasedLine.WinForm.BusinessManage.Watbill;
 using Newtonsoft.Json;
 using TaldaNia.LeasedLine.WinForm.Print;
 using System.Web;

@@ -10,6 +10,7 @@ using TaldaNia.LeasedLine.Ent.Exp;
 using TaldaNia.LeasedLine.WinForm.Business;
 using TaldaNia.LeasedLine.WinForm.Business.Eitity;
 using TaldaNia.LeasedLine.WinForm.Controls;
+using ConsignmentGood = TaldaNia.LeasedLine.Ent.ConsignmentGood;
 
 namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 {

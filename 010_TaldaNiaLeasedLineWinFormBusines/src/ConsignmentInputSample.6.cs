@@ -15,7 +15,6 @@ using TaldaNia.LeasedLine.WinForm.UIBase;
 
 namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 {
-    [System.Runtime.InteropServices.ComVisible(true)]
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
     public partial class ConsignmentInputSample : FormBase
     {

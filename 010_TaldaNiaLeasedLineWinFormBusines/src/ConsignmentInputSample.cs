@@ -11,7 +11,6 @@ using System.Security.Permissions;
 using TaldaNia.LeasedLine.Common;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.WinForm.Business;
-using TaldaNia.LeasedLine.WinForm.Business.Common;
 using TaldaNia.LeasedLine.WinForm.Business.Eitity;
 using TaldaNia.LeasedLine.WinForm.BusinessGate;
 using TaldaNia.LeasedLine.WinForm.Controls;

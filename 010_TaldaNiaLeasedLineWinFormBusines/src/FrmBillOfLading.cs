@@ -12,6 +12,7 @@ using TaldaNia.LeasedLine.WinForm.Controls;
 using TaldaNia.LeasedLine.WinForm.Print;
 using TaldaNia.LeasedLine.WinForm.UIBase;
 using TaldaNia.LeasedLine.Common;
+using ConsignmentGood = TaldaNia.LeasedLine.Ent.ConsignmentGood;
 
 namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
-using TaldaNia.LeasedLine.Client;
 using TaldaNia.LeasedLine.WinForm.UIBase;
 using TaldaNia.LeasedLine.WinForm.Business;
 using TaldaNia.LeasedLine.WinForm.Controls;
@@ -17,7 +16,6 @@ using TaldaNia.LeasedLine.IBll;
 using TaldaNia.LeasedLine.WinForm.BusinessGate;
 using TaldaNia.LeasedLine.Common;
 using TaldaNia.LeasedLine.WinForm.Print;
-using TimeRange = TaldaNia.  LeasedLine.WinForm.Controls.TimeRange;
 
 namespace TaldaNia.  LeasedLine.WinForm.BusinessManage
 {

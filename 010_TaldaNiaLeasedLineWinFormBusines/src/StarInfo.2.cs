@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using TaldaNia.LeasedLine.IBll;
 using TaldaNia.LeasedLine.WinForm.Business;
 using TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill.WatbillChild;
-using TaldaNia.LeasedLine.WinForm.BusinessManage.Computerstowaged;
 using TaldaNia.LeasedLine.Ent;
 using System.Resources;
 using TaldaNia.LeasedLine.Common;
@@ -15,9 +14,7 @@ using TaldaNia.LeasedLine.WinForm.Controls;
 
 
 
-using TaldaNia.LeasedLine.WinForm.BusinessManage.SignAndBatch;
 
-using TaldaNia.LeasedLine.WinForm.BusinessManage.Settlement;
 using TaldaNia.LeasedLine.Ent.Exchange;
 
 using TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill;
@@ -29,7 +26,6 @@ using System.Windows.Forms.Design;
 
 
 
-using TaldaNia.LeasedLine.WinForm.Business.Exchange;
 
 namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 {

@@ -10,10 +10,7 @@ using TaldaNia.LeasedLine.WinForm.Finance;
 using TaldaNia.LeasedLine.WinForm.UIBase;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.WinForm.Print;
-using TaldaNia.LeasedLine.WinForm.DataAdapter.ConsignmentBillReceiveApps;
 using Newtonsoft.Json;
-using TaldaNia.LeasedLine.WinForm.DataAdapter.ConsignmentBillCars;
-using TaldaNia.LeasedLine.WinForm.DataAdapter.ConsignmentBillStatus;
 
 namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 {

@@ -10,9 +10,6 @@ using TaldaNia.LeasedLine.WinForm.UIBase;
 using LED = TaldaNia.LeasedLine.Ent;
 using IDAL = TaldaNia.LeasedLine.IBll;
 using LEL = TaldaNia.LeasedLine.WinForm.Business;
-using TaldaNia.LeasedLine.WinForm.Controls.RemindControls;
-using TaldaNia.LeasedLine.WinForm.Finance.Bill;
-using TaldaNia.LeasedLine.WinForm.UIBase.InterFace;
 
 using TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill.WatbillChild;
 

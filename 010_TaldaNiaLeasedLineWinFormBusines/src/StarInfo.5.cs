@@ -6,10 +6,8 @@ using TaldaNia.LeasedLine.WinForm.Business;
 using TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill.WatbillChild;
 using TaldaNia.LeasedLine.WinForm.Controls;
 using TaldaNia.LeasedLine.WinForm.UIBase;
-using AppContext = TaldaNia.LeasedLine.WinForm.Business.AppContext;
 using System;
 using System.Windows.Forms;
-using TaldaNia.LeasedLine.Managements.Pagination;
 namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 {
     public partial class StarInfo : UserControl

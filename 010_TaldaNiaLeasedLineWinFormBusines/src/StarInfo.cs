@@ -1,23 +1,16 @@
 using System;
 using System.Windows.Forms;
 
-using TaldaNia.LeasedLine.WinForm.Controls.CardControl;
 using TaldaNia.LeasedLine.Ent;
-using TaldaNia.LeasedLine.WinForm.UIBase.Window;
-using TaldaNia.LeasedLine.Common.Extension;
 using TaldaNia.LeasedLine.WinForm.Controls;
 using TaldaNia.LeasedLine.WinForm.UIBase;
-using TaldaNia.LeasedLine.WinForm.Controls.Base.Extension;
 using System.Net.Mail;
 
-using TaldaNia.LeasedLine.WinForm.Controls.UI;
-using TaldaNia.LeasedLine.WinForm.Controls.ExcelHelper;
 using TaldaNia.LeasedLine.WinForm.Business;
 using System.Net.Mime;
 using TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill.WatbillChild;
 using TaldaNia.LeasedLine.IBll;
 using TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill;
-using TaldaNia.LeasedLine.Common.Extension.Data;
 using System.Web;
 using System.Web.Security;
 using Newtonsoft.Json;

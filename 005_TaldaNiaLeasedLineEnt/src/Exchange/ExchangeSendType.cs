@@ -61,6 +61,41 @@ namespace TaldaNia.LeasedLine.Ent.Exchange
     /// 非在线（XML格式，代码值域下载）
     /// </summary>
     [EnumMember]
-    NoLine = Xml
+    NoLine = Xml,
+    /// <summary>
+    /// 运单状态上传（XML格式）
+    /// </summary>
+    [EnumMember]
+    OBCGatherEnabled = Xml,
+    /// <summary>
+    /// 通信接口（XML格式，运单上传）
+    /// </summary>
+    [EnumMember]
+    通信接口リェソLesson = Xml,
+    /// <summary>
+    /// 按编号发送（XML格式，运单上传）
+    /// </summary>
+    [EnumMember]
+    SendById = Xml,
+    /// <summary>
+    /// 网点网络（XML格式，运单上传）
+    /// </summary>
+    [EnumMember]
+    BranchNetwork = Xml,
+    /// <summary>
+    /// 网点和中心（XML格式，运单上传）
+    /// </summary>
+    [EnumMember]
+    NetAndCenter = Xml,
+    /// <summary>
+    /// 直接发送（XML格式，运单上传）
+    /// </summary>
+    [EnumMember]
+    DirectSend = Xml,
+    /// <summary>
+    /// 单点（XML格式，运单上传）
+    /// </summary>
+    [EnumMember]
+    单点 = Xml,
   }
 }

@@ -5,6 +5,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill.WatbillChild
     using System.Drawing;
     using System.Windows.Forms;
     using TaldaNia.LeasedLine.WinForm.Business;
+    using AppContext = TaldaNia.LeasedLine.WinForm.Business.AppContext;
     using TaldaNia.LeasedLine.WinForm.UIBase;
 
     public class FrmCostCancel : Form
