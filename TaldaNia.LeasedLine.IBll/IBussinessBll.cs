@@ -18,6 +18,10 @@ namespace TaldaNia.LeasedLine.IBll
         [OperationContract]
         void AddConsignmentStateFlowRateLogBack(ExchangeArag exchangeArg, string[] consignmentSNs, GZActionType actionType);
 
+        /// <summary> 经交换上传一张托运单到 exchangeArg.ToAddress（记入托运单的 UploadTo）；成功返回 true </summary>
+        [OperationContract]
+        bool UploadConsignment(ExchangeArag exchangeArg, string consignmentSN, GZActionType actionType);
+
         /// <summary> 经交换上传一张托运单的回单清单到 exchangeArg.ToAddress；成功返回 true </summary>
         [OperationContract]
         bool UploadConsignmentBackList(ExchangeArag exchangeArg, string consignmentSN, GZActionType actionType);

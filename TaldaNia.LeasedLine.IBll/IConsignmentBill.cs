@@ -41,6 +41,10 @@ namespace TaldaNia.LeasedLine.IBll
         [OperationContract]
         ConsignmentBillState GetConsignmentBillStateBySN(Guid corporationID, string consignmentSN);
 
+        /// <summary> 托运单列表：isTheOld 为 true 时按单号包含 likeSn 查全部（不限日期），否则取开单日期在范围内的；含已作废的，带货物与托运方、收货方 </summary>
+        [OperationContract]
+        IList<ConsignmentBill4D> GetConsignmentBillList(Guid corporationID, DateTime start, DateTime end, string likeSn, bool isTheOld);
+
         /// <summary> 获取公司日期范围内的托运单（含网点与费用），供运费核销 </summary>
         [OperationContract]
         IList<ConsignmentBill4D> GetConsignmentBillsAndBranchInfos(Guid corporationID, DateTime start, DateTime end);
@@ -80,6 +84,10 @@ namespace TaldaNia.LeasedLine.IBll
         /// <summary> 发送到货短信（托运方、到达网点；空内容或 Guid.Empty 表示不发） </summary>
         [OperationContract]
         int SendArrivalGoods(string shipperSmsText, Guid endBranchID, string endBranchSmsText, Guid consignmentBillID);
+
+        /// <summary> 发送自提短信（收货方手机号与内容）：SendStat，1 已发送，0 失败，-3 托运单已作废或不存在 </summary>
+        [OperationContract]
+        int SendSelfPickup(string receiverMobile, string receiverSmsText, Guid consignmentBillID);
 
         /// <summary> 发送发货短信（托运方、收货方、到达网点；空内容或 Guid.Empty 表示不发） </summary>
         [OperationContract]

@@ -46,6 +46,8 @@ namespace TaldaNia.LeasedLine.Stubs
         public readonly List<ConsignmentBillPackage> Packages = new List<ConsignmentBillPackage>();
         public readonly List<PackageGood> PackageGoods = new List<PackageGood>();
         public readonly List<Transit> Transits = new List<Transit>();
+        public readonly List<TransferInfos> TransferInfos = new List<TransferInfos>();
+        public readonly List<SMSdata> SMSdatas = new List<SMSdata>();
         public SystemSetting SystemSetting;
         /// <summary>
         /// 在线会话：用户ID → 最近一次登录的令牌

@@ -1,6 +1,8 @@
 // Stand-in for the company's business server (not the product's own code).
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.Ent.Exchange;
 using TaldaNia.LeasedLine.IBll;
 
@@ -21,6 +23,23 @@ namespace TaldaNia.LeasedLine.Stubs
             throw new NotSupportedException("IBussinessBll.AddConsignmentStateFlowRateLogBack is not served by the stand-in yet");
         }
 
+        public bool UploadConsignment(ExchangeArag exchangeArg, string consignmentSN, GZActionType actionType)
+        {
+            // 上传托运单：须已开通交换（有交换代码）；未作废、尚未上传的托运单记下上传地址，并记一条交换日志
+            if (string.IsNullOrEmpty(exchangeArg.ExchangeCode) || exchangeArg.ToAddress == null || exchangeArg.ToAddress.Length == 0)
+            {
+                return false;
+            }
+            ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.SN == consignmentSN);
+            if (bill == null || !string.IsNullOrEmpty(bill.UploadTo))
+            {
+                return false;
+            }
+            bill.UploadTo = string.Join(",", exchangeArg.ToAddress);
+            ExchangeLog(exchangeArg, consignmentSN, actionType, bill.CorporationID);
+            return true;
+        }
+
         public bool UploadConsignmentBackList(ExchangeArag exchangeArg, string consignmentSN, GZActionType actionType)
         {
             throw new NotSupportedException("IBussinessBll.UploadConsignmentBackList is not served by the stand-in yet");
@@ -28,7 +47,32 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public void UploadConsignmentState(ExchangeArag exchangeArg, string[] consignmentSNs, List<GZActionType> actionTypes, bool flag1, bool flag2)
         {
-            throw new NotSupportedException("IBussinessBll.UploadConsignmentState is not served by the stand-in yet");
+            // 状态上传：未开通交换（没有交换代码）时不发；否则每张托运单、每个指令记一条交换日志
+            if (string.IsNullOrEmpty(exchangeArg.ExchangeCode))
+            {
+                return;
+            }
+            foreach (string sn in consignmentSNs)
+            {
+                ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => b.SN == sn);
+                foreach (GZActionType actionType in actionTypes)
+                {
+                    ExchangeLog(exchangeArg, sn, actionType, bill == null ? Guid.Empty : bill.CorporationID);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 交换日志：一条发送成功的记录
+        /// </summary>
+        private void ExchangeLog(ExchangeArag exchangeArg, string consignmentSN, GZActionType actionType, Guid corporationID)
+        {
+            exchange.Logs.Add(new gz_FlowRateLog
+            {
+                F_ID = Guid.NewGuid(), type = LogType.Send, actionType = actionType == null ? null : actionType.actionType, actionName = actionType == null ? null : actionType.documentName,
+                addtime = DateTime.Now, relevanceCode = consignmentSN, state = LogState.Success, nCount = 1, corporationID = corporationID, sendType = exchangeArg.SendType,
+                bz = exchangeArg.ToAddress == null ? null : string.Join(",", exchangeArg.ToAddress)
+            });
         }
     }
 }

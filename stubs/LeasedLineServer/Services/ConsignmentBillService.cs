@@ -30,7 +30,23 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int ConfirmComplete(string consignmentSN, Guid corporationID)
         {
-            throw new NotSupportedException("IConsignmentBill.ConfirmComplete is not served by the stand-in yet");
+            // 到货确认（ActionNotice）：1 成功，0 托运单不存在，2 已是到达（或之后的）状态，3 尚未发出
+            ConsignmentBill4D bill = GetBySN(consignmentSN, corporationID);
+            if (bill == null)
+            {
+                return (int)ActionNotice.不成功_数据库操作;
+            }
+            if (bill.State >= ConsignmentBillStates.Arrival && bill.State <= ConsignmentBillStates.Consignee)
+            {
+                return (int)ActionNotice.失败_已提送;
+            }
+            if (bill.State != ConsignmentBillStates.StockOut)
+            {
+                return (int)ActionNotice.失败_车辆无法到达;
+            }
+            bill.State = ConsignmentBillStates.到货确认;
+            bill.ConfirmTime = DateTime.Now;
+            return (int)ActionNotice.成功;
         }
 
         public ConsignmentBill4D GetBySN(string consignmentSN, Guid corporationID)
@@ -46,6 +62,60 @@ namespace TaldaNia.LeasedLine.Stubs
         ConsignmentBillState IConsignmentBill.GetConsignmentBillStateBySN(Guid corporationID, string consignmentSN)
         {
             throw new NotSupportedException("IConsignmentBill.GetConsignmentBillStateBySN is not served by the stand-in yet");
+        }
+
+        public IList<ConsignmentBill4D> GetConsignmentBillList(Guid corporationID, DateTime start, DateTime end, string likeSn, bool isTheOld)
+        {
+            // 托运单列表：含已作废的；isTheOld 时按单号包含 likeSn 查全部，否则按开单时间
+            IEnumerable<ConsignmentBill4D> bills = store.ConsignmentBills.Where(b => b.CorporationID == corporationID);
+            if (isTheOld)
+            {
+                bills = bills.Where(b => b.SN != null && b.SN.Contains(likeSn ?? string.Empty));
+            }
+            else
+            {
+                bills = bills.Where(b => b.Time >= start && b.Time <= end);
+            }
+            return bills.OrderBy(b => b.Time).Select(ListItem).ToList();
+        }
+
+        /// <summary>
+        /// 列表用的托运单副本：带上货物，托运方、收货方取公司的客户档案（按名称），没有档案时按联系人信息生成
+        /// </summary>
+        private ConsignmentBill4D ListItem(ConsignmentBill4D bill)
+        {
+            ConsignmentBill4D item = Copy(bill);
+            item.Goods = store.ConsignmentGoods.Where(g => g.ConsignmentBillSN == bill.SN && g.CorporationID == bill.CorporationID).ToList();
+            item.Shipper = item.Shipper ?? Client(bill.CorporationID, bill.ShipperContactCorp, bill.ShipperContactName, bill.ShipperContactMobile, bill.ShipperContactTel, bill.ShipperContactAddress);
+            item.Receiver = item.Receiver ?? Client(bill.CorporationID, bill.ReceiverContactCorp, bill.ReceiverContactName, bill.ReceiverContactMobile, bill.ReceiverContactTel, bill.ReceiverContactAddress);
+            return item;
+        }
+
+        private ClientInfo Client(Guid corporationID, string corp, string name, string mobile, string tel, string address)
+        {
+            string clientName = string.IsNullOrEmpty(corp) ? (name ?? string.Empty) : corp;
+            ClientInfo client = store.ClientInfos.FirstOrDefault(c => Live(c) && c.CorporationID == corporationID && c.Name == clientName);
+            if (client != null)
+            {
+                return client;
+            }
+            // 同名的客户得到同一个ID
+            byte[] hash = System.Security.Cryptography.MD5.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(corporationID + clientName));
+            return new ClientInfo { ID = new Guid(hash), CorporationID = corporationID, Name = clientName, LinkMan = name, Mobile = mobile, Tel = tel, Address = address };
+        }
+
+        /// <summary>
+        /// 数据契约对象的深副本（返回给调用方的附加内容不写回内存数据）
+        /// </summary>
+        private static T Copy<T>(T o)
+        {
+            System.Runtime.Serialization.DataContractSerializer serializer = new System.Runtime.Serialization.DataContractSerializer(typeof(T));
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+            {
+                serializer.WriteObject(stream, o);
+                stream.Position = 0;
+                return (T)serializer.ReadObject(stream);
+            }
         }
 
         public IList<ConsignmentBill4D> GetConsignmentBillsAndBranchInfos(Guid corporationID, DateTime start, DateTime end)
@@ -142,6 +212,28 @@ namespace TaldaNia.LeasedLine.Stubs
         public int SendArrivalGoods(string shipperSmsText, Guid endBranchID, string endBranchSmsText, Guid consignmentBillID)
         {
             throw new NotSupportedException("IConsignmentBill.SendArrivalGoods is not served by the stand-in yet");
+        }
+
+        public int SendSelfPickup(string receiverMobile, string receiverSmsText, Guid consignmentBillID)
+        {
+            // 自提短信（SendStat）：记下发出的短信；托运单作废或不存在 -3，号码或内容不对 0
+            ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.ID == consignmentBillID);
+            if (bill == null)
+            {
+                return (int)SendStat.Expressbill_Non_Existent;
+            }
+            if (string.IsNullOrEmpty(receiverSmsText) || receiverMobile == null || receiverMobile.Length != 11 || !receiverMobile.All(char.IsDigit))
+            {
+                return (int)SendStat.Fail;
+            }
+            SMSdata sms = new SMSdata
+            {
+                CorporationID = bill.CorporationID, Mobile = receiverMobile, Content = receiverSmsText, ContactName = bill.ReceiverContactName,
+                smsConnt = (receiverSmsText.Length + 63) / 64, SendTime = DateTime.Now, Status = SMSdata.SMSstatus.Success
+            };
+            Stamp(sms);
+            store.SMSdatas.Add(sms);
+            return (int)SendStat.Succeed;
         }
 
         public int SendShipment(string shipperSmsText, string receiverSmsText, Guid reachBranchID, string reachBranchSmsText, Guid consignmentBillID)

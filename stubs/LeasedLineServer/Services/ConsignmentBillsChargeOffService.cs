@@ -1,6 +1,7 @@
 // Stand-in for the company's business server (not the product's own code).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.IBll;
 
@@ -164,12 +165,60 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int SetReceiptMailReTime(string consignmentSN, Guid corporationID, bool isConfirm, DateTime? time)
         {
-            throw new NotSupportedException("IConsignmentBillsChargeOffBll.SetReceiptMailReTime is not served by the stand-in yet");
+            // 收到回单（始发网点，ActionNotice）：须已确认回单返回；客户取走后不能取消
+            ConsignmentBill4D bill = ReceiptBill(consignmentSN, corporationID);
+            if (bill == null)
+            {
+                return (int)ActionNotice.失败_其他原因;
+            }
+            if (isConfirm)
+            {
+                if (bill.ReceiptMailReTime != null)
+                {
+                    return (int)ActionNotice.失败_已经返回;
+                }
+                if (!Delivered(bill))
+                {
+                    return (int)ActionNotice.失败_未提送;
+                }
+                if (bill.TransportTakeTime == null)
+                {
+                    return (int)ActionNotice.失败_未回单确认;
+                }
+            }
+            else if (bill.ReceiptMailTakeTime != null)
+            {
+                return (int)ActionNotice.失败_已取走;
+            }
+            bill.ReceiptMailReTime = isConfirm ? time : null;
+            return (int)ActionNotice.成功;
         }
 
         public int SetReceiptMailTakeTime(string consignmentSN, Guid corporationID, bool isConfirm, DateTime? time)
         {
-            throw new NotSupportedException("IConsignmentBillsChargeOffBll.SetReceiptMailTakeTime is not served by the stand-in yet");
+            // 客户取走回单（始发网点，ActionNotice）：回单须已返回并已收到
+            ConsignmentBill4D bill = ReceiptBill(consignmentSN, corporationID);
+            if (bill == null)
+            {
+                return (int)ActionNotice.失败_其他原因;
+            }
+            if (isConfirm)
+            {
+                if (bill.ReceiptMailTakeTime != null)
+                {
+                    return (int)ActionNotice.失败_已取走;
+                }
+                if (bill.TransportTakeTime == null)
+                {
+                    return (int)ActionNotice.失败_未回销;
+                }
+                if (bill.ReceiptMailReTime == null)
+                {
+                    return (int)ActionNotice.失败_未回始发网点;
+                }
+            }
+            bill.ReceiptMailTakeTime = isConfirm ? time : null;
+            return (int)ActionNotice.成功;
         }
 
         public int SetTransportReTime(string consignmentSN, Guid corporationID, bool isConfirm)
@@ -179,7 +228,33 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int SetTransportReTime2(string consignmentSN, Guid corporationID, bool isConfirm, DateTime time)
         {
-            throw new NotSupportedException("IConsignmentBillsChargeOffBll.SetTransportReTime2 is not served by the stand-in yet");
+            // 回单到站（目的网点，ActionNotice）：托运单须有回单并已提送；回单返回后不能取消
+            ConsignmentBill4D bill = ReceiptBill(consignmentSN, corporationID);
+            if (bill == null)
+            {
+                return (int)ActionNotice.失败_其他原因;
+            }
+            if (bill.ReceiptCount <= 0 && bill.ReceiptMailCount <= 0)
+            {
+                return (int)ActionNotice.失败_未申请回单;
+            }
+            if (isConfirm)
+            {
+                if (bill.TransportReTime != null)
+                {
+                    return (int)ActionNotice.失败_已核销;
+                }
+                if (!Delivered(bill))
+                {
+                    return (int)ActionNotice.失败_未提送;
+                }
+            }
+            else if (bill.TransportTakeTime != null)
+            {
+                return (int)ActionNotice.失败_已回销;
+            }
+            bill.TransportReTime = isConfirm ? time : (DateTime?)null;
+            return (int)ActionNotice.成功;
         }
 
         public int SetTransportTakeTime(string consignmentSN, Guid corporationID, bool isConfirm)
@@ -189,7 +264,49 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int SetTransportTakeTime2(string consignmentSN, Guid corporationID, bool isConfirm, DateTime time)
         {
-            throw new NotSupportedException("IConsignmentBillsChargeOffBll.SetTransportTakeTime2 is not served by the stand-in yet");
+            // 回单返回（目的网点寄回，ActionNotice）：回单须已到站；始发网点收到后不能取消
+            ConsignmentBill4D bill = ReceiptBill(consignmentSN, corporationID);
+            if (bill == null)
+            {
+                return (int)ActionNotice.失败_其他原因;
+            }
+            if (bill.ReceiptCount <= 0 && bill.ReceiptMailCount <= 0)
+            {
+                return (int)ActionNotice.失败_未申请回单;
+            }
+            if (isConfirm)
+            {
+                if (bill.TransportTakeTime != null)
+                {
+                    return (int)ActionNotice.失败_已经返回;
+                }
+                if (bill.TransportReTime == null)
+                {
+                    return (int)ActionNotice.失败_未提送;
+                }
+            }
+            else if (bill.ReceiptMailReTime != null)
+            {
+                return (int)ActionNotice.失败_已回始发网点;
+            }
+            bill.TransportTakeTime = isConfirm ? time : (DateTime?)null;
+            return (int)ActionNotice.成功;
+        }
+
+        /// <summary>
+        /// 回单核销的托运单（未作废的）
+        /// </summary>
+        private ConsignmentBill4D ReceiptBill(string consignmentSN, Guid corporationID)
+        {
+            return store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.CorporationID == corporationID && b.SN == consignmentSN);
+        }
+
+        /// <summary>
+        /// 货物已提送（提货、送货、中转或已签收）
+        /// </summary>
+        private static bool Delivered(ConsignmentBill4D bill)
+        {
+            return bill.State >= ConsignmentBillStates.PickUpGoods && bill.State <= ConsignmentBillStates.Consignee;
         }
 
         public VerificationState StoreFeeChargeOff(List<VerificationCondition> conditions)
