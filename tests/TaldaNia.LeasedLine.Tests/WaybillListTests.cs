@@ -1,0 +1,360 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using TaldaNia.LeasedLine.Ent;
+using TaldaNia.LeasedLine.Ent.Exchange;
+using TaldaNia.LeasedLine.Ent.Exchange._3_1_1;
+using TaldaNia.LeasedLine.IBll;
+using TaldaNia.LeasedLine.WinForm.Business;
+using TaldaNia.LeasedLine.WinForm.Controls;
+using Xunit;
+
+namespace TaldaNia.LeasedLine.Tests
+{
+    /// <summary>
+    /// The waybill list (运单管理): the query by dates and SN, the filters, the statistics, the right-click
+    /// confirmations, the pick-up SMS and the upload to the exchange. The June 2022 bills of the seed are only
+    /// read; the July 2022 bills are the ones the confirmations change.
+    /// </summary>
+    [Collection("server")]
+    public class WaybillListTests
+    {
+        static readonly DateTime June = new DateTime(2022, 6, 1);
+        static readonly DateTime July = new DateTime(2022, 7, 1);
+
+        public WaybillListTests(ServerFixture server)
+        {
+            LauncherTests.Login("demo", "admin", "123456");
+        }
+
+        /// <summary>Answers each modal form of the given type once, when answer says it could (it is tried again on the next tick otherwise).</summary>
+        sealed class Answer : IDisposable
+        {
+            readonly Timer timer = new Timer { Interval = 50 };
+            readonly HashSet<Form> answered = new HashSet<Form>();
+            public int Count;
+
+            public Answer(string formName, Func<Form, bool> answer)
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == formName && f.Visible && f.Modal && !answered.Contains(f)).ToArray())
+                    {
+                        if (answer(form))
+                        {
+                            answered.Add(form);
+                            Count++;
+                        }
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+        }
+
+        /// <summary>Opens the list and loads the bills of the month that starts at month.</summary>
+        static Form List(DateTime month)
+        {
+            Form form = Priv.Open("BusinessManage", "FrmWaybillList");
+            var seek = Priv.Field<WD_DateTimeSeek>(form, "DtsSearchTime");
+            seek.u_CurrentEState = SeekState.Custom;
+            seek.u_DateTimeBegin = month;
+            seek.u_DateTimeEnd = month.AddMonths(1).AddSeconds(-1);
+            Priv.Field<Button>(form, "btnRefresh").PerformClick();
+            return form;
+        }
+
+        static DataGridView Grid(Form form)
+        {
+            return Priv.Field<DataGridView>(form, "DgvConsignmentBills");
+        }
+
+        static string[] SNs(Form form)
+        {
+            return Grid(form).Rows.Cast<DataGridViewRow>().Select(r => ((ConsignmentBillViewObject)r.DataBoundItem).SN).OrderBy(s => s).ToArray();
+        }
+
+        static void Select(Form form, string sn)
+        {
+            DataGridView grid = Grid(form);
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((ConsignmentBillViewObject)r.DataBoundItem).SN == sn);
+            grid.ClearSelection();
+            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            row.Selected = true;
+        }
+
+        /// <summary>Runs a right-click entry on the bill, confirms it, and waits for the message that ends it.</summary>
+        static string Right(Form form, Dialogs dialogs, string sn, string handler)
+        {
+            Select(form, sn);
+            int shown = dialogs.Shown.Count;
+            Priv.Call(form, handler, null, EventArgs.Empty);
+            Assert.True(Priv.Until(() => dialogs.Shown.Count >= shown + 2 && !Priv.Field<BackgroundWorker>(form, "wdbRight").IsBusy), string.Join("|", dialogs.Shown));
+            return dialogs.Shown.Last();
+        }
+
+        static ConsignmentBill4D Bill(string sn)
+        {
+            return WCFServiceProxies.Build<IConsignmentBill>().GetBySN(sn, ServerFixture.Corporation);
+        }
+
+        [Fact]
+        public void The_list_shows_the_bills_of_the_chosen_month_and_a_history_search_finds_bills_by_part_of_their_SN()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                Form form = List(June);
+                Assert.Equal(new[] { "SL20220601", "SL20220602", "SL20220603", "SL20220604" }, SNs(form));
+
+                // without 历史运单 the SN only marks the row among those loaded
+                Priv.Field<TextBox>(form, "txtSN").Text = "SL20220603";
+                Priv.Field<Button>(form, "btnFind").PerformClick();
+                Assert.Equal(4, Grid(form).Rows.Count);
+
+                Priv.Field<CheckBox>(form, "cbTheOld").Checked = true;
+                Priv.Field<TextBox>(form, "txtSN").Text = "SL2022070";
+                Priv.Field<Button>(form, "btnFind").PerformClick();
+                Assert.Equal(new[] { "SL20220701", "SL20220702", "SL20220703", "SL20220704", "SL20220705" }, SNs(form));
+                Assert.Empty(dialogs.Shown);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void The_filters_narrow_the_loaded_bills_by_shipper_receiver_station_and_upload()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                Form form = List(June);
+                Priv.Field<TextBox>(form, "txtShipper").Text = "丙电器厂";
+                Priv.Field<Button>(form, "btnSearch").PerformClick();
+                Assert.Equal(new[] { "SL20220601", "SL20220603" }, SNs(form));
+
+                Priv.Field<TextBox>(form, "txtReceiver").Text = "冯五";
+                Priv.Field<Button>(form, "btnSearch").PerformClick();
+                Assert.Equal(new[] { "SL20220603" }, SNs(form));
+
+                Priv.Field<Button>(form, "btnClearSearText").PerformClick();
+                Priv.Field<ComboBox>(form, "cboParentEndStation").Text = "深圳网点";
+                Priv.Field<Button>(form, "btnSearch").PerformClick();
+                Assert.Equal(new[] { "SL20220601" }, SNs(form));
+
+                Priv.Field<Button>(form, "btnClearSearText").PerformClick();
+                Priv.Field<ComboBox>(form, "IsUploadedComoboBox").Text = "是";
+                Priv.Field<Button>(form, "btnSearch").PerformClick();
+                Assert.Equal(new[] { "SL20220603" }, SNs(form));
+
+                // the station lists hold a blank entry and each station once
+                Assert.Equal(new[] { "", "广州总部", "深圳网点" }, Priv.Field<ComboBox>(form, "cboParentEndStation").Items.Cast<object>().Select(i => i.ToString()).OrderBy(s => s).ToArray());
+                Assert.Empty(dialogs.Shown);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void The_statistics_add_up_the_bills_that_are_not_voided_and_apart_the_ones_in_transit()
+        {
+            Form form = List(June);
+            Func<string, string> label = name => Priv.Field<Label>(form, name).Text;
+            // SL20220604 is voided: listed, but not counted
+            Assert.Equal(4, Grid(form).Rows.Count);
+            Assert.Equal("3", label("lblcurCount"));
+            Assert.Equal("175", label("lblCursumWeight"));
+            Assert.Equal("2.9", label("lblcursumSize"));
+            Assert.Equal("15", label("lblCursumAmount"));
+            Assert.Equal("650", label("lblCurAccounts"));
+            Assert.Equal("200", label("lblCurReceived"));
+            Assert.Equal("450", label("lblCurNotReceived"));
+            Assert.Equal("500", label("lblCurCareOfCharges"));
+            Assert.Equal("10", label("lblCurNopaidKickback"));
+            Assert.Equal("10", label("lblCurCopeKickback"));
+            // in transit: SL20220601 and SL20220602
+            Assert.Equal("2", label("lblStatisListCount"));
+            Assert.Equal("130", label("lblStatissumWeight"));
+            Assert.Equal("2.0", label("lblStatissumSize"));
+            Assert.Equal("12", label("lblStatissumAmount"));
+            Assert.Equal("350", label("lblStatisAccounts"));
+            Assert.Equal("150", label("lblStatisNotReceived"));
+            form.Close();
+        }
+
+        [Fact]
+        public void An_arrival_confirmation_sets_the_bill_arrived_and_a_second_one_is_refused()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                Form form = List(July);
+                // a self-operated bill is closed out through its transfer record
+                Assert.Equal("托运单确认到达成功！", Right(form, dialogs, "SL20220701", "tsmArrivalConfirmation_Click"));
+                ConsignmentBill4D bill = Bill("SL20220701");
+                Assert.Equal(ConsignmentBillStates.Arrival, bill.State);
+                Assert.NotNull(bill.ComleteTime);
+                Assert.Equal("该托运单已是到达状态！", Right(form, dialogs, "SL20220701", "tsmArrivalConfirmation_Click"));
+
+                // a bill settled for another (代结) goes through ConfirmComplete
+                Assert.Equal("托运单确认到达成功！", Right(form, dialogs, "SL20220702", "tsmArrivalConfirmation_Click"));
+                Assert.Equal(ConsignmentBillStates.Arrival, Bill("SL20220702").State);
+                Assert.Equal("该托运单已是到达状态！", Right(form, dialogs, "SL20220702", "tsmArrivalConfirmation_Click"));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Only_the_destination_branch_confirms_an_arrival()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                Form form = List(July);
+                Select(form, "SL20220705");      // bound for 深圳网点; the administrator is at 广州总部
+                Priv.Call(form, "tsmArrivalConfirmation_Click", null, EventArgs.Empty);
+                Assert.Equal("非本网点的托运单，不能进行此操作！", dialogs.Shown.Last());
+                Assert.False(Priv.Field<BackgroundWorker>(form, "wdbRight").IsBusy);
+                Assert.Equal(ConsignmentBillStates.StockOut, Bill("SL20220705").State);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void The_receipt_write_offs_go_in_their_order_and_each_is_refused_the_second_time()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                Form form = List(July);
+                const string sn = "SL20220703";
+                Assert.Equal("该回单尚未确认返回，不能确认收到回单！", Right(form, dialogs, sn, "tsmReceiptMailReTime_Click"));
+                Assert.Equal("回单到站确认成功！", Right(form, dialogs, sn, "tsmTransportReTime_Click"));
+                Assert.Equal("该回单已到站确认，不能重复操作！", Right(form, dialogs, sn, "tsmTransportReTime_Click"));
+                Assert.Equal("回单返回确认成功！", Right(form, dialogs, sn, "tsmTransportTakeTime_Click"));
+                Assert.Equal("收到回单确认成功！", Right(form, dialogs, sn, "tsmReceiptMailReTime_Click"));
+                Assert.Equal("回单客户取走确认成功！", Right(form, dialogs, sn, "tsmReceiptMailTakeTime_Click"));
+                Assert.Equal("该回单已被客户取走，不能重复操作！", Right(form, dialogs, sn, "tsmReceiptMailTakeTime_Click"));
+
+                ConsignmentBill4D bill = Bill(sn);
+                Assert.NotNull(bill.TransportReTime);
+                Assert.NotNull(bill.TransportTakeTime);
+                Assert.NotNull(bill.ReceiptMailReTime);
+                Assert.NotNull(bill.ReceiptMailTakeTime);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void A_pick_up_SMS_is_sent_to_the_receiver_and_none_for_a_voided_bill()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                string mobile = null;
+                using (new Answer("FrmFromMentioningSMS", sms =>
+                {
+                    mobile = Priv.Field<TextBox>(sms, "txtMobile").Text;
+                    Assert.Contains("SL20220701", Priv.Field<TextBox>(sms, "txtContext").Text);
+                    Priv.Field<Button>(sms, "btnSend").PerformClick();
+                    return true;
+                }))
+                {
+                    Form form = List(July);
+                    Select(form, "SL20220701");
+                    Priv.Call(form, "发送自提短信通知ToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.Equal("13900000011", mobile);
+                    Assert.Equal("已发送!", dialogs.Shown.Last());
+                    form.Close();
+                }
+
+                using (var answer = new Answer("FrmFromMentioningSMS", sms => true))
+                {
+                    Form form = List(June);
+                    Select(form, "SL20220604");
+                    Priv.Call(form, "发送自提短信通知ToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.Equal("已作废的托运单不能发送短信！", dialogs.Shown.Last());
+                    Assert.Equal(0, answer.Count);
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void A_pick_up_SMS_needs_the_receivers_mobile()
+        {
+            using (var dialogs = new Dialogs())
+            using (new Answer("FrmFromMentioningSMS", sms =>
+            {
+                Priv.Field<Button>(sms, "btnSend").PerformClick();
+                sms.Close();
+                return true;
+            }))
+            {
+                Form form = List(July);
+                Select(form, "SL20220705");      // its receiver has no mobile
+                Priv.Call(form, "发送自提短信通知ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal("请输入收货方手机号码!", dialogs.Shown.Last());
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void A_bill_in_stock_is_uploaded_to_a_chosen_exchange_partner_and_not_a_second_time()
+        {
+            string code = AppContext.ExchangeCode;
+            var exchange = WCFServiceProxies.Build<IExchangeRequest>();
+            using (var dialogs = new Dialogs())
+            {
+                Form activation = Priv.Idle(Priv.Open("ExchangeManage", "FrmExchangeActivation"));
+                if (Priv.Field<Button>(activation, "BtnActivation").Enabled)
+                {
+                    Priv.Field<TextBox>(activation, "txtExchangeCode").Text = "GD0001";
+                    Priv.Field<TextBox>(activation, "txtPwd").Text = "123456";
+                    Priv.Call(activation, "BtnActivation_Click", null, EventArgs.Empty);
+                    Assert.True(Priv.Until(() => dialogs.Shown.Contains("激活成功！")));
+                }
+                activation.Close();
+                AppContext.ExchangeCode = "GD0001";
+                var friend = new FirewallSetRequest
+                {
+                    _Header = new Header3_1_1 { SenderCode = "GD0001", MessageReferenceNumber = Guid.NewGuid(), MessageSendingDateTime = DateTime.Now },
+                    _Body = new FirewallSetRequest.Body { LogisticsExchangeCode = "ZJ0002", BlacklistIdentification = "001" }
+                };
+                Assert.Equal(1, exchange.ProxySendSetFriendsRequest(new List<ExchangeArag> { new ExchangeArag { ActionType = ActionTypeSet.FirewallSetID, SendType = ExchangeSendType.Proxy, Xml = Common.XmlSerializer.Serialize(friend) } }));
+                try
+                {
+                    string[] offered = null;
+                    using (new Answer("SelectAddress", select =>
+                    {
+                        var addresses = Priv.Field<CheckedListBox>(select, "clbAddress");
+                        if (addresses.Items.Count == 0)
+                            return false;
+                        offered = addresses.Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                        addresses.SetItemChecked(0, true);
+                        Priv.Field<Button>(select, "btnOK").PerformClick();
+                        return true;
+                    }))
+                    {
+                        Form form = List(July);
+                        Select(form, "SL20220704");
+                        Priv.Call(form, "btnUpload_Click", null, EventArgs.Empty);
+                        Assert.Equal(new[] { "ZJ0002" }, offered);
+                        Assert.Equal("运单上传成功", dialogs.Shown.Last());
+                        Assert.Equal("ZJ0002", Bill("SL20220704").UploadTo);
+
+                        // the list, loaded again, knows it is uploaded
+                        Priv.Field<Button>(form, "btnRefresh").PerformClick();
+                        Select(form, "SL20220704");
+                        Priv.Call(form, "btnUpload_Click", null, EventArgs.Empty);
+                        Assert.Equal("该运单已被上传，无法再次上传", dialogs.Shown.Last());
+                        form.Close();
+                    }
+                }
+                finally
+                {
+                    exchange.DelFriends(new List<string> { "ZJ0002" });
+                    AppContext.ExchangeCode = code;
+                }
+            }
+        }
+    }
+}
