@@ -42,11 +42,11 @@ namespace TaldaNia.LeasedLine.Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == formName && f.Visible && f.Modal && !answered.Contains(f)).ToArray())
                     {
+                        answered.Add(form);      // before answering: the answer may show a message box, and this timer ticks inside it
                         if (answer(form))
-                        {
-                            answered.Add(form);
                             Count++;
-                        }
+                        else
+                            answered.Remove(form);
                     }
                 };
                 timer.Start();
@@ -184,8 +184,44 @@ namespace TaldaNia.LeasedLine.Tests
             form.Close();
         }
 
+        static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
         [Fact]
-        public void An_arrival_confirmation_sets_the_bill_arrived_and_a_second_one_is_refused()
+        public void The_listed_bills_are_exported_to_the_file_chosen_in_the_save_dialog()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "waybills-" + Guid.NewGuid().ToString("N") + ".xls");
+            string offered = null;
+            using (var dialogs = new Dialogs())
+            using (new Answer("DialogForm", save =>
+            {
+                ComboBox name = All(save).OfType<ComboBox>().FirstOrDefault(c => c.Text.StartsWith("托运单数据信息"));
+                Button ok = All(save).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+                if (name == null || ok == null)
+                    return false;
+                offered = name.Text;
+                name.Text = path;
+                ok.PerformClick();
+                return true;
+            }))
+            {
+                Form form = List(June);
+                Priv.Field<Button>(form, "btnExport").PerformClick();
+                Assert.Equal("托运单数据信息" + DateTime.Now.ToString("yyyyMMdd"), System.IO.Path.GetFileNameWithoutExtension(offered));
+                string html = System.IO.File.ReadAllText(path);
+                foreach (string sn in new[] { "SL20220601", "SL20220602", "SL20220603", "SL20220604" })
+                    Assert.Contains(sn, html);
+                Assert.Contains("作废", html);      // the voided bill's state, as the list shows it
+                Assert.Empty(dialogs.Shown);
+                form.Close();
+            }
+            System.IO.File.Delete(path);
+        }
+
+        [Fact]
+        public void An_arrival_confirmation_closes_out_the_bill_and_a_second_one_is_refused()
         {
             using (var dialogs = new Dialogs())
             {
@@ -193,7 +229,7 @@ namespace TaldaNia.LeasedLine.Tests
                 // a self-operated bill is closed out through its transfer record
                 Assert.Equal("托运单确认到达成功！", Right(form, dialogs, "SL20220701", "tsmArrivalConfirmation_Click"));
                 ConsignmentBill4D bill = Bill("SL20220701");
-                Assert.Equal(ConsignmentBillStates.Arrival, bill.State);
+                Assert.Equal(ConsignmentBillStates.Consignee, bill.State);
                 Assert.NotNull(bill.ComleteTime);
                 Assert.Equal("该托运单已是到达状态！", Right(form, dialogs, "SL20220701", "tsmArrivalConfirmation_Click"));
 
@@ -221,25 +257,29 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
-        public void The_receipt_write_offs_go_in_their_order_and_each_is_refused_the_second_time()
+        public void The_receipt_write_offs_go_in_their_order_and_a_repeated_one_is_refused()
         {
             using (var dialogs = new Dialogs())
             {
                 Form form = List(July);
-                const string sn = "SL20220703";
-                Assert.Equal("该回单尚未确认返回，不能确认收到回单！", Right(form, dialogs, sn, "tsmReceiptMailReTime_Click"));
+                const string sn = "SL20220703";      // signed for, with one receipt
+                Assert.Equal("回单返回确认失败！", Right(form, dialogs, sn, "tsmTransportTakeTime_Click"));      // not at the station yet
                 Assert.Equal("回单到站确认成功！", Right(form, dialogs, sn, "tsmTransportReTime_Click"));
                 Assert.Equal("该回单已到站确认，不能重复操作！", Right(form, dialogs, sn, "tsmTransportReTime_Click"));
                 Assert.Equal("回单返回确认成功！", Right(form, dialogs, sn, "tsmTransportTakeTime_Click"));
                 Assert.Equal("收到回单确认成功！", Right(form, dialogs, sn, "tsmReceiptMailReTime_Click"));
+                Assert.Equal("该回单已确认收到，不能重复操作！", Right(form, dialogs, sn, "tsmReceiptMailReTime_Click"));
                 Assert.Equal("回单客户取走确认成功！", Right(form, dialogs, sn, "tsmReceiptMailTakeTime_Click"));
-                Assert.Equal("该回单已被客户取走，不能重复操作！", Right(form, dialogs, sn, "tsmReceiptMailTakeTime_Click"));
 
                 ConsignmentBill4D bill = Bill(sn);
                 Assert.NotNull(bill.TransportReTime);
                 Assert.NotNull(bill.TransportTakeTime);
                 Assert.NotNull(bill.ReceiptMailReTime);
                 Assert.NotNull(bill.ReceiptMailTakeTime);
+
+                // a bill without a receipt has nothing to confirm
+                Assert.Equal("该托运单没有回单，不能进行回单确认！", Right(form, dialogs, "SL20220705", "tsmTransportReTime_Click"));
+                Assert.Null(Bill("SL20220705").TransportReTime);
                 form.Close();
             }
         }
@@ -249,11 +289,11 @@ namespace TaldaNia.LeasedLine.Tests
         {
             using (var dialogs = new Dialogs())
             {
-                string mobile = null;
+                string mobile = null, text = null;
                 using (new Answer("FrmFromMentioningSMS", sms =>
                 {
                     mobile = Priv.Field<TextBox>(sms, "txtMobile").Text;
-                    Assert.Contains("SL20220701", Priv.Field<TextBox>(sms, "txtContext").Text);
+                    text = Priv.Field<TextBox>(sms, "txtContext").Text;
                     Priv.Field<Button>(sms, "btnSend").PerformClick();
                     return true;
                 }))
@@ -262,6 +302,7 @@ namespace TaldaNia.LeasedLine.Tests
                     Select(form, "SL20220701");
                     Priv.Call(form, "发送自提短信通知ToolStripMenuItem_Click", null, EventArgs.Empty);
                     Assert.Equal("13900000011", mobile);
+                    Assert.Equal("吴二您好：托运单SL20220701的货物已到达广州总部，请凭本短信及有效证件前来自提。", text);
                     Assert.Equal("已发送!", dialogs.Shown.Last());
                     form.Close();
                 }
