@@ -230,7 +230,9 @@ namespace TaldaNia.LeasedLine.Tests
                 Assert.Equal("托运单确认到达成功！", Right(form, dialogs, "SL20220701", "tsmArrivalConfirmation_Click"));
                 ConsignmentBill4D bill = Bill("SL20220701");
                 Assert.Equal(ConsignmentBillStates.Consignee, bill.State);
-                Assert.NotNull(bill.ComleteTime);
+                TransferInfos transfer = WCFServiceProxies.Build<ITransferInfosBll>().GetTransferInfos(bill.ID);
+                Assert.NotNull(transfer.ComleteTime);
+                Assert.Equal(transfer.ComleteTime, transfer.ArriveTime);      // started, arrived and completed in one step
                 Assert.Equal("该托运单已是到达状态！", Right(form, dialogs, "SL20220701", "tsmArrivalConfirmation_Click"));
 
                 // a bill settled for another (代结) goes through ConfirmComplete
