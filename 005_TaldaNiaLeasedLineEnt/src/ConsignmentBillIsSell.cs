@@ -65,5 +65,29 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("是")]
         转运单 = Yes,
+        /// <summary>
+        /// 销售（已经代结）
+        /// </summary>
+        [EnumMember]
+        [Description("是")]
+        销售 = Yes,
+        /// <summary>
+        /// 货到付款（已经代结）
+        /// </summary>
+        [EnumMember]
+        [Description("是")]
+        货到付款 = Yes,
+        /// <summary>
+        /// 代理（已经代结）
+        /// </summary>
+        [EnumMember]
+        [Description("是")]
+        Agl = Yes,
+        /// <summary>
+        /// 远程开单（已经代结）
+        /// </summary>
+        [EnumMember]
+        [Description("是")]
+        远程开单 = Yes,
     }
 }

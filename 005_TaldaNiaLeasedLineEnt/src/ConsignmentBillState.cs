@@ -71,6 +71,12 @@ namespace TaldaNia.LeasedLine.Ent
 
         }
 
+        /// <summary>
+        /// The state a bill reaches once its goods are delivered (signed for); a bill below it may
+        /// still have its departure, arrival and completion times confirmed.
+        /// </summary>
+        public const ConsignmentBillStates CargoDelivered = ConsignmentBillStates.Consignee;
+
     }
 
 }

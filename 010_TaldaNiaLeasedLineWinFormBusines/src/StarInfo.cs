@@ -31,6 +31,18 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         {
             新增,
             修改,
+            /// <summary>
+            /// 编辑中（尚未保存）
+            /// </summary>
+            Write,
+            /// <summary>
+            /// 新增（同 新增）
+            /// </summary>
+            New = 新增,
+            /// <summary>
+            /// 新增（同 新增）
+            /// </summary>
+            Add = 新增,
         }
         #endregion
 
