@@ -154,7 +154,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             {
                 //核销
                 je.Date = Convert.ToDateTime(this.strTime);
-                je.Unreconciliated = CostConfirmStates.Reconciliated;
+                je.Unreconciliated = CostConfirmStates.Objected;
             }
             else
             {
@@ -164,7 +164,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                     return;
                 }
                 je.Date = null;
-                je.Unreconciliated = CostConfirmStates.NewRecord;
+                je.Unreconciliated = CostConfirmStates.Reconciliated;
             }
             // The request goes to a background worker so the dialog thread stays responsive; the
             // element id travels with it so the completion handler knows which charge button to

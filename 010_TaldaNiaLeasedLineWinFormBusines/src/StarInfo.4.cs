@@ -674,6 +674,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             tc.DriverName = HtmlHelp.getValue(htmlStarInfo.DriverName, "value");
             tc.PhoneWithCar = HtmlHelp.getValue(htmlStarInfo.PhoneWithCar, "value");
             tc.ShipperID = Guid.Parse(string.IsNullOrWhiteSpace(HtmlHelp.getValue(htmlStarInfo.ShipperID, "value")) ? "00000000-0000-0000-0000-000000000000" : HtmlHelp.getValue(htmlStarInfo.ShipperID, "value"));
+            tc.ShipperName = HtmlHelp.getValue(htmlStarInfo.tShipperName, "value");
 
             tc.PhoneDestinationStation = HtmlHelp.getValue(htmlStarInfo.PhoneDestinationStation, "value");
             tc.Remark = HtmlHelp.getValue(htmlStarInfo.tRemark, "value");

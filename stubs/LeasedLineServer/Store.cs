@@ -46,6 +46,8 @@ namespace TaldaNia.LeasedLine.Stubs
         public readonly List<ConsignmentBillPackage> Packages = new List<ConsignmentBillPackage>();
         public readonly List<PackageGood> PackageGoods = new List<PackageGood>();
         public readonly List<Transit> Transits = new List<Transit>();
+        public readonly List<TransferInfos> TransferInfos = new List<TransferInfos>();
+        public readonly List<ConsignmentBillsChargeOff> ConsignmentBillsChargeOffs = new List<ConsignmentBillsChargeOff>();
         public SystemSetting SystemSetting;
         /// <summary>
         /// 在线会话：用户ID → 最近一次登录的令牌
@@ -144,6 +146,7 @@ namespace TaldaNia.LeasedLine.Stubs
                 case ConsignmentGood good: ConsignmentGoods.Add(good); break;
                 case StowageBill stowageBill: StowageBills.Add(stowageBill); break;
                 case Transit transit: Transits.Add(transit); break;
+                case TransferInfos transfer: TransferInfos.Add(transfer); break;
                 case SystemSetting setting: SystemSetting = setting; break;
                 default: throw new NotSupportedException("Seed element " + entity.GetType().Name + " is not kept by the stand-in");
             }

@@ -1,6 +1,8 @@
 // Stand-in for the company's business server (not the product's own code).
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.Ent.Exchange;
 using TaldaNia.LeasedLine.IBll;
 
@@ -28,7 +30,32 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public void UploadConsignmentState(ExchangeArag exchangeArg, string[] consignmentSNs, List<GZActionType> actionTypes, bool flag1, bool flag2)
         {
-            throw new NotSupportedException("IBussinessBll.UploadConsignmentState is not served by the stand-in yet");
+            // 把托运单的当前状态发往交换中心：每张托运单、每种指令记一条发送日志（交换日志见 InfoRequestService）
+            foreach (string sn in consignmentSNs ?? new string[0])
+            {
+                ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.SN == sn);
+                if (bill == null)
+                {
+                    continue;
+                }
+                foreach (GZActionType actionType in actionTypes ?? new List<GZActionType>())
+                {
+                    exchange.Logs.Add(new gz_FlowRateLog
+                    {
+                        F_ID = Guid.NewGuid(),
+                        type = LogType.Send,
+                        actionType = actionType.actionType,
+                        actionName = actionType.documentName,
+                        addtime = DateTime.Now,
+                        relevanceCode = bill.SN,
+                        relevanceName = "托运单状态",
+                        state = LogState.Success,
+                        nCount = 1,
+                        corporationID = bill.CorporationID,
+                        sendType = exchangeArg.SendType
+                    });
+                }
+            }
         }
     }
 }

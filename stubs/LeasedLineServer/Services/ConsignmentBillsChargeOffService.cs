@@ -1,6 +1,7 @@
 // Stand-in for the company's business server (not the product's own code).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.IBll;
 
@@ -89,7 +90,7 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public VerificationState CareOfChargesOutChargeOff(List<VerificationCondition> conditions)
         {
-            throw new NotSupportedException("IConsignmentBillsChargeOffBll.CareOfChargesOutChargeOff is not served by the stand-in yet");
+            return ChargeOff(conditions, b => b.CareOfCharges, b => b.CareOfChargesOutChargeOff, (b, d) => b.CareOfChargesOutChargeOff = d);
         }
 
         public VerificationState CashOutDeliveryFeeChargeOff(List<VerificationCondition> conditions)
@@ -129,7 +130,34 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public ConsignmentBillsChargeOff Get(string consignmentSN, Guid stowageBillID, Guid corporationID, Guid branchID)
         {
-            throw new NotSupportedException("IConsignmentBillsChargeOffBll.Get is not served by the stand-in yet");
+            // 一个网点（配载单）在托运单上的费用记录；起始网点的短驳费、转运费及其核销日期取自托运单的费用记录（ChargeOffs）
+            ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.CorporationID == corporationID && b.SN == consignmentSN);
+            if (bill == null)
+            {
+                return null;
+            }
+            ConsignmentBillsChargeOff record = store.ConsignmentBillsChargeOffs.FirstOrDefault(r => r.ConsignmentBillID == bill.ID && r.ParentBranchInfoID == branchID
+                && (stowageBillID == Guid.Empty || r.StowageBillID == stowageBillID));
+            if (branchID == bill.ParentBranchInfoIDStart && bill.ChargeOffs != null && bill.ChargeOffs.Count > 0)
+            {
+                if (record == null)
+                {
+                    record = new ConsignmentBillsChargeOff
+                    {
+                        AddTime = bill.AddTime, CorporationID = bill.CorporationID, ConsignmentBillID = bill.ID, ConsignmentBillSN = bill.SN,
+                        ParentBranchInfoID = branchID, ParentBranchInfoName = bill.ParentBranchInfoNameStart,
+                        CarInfoCode = "", DrayageHackman = "", DrayageTelByCar = ""
+                    };
+                }
+                DrayageAMFAFee fee = bill.ChargeOffs[0];
+                record.Drayage = fee.Drayage;
+                record.DrayageCOT = fee.DrayageCOT;
+                record.ForwardingCharges = fee.AMFAFee;
+                record.ForwardingChargesTime = fee.AMFAFeeCOT;
+                record.AMFAFee = fee.AMFAFee;
+                record.AMFAFeeCOT = fee.AMFAFeeCOT;
+            }
+            return record;
         }
 
         public List<ConsignmentBillPathBranh> GetPathBranhs(string consignmentSN, Guid corporationID)
@@ -159,17 +187,106 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int SetFeesChargeOff(ConsignmentBill4D bill, ConsignmentBillsChargeOff chargeOff, Guid stowageBillID)
         {
-            throw new NotSupportedException("IConsignmentBillsChargeOffBll.SetFeesChargeOff is not served by the stand-in yet");
+            // 保存托运单的起始网点备注和一个网点的费用记录（短驳、转运）：1 成功，-2 托运单不存在，-3 托运单已作废
+            ConsignmentBill4D kept = store.ConsignmentBills.FirstOrDefault(b => b.ID == bill.ID && b.CorporationID == bill.CorporationID);
+            if (kept == null)
+            {
+                return -2;
+            }
+            if (!Live(kept))
+            {
+                return -3;
+            }
+            kept.StratBranchRemark = bill.StratBranchRemark;
+            Guid branchID = chargeOff.ParentBranchInfoID != Guid.Empty ? chargeOff.ParentBranchInfoID : kept.ParentBranchInfoIDStart;
+            ConsignmentBillsChargeOff record = store.ConsignmentBillsChargeOffs.FirstOrDefault(r => r.ConsignmentBillID == kept.ID && r.ParentBranchInfoID == branchID && r.StowageBillID == stowageBillID);
+            if (record == null)
+            {
+                record = new ConsignmentBillsChargeOff
+                {
+                    AddTime = DateTime.Now, CorporationID = kept.CorporationID, ConsignmentBillID = kept.ID, ConsignmentBillSN = kept.SN,
+                    ParentBranchInfoID = branchID, ParentBranchInfoName = branchID == kept.ParentBranchInfoIDStart ? kept.ParentBranchInfoNameStart : kept.ParentBranchInfoNameEnd,
+                    StowageBillID = stowageBillID
+                };
+                store.ConsignmentBillsChargeOffs.Add(record);
+            }
+            record.Drayage = chargeOff.Drayage;
+            record.StoreFee = chargeOff.StoreFee;
+            record.DrayageHackman = chargeOff.DrayageHackman;
+            record.DrayageTelByCar = chargeOff.DrayageTelByCar;
+            record.DrayageTime = chargeOff.DrayageTime;
+            record.CarInfoCode = chargeOff.CarInfoCode;
+            record.CarInfoID = chargeOff.CarInfoID;
+            record.ForwardingCharges = chargeOff.ForwardingCharges;
+            if (branchID == kept.ParentBranchInfoIDStart)
+            {
+                DrayageAMFAFee fee = KeptFeeRecord(kept);
+                fee.Drayage = chargeOff.Drayage;
+                fee.AMFAFee = chargeOff.ForwardingCharges;
+            }
+            return 1;
         }
 
         public int SetReceiptMailReTime(string consignmentSN, Guid corporationID, bool isConfirm, DateTime? time)
         {
-            throw new NotSupportedException("IConsignmentBillsChargeOffBll.SetReceiptMailReTime is not served by the stand-in yet");
+            // 收到回单确认（写入日期）或取消：1 成功，-1 找不到托运单，-2 已确认收到，-3 回单已被客户取走，-4 尚未确认收到，-5 托运单尚未提送（签收）
+            ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.CorporationID == corporationID && b.SN == consignmentSN);
+            if (bill == null)
+            {
+                return -1;
+            }
+            if (isConfirm)
+            {
+                if (bill.ReceiptMailReTime != null)
+                {
+                    return -2;
+                }
+                if (bill.State < ConsignmentBillStates.Consignee)
+                {
+                    return -5;
+                }
+                bill.ReceiptMailReTime = time ?? DateTime.Now.Date;
+                return 1;
+            }
+            if (bill.ReceiptMailTakeTime != null)
+            {
+                return -3;
+            }
+            if (bill.ReceiptMailReTime == null)
+            {
+                return -4;
+            }
+            bill.ReceiptMailReTime = null;
+            return 1;
         }
 
         public int SetReceiptMailTakeTime(string consignmentSN, Guid corporationID, bool isConfirm, DateTime? time)
         {
-            throw new NotSupportedException("IConsignmentBillsChargeOffBll.SetReceiptMailTakeTime is not served by the stand-in yet");
+            // 回单客户取走确认（写入日期）或取消：1 成功，-1 找不到托运单，-2 已被客户取走，-3 回单尚未收到，-4 尚未取走
+            ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.CorporationID == corporationID && b.SN == consignmentSN);
+            if (bill == null)
+            {
+                return -1;
+            }
+            if (isConfirm)
+            {
+                if (bill.ReceiptMailTakeTime != null)
+                {
+                    return -2;
+                }
+                if (bill.ReceiptMailReTime == null)
+                {
+                    return -3;
+                }
+                bill.ReceiptMailTakeTime = time ?? DateTime.Now.Date;
+                return 1;
+            }
+            if (bill.ReceiptMailTakeTime == null)
+            {
+                return -4;
+            }
+            bill.ReceiptMailTakeTime = null;
+            return 1;
         }
 
         public int SetTransportReTime(string consignmentSN, Guid corporationID, bool isConfirm)

@@ -96,7 +96,9 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public StowageBill GetStowageBillByConsignmentBillID(Guid branchID, Guid consignmentBillID)
         {
-            throw new NotSupportedException("IStowageBll.GetStowageBillByConsignmentBillID is not served by the stand-in yet");
+            // 装载了该托运单的最近一张配载单（Items，种子里只写一张时为 ConsignmentBillID）；branchID 不为空时只看从该网点出发的
+            return store.StowageBills.Where(b => Live(b) && ((b.Items != null && b.Items.Contains(consignmentBillID)) || b.ConsignmentBillID == consignmentBillID)
+                && (branchID == Guid.Empty || b.StartBranchID == branchID)).OrderBy(b => b.StartTime).LastOrDefault();
         }
 
         public IList<StowageBillStatistics> GetStowageBillStatistics(Guid? branchID, DateTime start, DateTime end)
