@@ -155,5 +155,23 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("配载单出库")]
         Departure = StowageLibrary,
+        /// <summary>
+        /// 托运单入库（录入界面的流程名，同 ConsignmentStorage）
+        /// </summary>
+        [EnumMember]
+        [Description("托运单入库")]
+        PrintConsignment = ConsignmentStorage,
+        /// <summary>
+        /// 配载单管理（录入界面的流程名，同 StowageManage）
+        /// </summary>
+        [EnumMember]
+        [Description("配载单管理")]
+        CollectConsignmentGoods = StowageManage,
+        /// <summary>
+        /// 配载单出库（录入界面的流程名，同 StowageLibrary）
+        /// </summary>
+        [EnumMember]
+        [Description("配载单出库")]
+        SignForConsignmentGoods = StowageLibrary,
     }
 }

@@ -202,7 +202,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 m_strShipperTableView = createClientTable(ShipperList.Where(x =>
                     x.HelpCode.Contains(term.ToUpper()) || x.Name.Contains(term)).Take(30).ToList(), true);
                 htmlDoc.InvokeScript("showTabContent", new object[] { htmlEnt.ShipperContactCorp.Id, m_strShipperTableView });
-                htmlDoc.InvokeScript("show", htmlEnt.ShipperContactCorp.Id);
+                htmlDoc.InvokeScript("show", new object[] { htmlEnt.ShipperContactCorp.Id });
             }
         }
 
@@ -218,7 +218,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 m_strReceiverTableView = createClientTable(ReceiverList.Where(x =>
                     x.HelpCode.Contains(term.ToUpper()) || x.Name.Contains(term)).Take(30).ToList(), false);
                 htmlDoc.InvokeScript("showTabContent", new object[] { htmlEnt.ReceiverContactCorp.Id, m_strReceiverTableView });
-                htmlDoc.InvokeScript("show", htmlEnt.ReceiverContactCorp.Id);
+                htmlDoc.InvokeScript("show", new object[] { htmlEnt.ReceiverContactCorp.Id });
             }
         }
 
@@ -235,7 +235,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 m_strShipperDefaluteContactTable = createClientDefaultContactTable(ShipperList.
                               Where(x => x.LinkMan.Contains(term) && !string.IsNullOrEmpty(x.LinkMan)).Take(30).ToList(), true);
                 htmlDoc.InvokeScript("showTabContent", new object[] { htmlEnt.ShipperContactName.Id, m_strShipperDefaluteContactTable });
-                htmlDoc.InvokeScript("show", htmlEnt.ShipperContactName.Id);
+                htmlDoc.InvokeScript("show", new object[] { htmlEnt.ShipperContactName.Id });
             }
         }
 
@@ -251,7 +251,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 m_strReceiverDefaluteContactTable = createClientDefaultContactTable(ReceiverList.
                                                 Where(x => x.LinkMan.Contains(term) && !string.IsNullOrEmpty(x.LinkMan)).Take(30).ToList(), false);
                 htmlDoc.InvokeScript("showTabContent", new object[] { htmlEnt.ReceiverContactName.Id, m_strReceiverDefaluteContactTable });
-                htmlDoc.InvokeScript("show", htmlEnt.ReceiverContactName.Id);
+                htmlDoc.InvokeScript("show", new object[] { htmlEnt.ReceiverContactName.Id });
             }
         }
 

@@ -115,7 +115,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             {
                 case 1:
                     {
-                        var dt = areaService.GetAreasInfoBycountCode(code);
+                        var dt = areaService.GetAreasInfoBycountCode(code, 1);
                         if (dt != null && dt.Rows.Count > 0)
                         {
                             HtmlHelp.setValue(htmlEnt.sProvince, dt.Rows[0]["AreaCode"].ToString(), "value");
@@ -171,7 +171,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                     {
                         // An unknown level, an empty code or a lookup with no rows leaves the
                         // fields unchanged.
-                        var dt = areaService.GetAreasInfoBycountCode(code);
+                        var dt = areaService.GetAreasInfoBycountCode(code, 1);
                         if (dt != null && dt.Rows.Count > 0)
                         {
                             HtmlHelp.setValue(htmlEnt.rProvince, dt.Rows[0]["AreaCode"].ToString(), "value");

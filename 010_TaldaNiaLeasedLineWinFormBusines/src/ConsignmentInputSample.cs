@@ -276,8 +276,8 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         public bool BackIsNeedRefurbish = false;
 
 #region 加载页面所需
-       CloseEventHander cv = null;
-       SaveDataEventHander cw = null;
+       CloseEventHander cv { get { return OnClose; } }
+       SaveDataEventHander cw { get { return OnSaveDataAfter; } }
 #endregion
 
         #region 修改运单
