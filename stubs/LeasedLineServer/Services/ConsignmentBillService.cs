@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.Ent.Exp;
 using TaldaNia.LeasedLine.IBll;
@@ -20,12 +21,69 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public IDAndState<string> Add(ConsignmentBill bill, bool flag)
         {
-            throw new NotSupportedException("IConsignmentBill.Add is not served by the stand-in yet");
+            // 1 成功（ID 为托运单号），-8 托运单号已存在；没填单号时按公司顺序生成
+            string sn = bill.SN;
+            if (!string.IsNullOrEmpty(sn) && store.ConsignmentBills.Any(b => Live(b) && b.CorporationID == bill.CorporationID && b.SN == sn))
+            {
+                return new IDAndState<string> { ID = sn, State = -8 };
+            }
+            for (int i = 1; string.IsNullOrEmpty(sn) || store.ConsignmentBills.Any(b => b.CorporationID == bill.CorporationID && b.SN == sn); i++)
+            {
+                sn = "SL" + DateTime.Now.Year + (store.ConsignmentBills.Count(b => b.CorporationID == bill.CorporationID) + i).ToString("0000");
+            }
+            ConsignmentBill4D stored = new ConsignmentBill4D();
+            foreach (PropertyInfo property in typeof(ConsignmentBill).GetProperties().Where(p => p.CanRead && p.CanWrite))
+            {
+                property.SetValue(stored, property.GetValue(bill, null), null);
+            }
+            Stamp(stored);
+            stored.SN = sn;
+            stored.DelFlag = DelFlags.Normal;
+            stored.Goods = null;
+            foreach (ConsignmentGood good in bill.Goods ?? new List<ConsignmentGood>())
+            {
+                Stamp(good);
+                good.ConsignmentBillSN = sn;
+                good.CorporationID = bill.CorporationID;
+                good.DelFlag = DelFlags.Normal;
+                store.ConsignmentGoods.Add(good);
+            }
+            // 新的托运方、收货方记入客户，下次开单可选
+            foreach (ClientInfo client in new[] { bill.Shipper, bill.Receiver })
+            {
+                if (client != null && !string.IsNullOrEmpty(client.Name) && !store.ClientInfos.Any(c => c.ID == client.ID))
+                {
+                    Stamp(client);
+                    client.DelFlag = DelFlags.Normal;
+                    store.ClientInfos.Add(client);
+                }
+            }
+            store.ConsignmentBills.Add(stored);
+            return new IDAndState<string> { ID = sn, State = 1 };
         }
 
         public int Cancel(Guid corporationID, string consignmentSN, string reason, Guid consignmentBillID)
         {
-            throw new NotSupportedException("IConsignmentBill.Cancel is not served by the stand-in yet");
+            // 1 成功，0 没有该托运单，-6 已作废，-3 已配载，-9 已到货确认
+            ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => b.CorporationID == corporationID && b.ID == consignmentBillID && b.SN == consignmentSN);
+            if (bill == null)
+            {
+                return 0;
+            }
+            if (!Live(bill))
+            {
+                return -6;
+            }
+            if (bill.Stowaged != ConsignmentBillStowageds.No)
+            {
+                return -3;
+            }
+            if (bill.State == ConsignmentBillStates.Arrival)
+            {
+                return -9;
+            }
+            bill.DelFlag = DelFlags.Deleted;
+            return 1;
         }
 
         public int ConfirmComplete(string consignmentSN, Guid corporationID)
@@ -35,7 +93,7 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public ConsignmentBill4D GetBySN(string consignmentSN, Guid corporationID)
         {
-            return store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.CorporationID == corporationID && b.SN == consignmentSN);
+            return WithGoods(store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.CorporationID == corporationID && b.SN == consignmentSN));
         }
 
         public IList<ConsignmentBill> GetByShipper(Guid shipperID, Guid corporationID, DateTime start, DateTime end)
@@ -71,7 +129,22 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public ConsignmentInputIniExp GetConsignmetInputExp(string consignmentSN, bool isEdit, Guid consignmentBillID)
         {
-            throw new NotSupportedException("IConsignmentBill.GetConsignmetInputExp is not served by the stand-in yet");
+            // 契约不带公司：有单号时取该单的公司，否则取最近登录的用户的公司
+            ConsignmentBill4D bill = string.IsNullOrEmpty(consignmentSN) ? null
+                : store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.SN == consignmentSN && (consignmentBillID == Guid.Empty || b.ID == consignmentBillID));
+            Guid corporationID = bill != null ? bill.CorporationID
+                : store.Users.Where(u => store.Sessions.ContainsKey(u.ID)).OrderByDescending(u => u.LastTime).Select(u => u.CorporationID).FirstOrDefault();
+            return new ConsignmentInputIniExp
+            {
+                consignmentbill4D = WithGoods(bill),
+                branchInfoList = store.BranchInfos.Where(b => Live(b) && b.CorporationID == corporationID).ToList(),
+                ShipperList = store.ClientInfos.Where(c => Live(c) && c.CorporationID == corporationID && c.ClientType == (int)ClientTypes.Shipper).ToList(),
+                ReceiverList = store.ClientInfos.Where(c => Live(c) && c.CorporationID == corporationID && c.ClientType == (int)ClientTypes.Receiver).ToList(),
+                ProvisionModel = store.Provisions.FirstOrDefault(p => Live(p) && p.CorporationID == corporationID && p.ByType == ProvisionType.ConsignmentBill),
+                ParaSetModel = GetParaSetByCorporationID(corporationID),
+                processSet = GetProcessSetsByCorporationID(corporationID),
+                ExitsStowageNumber = bill == null ? 0 : StowageBillsOf(bill.ID).Count(),
+            };
         }
 
         public IList<PackageGood> GetPackagesGoodsByPackageID(Guid packageID)
@@ -151,7 +224,80 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int Set(ConsignmentBill bill, bool isModifyCostInformation)
         {
-            throw new NotSupportedException("IConsignmentBill.Set is not served by the stand-in yet");
+            // 1 成功，-1 没有该托运单，-3 已作废，-2 改了已核销的费用，-5 已配载不能改货物，-7 当前状态不能改货物
+            ConsignmentBill4D stored = store.ConsignmentBills.FirstOrDefault(b => b.ID == bill.ID && b.CorporationID == bill.CorporationID);
+            if (stored == null)
+            {
+                return -1;
+            }
+            if (!Live(stored))
+            {
+                return -3;
+            }
+            List<ConsignmentGood> goods = WithGoods(stored).Goods;
+            stored.Goods = null;
+            List<ConsignmentGood> edited = bill.Goods ?? new List<ConsignmentGood>();
+            bool goodsChanged = edited.Any(g => !goods.Any(s => s.ID == g.ID && s.Name == g.Name && s.UnitType == g.UnitType && s.Amount == g.Amount
+                && s.Weight == g.Weight && s.Size == g.Size && s.InsuranceAmount == g.InsuranceAmount));
+            if (goodsChanged && stored.Stowaged != ConsignmentBillStowageds.No)
+            {
+                return -5;
+            }
+            if (goodsChanged && stored.State > ConsignmentBillStates.New)
+            {
+                return -7;
+            }
+            string[] fees = { "TransportCharges", "PickUpCharges", "DeliveryCharges", "InsuranceExpenses", "AdvanceCharges", "CareOfCharges", "CashPayment",
+                "ReceiptPayment", "DeliveryPayment", "MonthlyPayment", "KickbackCashPayment", "KickbackReceiptPayment" };
+            bool chargedOff = stored.CashPaymentChargeOff.HasValue || stored.ReceiptPaymentChargeOff.HasValue || stored.DeliveryPaymentChargeOff.HasValue
+                || stored.MonthlyPaymentChargeOff.HasValue || stored.KickbackCashPaymentChargeOff.HasValue || stored.KickbackReceiptPaymentChargeOff.HasValue
+                || stored.CareOfChargesInChargeOff.HasValue || stored.CareOfChargesOutChargeOff.HasValue;
+            if (isModifyCostInformation && chargedOff && fees.Any(f => !Equals(typeof(ConsignmentBill).GetProperty(f).GetValue(bill, null), typeof(ConsignmentBill).GetProperty(f).GetValue(stored, null))))
+            {
+                return -2;
+            }
+            // 录入界面改的内容；费用只在允许改费用时保存
+            string[] fields = { "Time", "Carrier", "Shipper", "Receiver", "ShipperContactCorp", "ShipperContactName", "ShipperContactTel", "ShipperContactMobile",
+                "ShipperContactArea", "ShipperContactAreaName", "ShipperContactAddress", "ReceiverContactCorp", "ReceiverContactName", "ReceiverContactTel",
+                "ReceiverContactMobile", "ReceiverContactArea", "ReceiverContactAreaName", "ReceiverContactAddress", "DeliveryRemark", "Urgent",
+                "ReceiptMailCount", "ReceiptCount", "Remark" };
+            foreach (string field in isModifyCostInformation ? fields.Concat(fees) : fields)
+            {
+                PropertyInfo property = typeof(ConsignmentBill).GetProperty(field);
+                property.SetValue(stored, property.GetValue(bill, null), null);
+            }
+            foreach (ConsignmentGood good in edited)
+            {
+                ConsignmentGood old = goods.FirstOrDefault(s => s.ID == good.ID);
+                if (old == null)
+                {
+                    Stamp(good);
+                    good.ConsignmentBillSN = stored.SN;
+                    good.CorporationID = stored.CorporationID;
+                    good.DelFlag = DelFlags.Normal;
+                    store.ConsignmentGoods.Add(good);
+                    continue;
+                }
+                old.Name = good.Name;
+                old.UnitType = good.UnitType;
+                old.Amount = good.Amount;
+                old.Weight = good.Weight;
+                old.Size = good.Size;
+                old.InsuranceAmount = good.InsuranceAmount;
+            }
+            return 1;
+        }
+
+        /// <summary>
+        /// 托运单连同它的货物（null 时为 null）
+        /// </summary>
+        private ConsignmentBill4D WithGoods(ConsignmentBill4D bill)
+        {
+            if (bill != null)
+            {
+                bill.Goods = store.ConsignmentGoods.Where(g => Live(g) && g.CorporationID == bill.CorporationID && g.ConsignmentBillSN == bill.SN).ToList();
+            }
+            return bill;
         }
 
         public int SetConsignmentBillEndBranchInfo(string consignmentSN, Guid corporationID, decimal deliveryFee, decimal deliveryReceiptFee, decimal cashOutDeliveryFee, decimal storeFee, string deliveryFeeRemark, string endBranchRemark, Guid stowageBillID, Guid branchID, string branchName)

@@ -70,7 +70,8 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public StowageBill GetLastStowageBill(Guid consignmentBillID, Guid corporationID)
         {
-            throw new NotSupportedException("IStowageBll.GetLastStowageBill is not served by the stand-in yet");
+            // 装载了该托运单的最近一张配载单
+            return StowageBillsOf(consignmentBillID).Where(b => b.CorporationID == corporationID).OrderBy(b => b.AddTime).LastOrDefault();
         }
 
         public IList<StowageBill> GetOutBoundAbleStowageBills(Guid corporationID)
@@ -118,7 +119,16 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public List<StowageBill> GetTheWayStowageByConsignBill(Guid consignmentBillID)
         {
-            throw new NotSupportedException("IStowageBll.GetTheWayStowageByConsignBill is not served by the stand-in yet");
+            // 装载了该托运单、正在途中的配载单
+            return StowageBillsOf(consignmentBillID).Where(b => b.State == StowageBillStates.OnRoad).ToList();
+        }
+
+        /// <summary>
+        /// 装载了该托运单的配载单（Items，种子里只写一张时为 ConsignmentBillID）
+        /// </summary>
+        private IEnumerable<StowageBill> StowageBillsOf(Guid consignmentBillID)
+        {
+            return store.StowageBills.Where(b => Live(b) && ((b.Items != null && b.Items.Contains(consignmentBillID)) || b.ConsignmentBillID == consignmentBillID));
         }
 
         public int[] InBoundStowageBills(IList<Guid> stowageBillIDs)
