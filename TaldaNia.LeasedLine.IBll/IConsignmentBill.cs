@@ -29,6 +29,10 @@ namespace TaldaNia.LeasedLine.IBll
         [OperationContract]
         int ConfirmComplete(string consignmentSN, Guid corporationID);
 
+        /// <summary> 起始网点收货确认（待收货 → 待入库）：1 成功，0 托运单不存在，-1 状态不是待收货 </summary>
+        [OperationContract]
+        int ConfirmReceive(string consignmentSN, Guid corporationID, string verifier, DateTime confirmTime, bool visitingService);
+
         /// <summary> 按单号获取托运单，不存在返回 null </summary>
         [OperationContract]
         ConsignmentBill4D GetBySN(string consignmentSN, Guid corporationID);
@@ -68,6 +72,10 @@ namespace TaldaNia.LeasedLine.IBll
         /// <summary> 获取托运方在日期范围内运费未付的托运单 </summary>
         [OperationContract]
         IList<ConsignmentBill> GetUnpaidList(Guid shipperID, Guid corporationID, DateTime start, DateTime end);
+
+        /// <summary> 货物入库（待入库 → 库存，已入库）：1 成功，0 托运单不存在，-1 状态不是待入库 </summary>
+        [OperationContract]
+        int GoToStorage(string consignmentSN, Guid corporationID);
 
         /// <summary> 打包：1 完成，0 失败，-1 单据状态已变，-2 货物未入库 </summary>
         [OperationContract]

@@ -33,6 +33,25 @@ namespace TaldaNia.LeasedLine.Stubs
             throw new NotSupportedException("IConsignmentBill.ConfirmComplete is not served by the stand-in yet");
         }
 
+        public int ConfirmReceive(string consignmentSN, Guid corporationID, string verifier, DateTime confirmTime, bool visitingService)
+        {
+            // 1 成功，0 托运单不存在，-1 状态不是待收货
+            ConsignmentBill4D bill = GetBySN(consignmentSN, corporationID);
+            if (bill == null)
+            {
+                return 0;
+            }
+            if (bill.State != ConsignmentBillStates.New)
+            {
+                return -1;
+            }
+            bill.Verifier = verifier;
+            bill.ConfirmTime = confirmTime;
+            bill.VisitingService = visitingService;
+            bill.State = ConsignmentBillStates.TakeDelivery;
+            return 1;
+        }
+
         public ConsignmentBill4D GetBySN(string consignmentSN, Guid corporationID)
         {
             return store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.CorporationID == corporationID && b.SN == consignmentSN);
@@ -82,6 +101,23 @@ namespace TaldaNia.LeasedLine.Stubs
         public IList<ConsignmentBill> GetUnpaidList(Guid shipperID, Guid corporationID, DateTime start, DateTime end)
         {
             throw new NotSupportedException("IConsignmentBill.GetUnpaidList is not served by the stand-in yet");
+        }
+
+        public int GoToStorage(string consignmentSN, Guid corporationID)
+        {
+            // 1 成功，0 托运单不存在，-1 状态不是待入库
+            ConsignmentBill4D bill = GetBySN(consignmentSN, corporationID);
+            if (bill == null)
+            {
+                return 0;
+            }
+            if (bill.State != ConsignmentBillStates.TakeDelivery)
+            {
+                return -1;
+            }
+            bill.State = ConsignmentBillStates.Stock;
+            bill.StoreState = ConsignmentBillStoreStates.CompleteIn;
+            return 1;
         }
 
         public int Packaging(string consignmentSN, Guid corporationID, ConsignmentBillPackage package)
