@@ -46,6 +46,12 @@ namespace TaldaNia.LeasedLine.Stubs
         public readonly List<ConsignmentBillPackage> Packages = new List<ConsignmentBillPackage>();
         public readonly List<PackageGood> PackageGoods = new List<PackageGood>();
         public readonly List<Transit> Transits = new List<Transit>();
+        public readonly List<Delivery> Deliveries = new List<Delivery>();
+        public readonly List<Sendgoods> SendGoods = new List<Sendgoods>();
+        /// <summary>
+        /// 目的网点的进仓记录（进仓时间、进仓费及其核销），每张托运单每个网点一条
+        /// </summary>
+        public readonly List<ConsignmentBillsChargeOff> StoreEntries = new List<ConsignmentBillsChargeOff>();
         public SystemSetting SystemSetting;
         /// <summary>
         /// 在线会话：用户ID → 最近一次登录的令牌

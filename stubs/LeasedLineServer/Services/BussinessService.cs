@@ -1,6 +1,8 @@
 // Stand-in for the company's business server (not the product's own code).
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.Ent.Exchange;
 using TaldaNia.LeasedLine.IBll;
 
@@ -11,6 +13,38 @@ namespace TaldaNia.LeasedLine.Stubs
     /// </summary>
     internal partial class LeasedLineService : IBussinessBll
     {
+        /// <summary>
+        /// 托运单状态上传到交换平台：公司有交换代码时，每张托运单每个动作记一条发送日志；没有交换代码时不上传
+        /// </summary>
+        private void LogStateUpload(ExchangeArag exchangeArg, string[] consignmentSNs, List<GZActionType> actionTypes)
+        {
+            if (string.IsNullOrEmpty(exchangeArg.ExchangeCode))
+            {
+                return;
+            }
+            foreach (string sn in consignmentSNs ?? new string[0])
+            {
+                ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.SN == sn);
+                foreach (GZActionType actionType in (actionTypes ?? new List<GZActionType>()).Where(a => a != null))
+                {
+                    exchange.Logs.Add(new gz_FlowRateLog
+                    {
+                        F_ID = Guid.NewGuid(),
+                        type = LogType.Send,
+                        actionType = actionType.actionType,
+                        actionName = actionType.documentName,
+                        addtime = DateTime.Now,
+                        relevanceCode = sn,
+                        state = bill == null ? LogState.Fail : LogState.Success,
+                        nCount = 1,
+                        corporationID = bill == null ? Guid.Empty : bill.CorporationID,
+                        sendType = exchangeArg.SendType,
+                        toAddress = exchangeArg.ToAddress
+                    });
+                }
+            }
+        }
+
         public void AddConsignmentFlowRateLogBack(ExchangeArag exchangeArg, string consignmentSN, GZActionType actionType)
         {
             throw new NotSupportedException("IBussinessBll.AddConsignmentFlowRateLogBack is not served by the stand-in yet");
@@ -18,7 +52,7 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public void AddConsignmentStateFlowRateLogBack(ExchangeArag exchangeArg, string[] consignmentSNs, GZActionType actionType)
         {
-            throw new NotSupportedException("IBussinessBll.AddConsignmentStateFlowRateLogBack is not served by the stand-in yet");
+            LogStateUpload(exchangeArg, consignmentSNs, new List<GZActionType> { actionType });
         }
 
         public bool UploadConsignmentBackList(ExchangeArag exchangeArg, string consignmentSN, GZActionType actionType)
@@ -28,7 +62,7 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public void UploadConsignmentState(ExchangeArag exchangeArg, string[] consignmentSNs, List<GZActionType> actionTypes, bool flag1, bool flag2)
         {
-            throw new NotSupportedException("IBussinessBll.UploadConsignmentState is not served by the stand-in yet");
+            LogStateUpload(exchangeArg, consignmentSNs, actionTypes);
         }
     }
 }

@@ -30,7 +30,44 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int ConfirmComplete(string consignmentSN, Guid corporationID)
         {
-            throw new NotSupportedException("IConsignmentBill.ConfirmComplete is not served by the stand-in yet");
+            // 到货确认：1 成功（到站，记下完成时间）；0 托运单不存在，2 已是到达状态，3 尚未收到货物，
+            // -2/-3/-4 已建立提货单/送货单/中转单，-5 已丢失、已终止或已取消
+            ConsignmentBill4D bill = GetBySN(consignmentSN, corporationID);
+            if (bill == null)
+            {
+                return 0;
+            }
+            if (store.Deliveries.Any(d => d.DelFlag == DelFlags.Normal && d.EnterpriseID == corporationID && d.Consignmentnote == consignmentSN))
+            {
+                return -2;
+            }
+            if (store.SendGoods.Any(s => s.Delflag == DelFlags.Normal && s.EnterpriseID == corporationID && s.Consignmentnote == consignmentSN))
+            {
+                return -3;
+            }
+            if (store.Transits.Any(t => t.Delflag == DelFlags.Normal && t.EnterpriseID == corporationID && t.Consignmentnote == consignmentSN))
+            {
+                return -4;
+            }
+            switch (bill.State)
+            {
+                case ConsignmentBillStates.New:
+                    return 3;
+                case ConsignmentBillStates.TakeDelivery:
+                case ConsignmentBillStates.Stock:
+                case ConsignmentBillStates.StockOut:
+                    bill.State = ConsignmentBillStates.Arrival;
+                    bill.ComleteTime = DateTime.Now;
+                    return 1;
+                case ConsignmentBillStates.Arrival:
+                case ConsignmentBillStates.PickUpGoods:
+                case ConsignmentBillStates.DeliverGoods:
+                case ConsignmentBillStates.InTransit:
+                case ConsignmentBillStates.Consignee:
+                    return 2;
+                default:
+                    return -5;
+            }
         }
 
         public int ConfirmReceive(string consignmentSN, Guid corporationID, string verifier, DateTime confirmTime, bool visitingService)
@@ -197,7 +234,31 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int SetConsignmentBillEndBranchInfo2(string consignmentSN, Guid corporationID, DateTime? inStoreTime, decimal storeFee, string inStoreRemark, string endBranchRemark, Guid stowageBillID, Guid parentBranchInfoIDEnd, string parentBranchInfoNameEnd)
         {
-            throw new NotSupportedException("IConsignmentBill.SetConsignmentBillEndBranchInfo2 is not served by the stand-in yet");
+            // 目的网点的进仓记录与备注：1 成功；-2 托运单不存在或已作废，-5 进仓费已核销，不能修改
+            ConsignmentBill4D bill = GetBySN(consignmentSN, corporationID);
+            if (bill == null)
+            {
+                return -2;
+            }
+            ConsignmentBillsChargeOff entry = store.StoreEntries.FirstOrDefault(s => s.CorporationID == corporationID && s.ConsignmentBillSN == consignmentSN && s.ParentBranchInfoID == parentBranchInfoIDEnd);
+            if (entry != null && entry.StoreFeeCOT != null && entry.StoreFee != storeFee)
+            {
+                return -5;
+            }
+            if (entry == null)
+            {
+                entry = new ConsignmentBillsChargeOff
+                {
+                    AddTime = DateTime.Now, CorporationID = corporationID, ConsignmentBillID = bill.ID, ConsignmentBillSN = consignmentSN,
+                    ParentBranchInfoID = parentBranchInfoIDEnd, ParentBranchInfoName = parentBranchInfoNameEnd, StowageBillID = stowageBillID
+                };
+                store.StoreEntries.Add(entry);
+            }
+            entry.InStoreTime = inStoreTime;
+            entry.StoreFee = storeFee;
+            entry.InStoreRemark = inStoreRemark;
+            bill.EndBranchRemark = endBranchRemark;
+            return 1;
         }
 
         public int UnPackaging(Guid packageID, Guid corporationID, string consignmentSN)

@@ -1,6 +1,7 @@
 // Stand-in for the company's business server (not the product's own code).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.IBll;
 
@@ -94,7 +95,7 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public VerificationState CashOutDeliveryFeeChargeOff(List<VerificationCondition> conditions)
         {
-            throw new NotSupportedException("IConsignmentBillsChargeOffBll.CashOutDeliveryFeeChargeOff is not served by the stand-in yet");
+            return ChargeOff(conditions, b => b.CashOutDeliveryFee, b => b.CashOutDeliveryFeeChargeOff, (b, d) => b.CashOutDeliveryFeeChargeOff = d);
         }
 
         public VerificationState CashPayChargeOff(List<VerificationCondition> conditions)
@@ -114,7 +115,7 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public VerificationState DeliveryReceiptChargeOff(List<VerificationCondition> conditions)
         {
-            throw new NotSupportedException("IConsignmentBillsChargeOffBll.DeliveryReceiptChargeOff is not served by the stand-in yet");
+            return ChargeOff(conditions, b => b.DeliveryReceiptFee, b => b.DeliveryReceiptChargeOff, (b, d) => b.DeliveryReceiptChargeOff = d);
         }
 
         public VerificationState DrayageChargeOff(List<VerificationCondition> conditions)
@@ -129,12 +130,38 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public ConsignmentBillsChargeOff Get(string consignmentSN, Guid stowageBillID, Guid corporationID, Guid branchID)
         {
-            throw new NotSupportedException("IConsignmentBillsChargeOffBll.Get is not served by the stand-in yet");
+            // 托运单在该网点的核销记录：短驳费、转运费取自托运单，进仓费取自该网点的进仓记录；托运单不存在时为 null
+            ConsignmentBill4D bill = GetBySN(consignmentSN, corporationID);
+            if (bill == null)
+            {
+                return null;
+            }
+            DrayageAMFAFee fee = FeeRecord(bill);
+            ConsignmentBillsChargeOff entry = store.StoreEntries.FirstOrDefault(s => s.CorporationID == corporationID && s.ConsignmentBillSN == consignmentSN && s.ParentBranchInfoID == branchID)
+                ?? new ConsignmentBillsChargeOff();
+            return new ConsignmentBillsChargeOff
+            {
+                AddTime = bill.AddTime, CorporationID = corporationID, ConsignmentBillID = bill.ID, ConsignmentBillSN = bill.SN,
+                ParentBranchInfoID = branchID, ParentBranchInfoName = entry.ParentBranchInfoName, StowageBillID = stowageBillID,
+                Drayage = fee.Drayage, DrayageCOT = fee.DrayageCOT, AMFAFee = fee.AMFAFee, AMFAFeeCOT = fee.AMFAFeeCOT,
+                StoreFee = entry.StoreFee, StoreFeeCOT = entry.StoreFeeCOT, InStoreTime = entry.InStoreTime, InStoreRemark = entry.InStoreRemark,
+                StoreFeeUserID = entry.StoreFeeUserID, StoreFeeBranchInfoID = entry.StoreFeeBranchInfoID, StoreFeeBranchInfoName = entry.StoreFeeBranchInfoName
+            };
         }
 
         public List<ConsignmentBillPathBranh> GetPathBranhs(string consignmentSN, Guid corporationID)
         {
-            throw new NotSupportedException("IConsignmentBillsChargeOffBll.GetPathBranhs is not served by the stand-in yet");
+            // 托运单途经的配载单（按发车时间），各带其到达网点的进仓记录
+            ConsignmentBill4D bill = GetBySN(consignmentSN, corporationID);
+            if (bill == null)
+            {
+                return new List<ConsignmentBillPathBranh>();
+            }
+            return GetTheWayStowageByConsignBill(bill.ID).Select(s => new ConsignmentBillPathBranh
+            {
+                StowageBill = s,
+                ConsignmentBillsChargeOff = store.StoreEntries.FirstOrDefault(e => e.CorporationID == corporationID && e.ConsignmentBillSN == consignmentSN && e.ParentBranchInfoID == s.EndBranchID)
+            }).ToList();
         }
 
         public VerificationState KickbackCashPaymentChargeOff(List<VerificationCondition> conditions)
@@ -179,7 +206,41 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int SetTransportReTime2(string consignmentSN, Guid corporationID, bool isConfirm, DateTime time)
         {
-            throw new NotSupportedException("IConsignmentBillsChargeOffBll.SetTransportReTime2 is not served by the stand-in yet");
+            // 回单到站确认（isConfirm 为 false 时取消）：1 成功；0 托运单不存在，-1 尚未确认（取消时），-2 已确认，
+            // -3 没有回单，-4 回单已返回（取消时），-5 托运单尚未提送
+            ConsignmentBill4D bill = GetBySN(consignmentSN, corporationID);
+            if (bill == null)
+            {
+                return 0;
+            }
+            if (!isConfirm)
+            {
+                if (bill.TransportTakeTime != null)
+                {
+                    return -4;
+                }
+                if (bill.TransportReTime == null)
+                {
+                    return -1;
+                }
+                bill.TransportReTime = null;
+                return 1;
+            }
+            if (bill.ReceiptCount <= 0)
+            {
+                return -3;
+            }
+            if (bill.TransportReTime != null)
+            {
+                return -2;
+            }
+            if (bill.State != ConsignmentBillStates.PickUpGoods && bill.State != ConsignmentBillStates.DeliverGoods
+                && bill.State != ConsignmentBillStates.InTransit && bill.State != ConsignmentBillStates.Consignee)
+            {
+                return -5;
+            }
+            bill.TransportReTime = time;
+            return 1;
         }
 
         public int SetTransportTakeTime(string consignmentSN, Guid corporationID, bool isConfirm)
@@ -189,13 +250,71 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int SetTransportTakeTime2(string consignmentSN, Guid corporationID, bool isConfirm, DateTime time)
         {
-            throw new NotSupportedException("IConsignmentBillsChargeOffBll.SetTransportTakeTime2 is not served by the stand-in yet");
+            // 回单返回确认（isConfirm 为 false 时取消）：1 成功；0 托运单不存在，-1 尚未确认（取消时）或回单尚未到站，
+            // -2 已确认，-3 没有回单
+            ConsignmentBill4D bill = GetBySN(consignmentSN, corporationID);
+            if (bill == null)
+            {
+                return 0;
+            }
+            if (!isConfirm)
+            {
+                if (bill.TransportTakeTime == null)
+                {
+                    return -1;
+                }
+                bill.TransportTakeTime = null;
+                return 1;
+            }
+            if (bill.ReceiptCount <= 0)
+            {
+                return -3;
+            }
+            if (bill.TransportTakeTime != null)
+            {
+                return -2;
+            }
+            if (bill.TransportReTime == null)
+            {
+                return -1;
+            }
+            bill.TransportTakeTime = time;
+            return 1;
         }
 
         public VerificationState StoreFeeChargeOff(List<VerificationCondition> conditions)
         {
-            // 托运单上没有保存进仓费的字段，所以没有可核销的进仓费：按“找不到托运单费用”回答
-            return new VerificationState { ChargeState = NotFound, FinanceState = Failed };
+            // 进仓费记在网点的进仓记录上（见 SetConsignmentBillEndBranchInfo2）：先逐条检查，有一条不行则整批不改
+            List<ConsignmentBillsChargeOff> entries = new List<ConsignmentBillsChargeOff>();
+            foreach (VerificationCondition condition in conditions ?? new List<VerificationCondition>())
+            {
+                ConsignmentBillsChargeOff entry = store.StoreEntries.Where(s => s.CorporationID == condition.Corp
+                    && (s.ConsignmentBillID == condition.ConsignmentBillID || (condition.ConsignmentBillID == Guid.Empty && s.ConsignmentBillSN == condition.SN)))
+                    .OrderByDescending(s => s.ParentBranchInfoID == condition.ParentBranchInfoID).FirstOrDefault();
+                if (entry == null)
+                {
+                    return new VerificationState { ChargeState = NotFound, FinanceState = Failed };
+                }
+                if (entry.StoreFee != condition.Fee)
+                {
+                    return new VerificationState { ChargeState = FeeChanged, FinanceState = Failed };
+                }
+                if ((entry.StoreFeeCOT != null) == (condition.Unreconciliated == CostConfirmStates.未核销))
+                {
+                    return new VerificationState { ChargeState = AlreadyDone, FinanceState = Failed };
+                }
+                entries.Add(entry);
+            }
+            for (int i = 0; i < entries.Count; i++)
+            {
+                VerificationCondition condition = conditions[i];
+                bool settling = condition.Unreconciliated == CostConfirmStates.未核销;
+                entries[i].StoreFeeCOT = settling ? (condition.Date ?? DateTime.Now) : (DateTime?)null;
+                entries[i].StoreFeeUserID = settling && condition.UserInfo != null ? condition.UserInfo.UserID : (Guid?)null;
+                entries[i].StoreFeeBranchInfoID = settling ? condition.ParentBranchInfoID : (Guid?)null;
+                entries[i].StoreFeeBranchInfoName = settling ? condition.ParentBranchInfoName : null;
+            }
+            return new VerificationState { ChargeState = Succeeded, FinanceState = Succeeded };
         }
     }
 }

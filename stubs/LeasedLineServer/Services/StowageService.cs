@@ -44,7 +44,8 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public DateTime? GetConsignmentBillMaxDateByConsignmentBillID(Guid consignmentBillID)
         {
-            throw new NotSupportedException("IStowageBll.GetConsignmentBillMaxDateByConsignmentBillID is not served by the stand-in yet");
+            // 托运单途经的配载单中最晚的到达时间（都未到达时为 null）
+            return GetTheWayStowageByConsignBill(consignmentBillID).Max(s => s.ArriveTime);
         }
 
         public IList<ConsignmentBill4D> GetConsignmentBillsByStowageBillID(Guid stowageBillID)
@@ -96,7 +97,8 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public StowageBill GetStowageBillByConsignmentBillID(Guid branchID, Guid consignmentBillID)
         {
-            throw new NotSupportedException("IStowageBll.GetStowageBillByConsignmentBillID is not served by the stand-in yet");
+            // 装载托运单的最后一张配载单（给了网点时只看到达该网点的）；没有时为 null
+            return GetTheWayStowageByConsignBill(consignmentBillID).LastOrDefault(s => branchID == Guid.Empty || s.EndBranchID == branchID);
         }
 
         public IList<StowageBillStatistics> GetStowageBillStatistics(Guid? branchID, DateTime start, DateTime end)
@@ -118,7 +120,9 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public List<StowageBill> GetTheWayStowageByConsignBill(Guid consignmentBillID)
         {
-            throw new NotSupportedException("IStowageBll.GetTheWayStowageByConsignBill is not served by the stand-in yet");
+            // 装载托运单的配载单（Items，种子里只写一张时为 ConsignmentBillID），按发车时间
+            return store.StowageBills.Where(s => Live(s) && ((s.Items != null && s.Items.Contains(consignmentBillID)) || s.ConsignmentBillID == consignmentBillID))
+                .OrderBy(s => s.StartTime).ToList();
         }
 
         public int[] InBoundStowageBills(IList<Guid> stowageBillIDs)

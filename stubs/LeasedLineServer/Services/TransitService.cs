@@ -14,12 +14,25 @@ namespace TaldaNia.LeasedLine.Stubs
     {
         public int AddTransit(Transit transit)
         {
-            throw new NotSupportedException("ITransitBll.AddTransit is not served by the stand-in yet");
+            // 1 成功（托运单转为中转中）；-2 托运单不存在或已作废，-5 尚未到站确认，已建立提货/送货/中转单时为其类型值
+            ConsignmentBill4D bill = GetBySN(transit.Consignmentnote, transit.EnterpriseID);
+            int refused = EndTypeRefused(bill);
+            if (refused != 1)
+            {
+                return refused;
+            }
+            transit.ID = store.Transits.Count == 0 ? 1 : store.Transits.Max(t => t.ID) + 1;
+            transit.TransitID = "ZZ" + DateTime.Now.Year + (store.Transits.Count(t => t.TransitID != null && t.TransitID.StartsWith("ZZ" + DateTime.Now.Year)) + 1).ToString("0000");
+            transit.Delflag = DelFlags.Normal;
+            store.Transits.Add(transit);
+            bill.Stowaged = ConsignmentBillStowageds.中转;
+            bill.State = ConsignmentBillStates.InTransit;
+            return 1;
         }
 
         public Transit GetTransitByID2(string consignmentSN, Guid corporationID)
         {
-            throw new NotSupportedException("ITransitBll.GetTransitByID2 is not served by the stand-in yet");
+            return store.Transits.FirstOrDefault(t => t.Delflag == DelFlags.Normal && t.EnterpriseID == corporationID && t.Consignmentnote == consignmentSN);
         }
 
         public Transit[] GetTransitList(DateTime start, DateTime end, Guid corporationID)
@@ -31,7 +44,27 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int SetTransitByID(Transit transit)
         {
-            throw new NotSupportedException("ITransitBll.SetTransitByID is not served by the stand-in yet");
+            // 1 成功；-2 中转单不存在或已删除，-3 派送费已核销而费用有改动
+            Transit stored = store.Transits.FirstOrDefault(t => t.Delflag == DelFlags.Normal && t.ID == transit.ID && t.EnterpriseID == transit.EnterpriseID);
+            if (stored == null)
+            {
+                return -2;
+            }
+            ConsignmentBill4D bill = GetBySN(stored.Consignmentnote, stored.EnterpriseID);
+            if (bill != null && bill.DeliveryFeeChargeOff != null && stored.Fee != transit.Fee)
+            {
+                return -3;
+            }
+            stored.Transitside = transit.Transitside;
+            stored.Remarks = transit.Remarks;
+            stored.CarNo = transit.CarNo;
+            stored.Phone = transit.Phone;
+            stored.Phone2 = transit.Phone2;
+            stored.Driver = transit.Driver;
+            stored.Fee = transit.Fee;
+            stored.Time = transit.Time;
+            stored.ThelibraryTime = transit.ThelibraryTime;
+            return 1;
         }
 
         public int SetTransitThelibrary(List<Transit> transits)
