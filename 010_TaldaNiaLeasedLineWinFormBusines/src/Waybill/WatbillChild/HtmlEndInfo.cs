@@ -21,6 +21,8 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill.WatbillChild
             // These elements are looked up once, at construction. A field added to the page later,
             // or re-created by script, is not seen until a new instance is made.
             this.txtDeliveryFee = htmlDoc.All["txtDeliveryFee"];
+            this.txtCashOutDeliveryFee = htmlDoc.All["txtCashOutDeliveryFee"];
+            this.txtDeliveryReceiptFee = htmlDoc.All["txtDeliveryReceiptFee"];
             this.txtDeliveryTime = htmlDoc.All["txtDeliveryTime"];
             this.tdDeliveryTime = htmlDoc.All["tdDeliveryTime"];
             this.txtReachFee = htmlDoc.All["txtReachFee"];
@@ -154,7 +156,6 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill.WatbillChild
         /// </summary>
         public HtmlElement txtCashOutDeliveryFee
         {
-            // This is not looked up here. It stays null unless a caller assigns it.
             set;
             get;
         }
@@ -202,7 +203,6 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill.WatbillChild
         /// </summary>
         public HtmlElement txtDeliveryReceiptFee
         {
-            // This is not looked up here. It stays null unless a caller assigns it.
             set;
             get;
         }
