@@ -47,7 +47,12 @@ namespace TaldaNia.LeasedLine.Stubs
         public readonly List<PackageGood> PackageGoods = new List<PackageGood>();
         public readonly List<Transit> Transits = new List<Transit>();
         public readonly List<TransferInfos> TransferInfos = new List<TransferInfos>();
+        /// <summary>
+        /// 托运单在各网点的费用记录（派车、短驳、转运，目的网点的进仓时间、进仓费及其核销），每张托运单每个网点（配载单）一条
+        /// </summary>
         public readonly List<ConsignmentBillsChargeOff> ConsignmentBillsChargeOffs = new List<ConsignmentBillsChargeOff>();
+        public readonly List<Delivery> Deliveries = new List<Delivery>();
+        public readonly List<Sendgoods> SendGoods = new List<Sendgoods>();
         public SystemSetting SystemSetting;
         /// <summary>
         /// 在线会话：用户ID → 最近一次登录的令牌

@@ -44,7 +44,8 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public DateTime? GetConsignmentBillMaxDateByConsignmentBillID(Guid consignmentBillID)
         {
-            throw new NotSupportedException("IStowageBll.GetConsignmentBillMaxDateByConsignmentBillID is not served by the stand-in yet");
+            // 托运单途经的配载单中最晚的到达时间（都未到达时为 null）
+            return GetTheWayStowageByConsignBill(consignmentBillID).Max(s => s.ArriveTime);
         }
 
         public IList<ConsignmentBill4D> GetConsignmentBillsByStowageBillID(Guid stowageBillID)
@@ -97,9 +98,8 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public StowageBill GetStowageBillByConsignmentBillID(Guid branchID, Guid consignmentBillID)
         {
-            // 装载了该托运单的最近一张配载单（Items，种子里只写一张时为 ConsignmentBillID）；branchID 不为空时只看从该网点出发的
-            return store.StowageBills.Where(b => Live(b) && ((b.Items != null && b.Items.Contains(consignmentBillID)) || b.ConsignmentBillID == consignmentBillID)
-                && (branchID == Guid.Empty || b.StartBranchID == branchID)).OrderBy(b => b.StartTime).LastOrDefault();
+            // 装载托运单的最后一张配载单（给了网点时只看到达该网点的）；没有时为 null
+            return GetTheWayStowageByConsignBill(consignmentBillID).LastOrDefault(s => branchID == Guid.Empty || s.EndBranchID == branchID);
         }
 
         public IList<StowageBillStatistics> GetStowageBillStatistics(Guid? branchID, DateTime start, DateTime end)
@@ -121,8 +121,9 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public List<StowageBill> GetTheWayStowageByConsignBill(Guid consignmentBillID)
         {
-            // 装载了该托运单、正在途中的配载单
-            return StowageBillsOf(consignmentBillID).Where(b => b.State == StowageBillStates.OnRoad).ToList();
+            // 装载托运单的配载单（Items，种子里只写一张时为 ConsignmentBillID），按发车时间
+            return store.StowageBills.Where(s => Live(s) && ((s.Items != null && s.Items.Contains(consignmentBillID)) || s.ConsignmentBillID == consignmentBillID))
+                .OrderBy(s => s.StartTime).ToList();
         }
 
         /// <summary>
