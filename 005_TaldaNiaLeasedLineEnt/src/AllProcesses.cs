@@ -155,5 +155,11 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("配载单出库")]
         Departure = StowageLibrary,
+        /// <summary>
+        /// 自提出库（提货单出库）
+        /// </summary>
+        [EnumMember]
+        [Description("自提出库")]
+        SalesPlatform = MentionedLibrary,
     }
 }

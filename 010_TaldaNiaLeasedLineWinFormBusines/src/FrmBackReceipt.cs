@@ -189,7 +189,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             branchInfoChangeList.Add(new BranchInfo() { Name = "全部", ID = Guid.Empty });
             // Users with no parent branch get every branch of the corporation, and the static
             // AllBranches is filled. Others see only their own parent branch.
-            if (StringExtensions.IsNullOrEmpty(AppContext.User.ParentBranchID))
+            if (StringExtensions.IsNullOrEmpty(AppContext.User.ParentBranchID.ToString()))
             {
                 branchInfoChangeList.AddRange(AllBranches = Networkwcf.GetBranchInfosByCorporationID(AppContext.User.CorporationID));
             }
