@@ -46,6 +46,8 @@ namespace TaldaNia.LeasedLine.Stubs
         public readonly List<ConsignmentBillPackage> Packages = new List<ConsignmentBillPackage>();
         public readonly List<PackageGood> PackageGoods = new List<PackageGood>();
         public readonly List<Transit> Transits = new List<Transit>();
+        public readonly List<BlackList4A> BlackLists = new List<BlackList4A>();
+        public readonly List<Delivery> Deliveries = new List<Delivery>();
         public SystemSetting SystemSetting;
         /// <summary>
         /// 在线会话：用户ID → 最近一次登录的令牌

@@ -15,7 +15,47 @@ namespace TaldaNia.LeasedLine.Stubs
     {
         public IDAndState<string> Add(ConsignmentBill bill)
         {
-            throw new NotSupportedException("IConsignmentBill.Add is not served by the stand-in yet");
+            // 离线开单上传的托运单：新单号在 ID 中返回；State 1 成功，-8 单号已存在
+            if (!string.IsNullOrEmpty(bill.SN) && store.ConsignmentBills.Any(b => b.CorporationID == bill.CorporationID && b.SN == bill.SN))
+            {
+                return new IDAndState<string> { ID = bill.SN, State = -8 };
+            }
+            ConsignmentBill4D stored = Copy<ConsignmentBill4D>(bill);
+            Stamp(stored);
+            stored.DelFlag = DelFlags.Normal;
+            if (string.IsNullOrEmpty(stored.SN))
+            {
+                // 公司前缀 + 年份 + 四位流水号
+                Corporation corporation = store.Corporations.FirstOrDefault(c => c.ID == bill.CorporationID);
+                string head = (corporation != null ? corporation.Prefix : string.Empty) + DateTime.Now.Year;
+                int number = store.ConsignmentBills.Count(b => b.CorporationID == bill.CorporationID && b.SN != null && b.SN.StartsWith(head));
+                do
+                {
+                    stored.SN = head + (++number).ToString("0000");
+                }
+                while (store.ConsignmentBills.Any(b => b.CorporationID == bill.CorporationID && b.SN == stored.SN));
+            }
+            foreach (ClientInfo client in new[] { bill.Shipper, bill.Receiver })
+            {
+                if (client != null && !string.IsNullOrEmpty(client.Name) && !store.ClientInfos.Any(c => c.ID == client.ID && c.ID != Guid.Empty))
+                {
+                    Stamp(client);
+                    client.CorporationID = bill.CorporationID;
+                    client.DelFlag = DelFlags.Normal;
+                    store.ClientInfos.Add(client);
+                }
+            }
+            foreach (ConsignmentGood good in (bill.Goods ?? new List<ConsignmentGood>()).Where(g => !string.IsNullOrEmpty(g.Name)))
+            {
+                Stamp(good);
+                good.ConsignmentBillSN = stored.SN;
+                good.CorporationID = bill.CorporationID;
+                good.DelFlag = DelFlags.Normal;
+                store.ConsignmentGoods.Add(good);
+            }
+            stored.Goods = null;
+            store.ConsignmentBills.Add(stored);
+            return new IDAndState<string> { ID = stored.SN, State = 1 };
         }
 
         public IDAndState<string> Add(ConsignmentBill bill, bool flag)
@@ -40,12 +80,26 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public IList<ConsignmentBill> GetByShipper(Guid shipperID, Guid corporationID, DateTime start, DateTime end)
         {
-            throw new NotSupportedException("IConsignmentBill.GetByShipper is not served by the stand-in yet");
+            // 作废的单也列出（窗体把它们标为作废）
+            return ShipperBills(shipperID, corporationID, start, end).Select(b => Copy<ConsignmentBill>(WithParties(b))).ToList();
         }
 
         ConsignmentBillState IConsignmentBill.GetConsignmentBillStateBySN(Guid corporationID, string consignmentSN)
         {
-            throw new NotSupportedException("IConsignmentBill.GetConsignmentBillStateBySN is not served by the stand-in yet");
+            // 作废的单也回答（DelFlag 为作废）；没有这个单号时为 null
+            ConsignmentBill4D bill = store.ConsignmentBills.Where(b => b.CorporationID == corporationID && b.SN == consignmentSN).OrderBy(b => Live(b) ? 0 : 1).FirstOrDefault();
+            if (bill == null)
+            {
+                return null;
+            }
+            return new ConsignmentBillState
+            {
+                State = bill.State,
+                Stowaged = bill.Stowaged,
+                DelFlag = bill.DelFlag,
+                HadChargeOff = bill.CashPaymentChargeOff != null || bill.ReceiptPaymentChargeOff != null || bill.DeliveryPaymentChargeOff != null
+                    || bill.MonthlyPaymentChargeOff != null || bill.KickbackCashPaymentChargeOff != null || bill.KickbackReceiptPaymentChargeOff != null
+            };
         }
 
         public IList<ConsignmentBill4D> GetConsignmentBillsAndBranchInfos(Guid corporationID, DateTime start, DateTime end)
@@ -66,7 +120,8 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public ConsignmentBill GetConsignmentInfoByID(Guid consignmentBillID)
         {
-            throw new NotSupportedException("IConsignmentBill.GetConsignmentInfoByID is not served by the stand-in yet");
+            ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.ID == consignmentBillID);
+            return bill == null ? null : Copy<ConsignmentBill>(WithParties(bill));
         }
 
         public ConsignmentInputIniExp GetConsignmetInputExp(string consignmentSN, bool isEdit, Guid consignmentBillID)
@@ -81,7 +136,20 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public IList<ConsignmentBill> GetUnpaidList(Guid shipperID, Guid corporationID, DateTime start, DateTime end)
         {
-            throw new NotSupportedException("IConsignmentBill.GetUnpaidList is not served by the stand-in yet");
+            // 托运方未作废、费用未收清的单
+            return ShipperBills(shipperID, corporationID, start, end).Where(b => Live(b) && Uncollected(b) > 0)
+                .Select(b => Copy<ConsignmentBill>(WithParties(b))).ToList();
+        }
+
+        /// <summary>
+        /// 托运方（单上的托运方ID，或与该客户同名的托运公司）开单时间在范围内的单
+        /// </summary>
+        private IEnumerable<ConsignmentBill4D> ShipperBills(Guid shipperID, Guid corporationID, DateTime start, DateTime end)
+        {
+            ClientInfo shipper = store.ClientInfos.FirstOrDefault(c => c.ID == shipperID && c.CorporationID == corporationID);
+            return store.ConsignmentBills.Where(b => b.CorporationID == corporationID && b.Time >= start && b.Time <= end
+                && ((b.Shipper != null && b.Shipper.ID == shipperID) || (shipper != null && b.ShipperContactCorp == shipper.Name)))
+                .OrderBy(b => b.Time);
         }
 
         public int Packaging(string consignmentSN, Guid corporationID, ConsignmentBillPackage package)
@@ -136,17 +204,61 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int SendArrival(string shipperSmsText, string receiverSmsText, Guid startBranchID, string startBranchSmsText, Guid consignmentBillID)
         {
-            throw new NotSupportedException("IConsignmentBill.SendArrival is not served by the stand-in yet");
+            return SendBillMessages(consignmentBillID, shipperSmsText, receiverSmsText, startBranchID, startBranchSmsText);
         }
 
         public int SendArrivalGoods(string shipperSmsText, Guid endBranchID, string endBranchSmsText, Guid consignmentBillID)
         {
-            throw new NotSupportedException("IConsignmentBill.SendArrivalGoods is not served by the stand-in yet");
+            return SendBillMessages(consignmentBillID, shipperSmsText, null, endBranchID, endBranchSmsText);
         }
 
         public int SendShipment(string shipperSmsText, string receiverSmsText, Guid reachBranchID, string reachBranchSmsText, Guid consignmentBillID)
         {
-            throw new NotSupportedException("IConsignmentBill.SendShipment is not served by the stand-in yet");
+            return SendBillMessages(consignmentBillID, shipperSmsText, receiverSmsText, reachBranchID, reachBranchSmsText);
+        }
+
+        /// <summary>
+        /// 托运单的短信：内容为空的收信方不发；托运方、收货方的号码取单上的手机，网点取网点的手机。
+        /// 1 已发送，-1 失败（无此单或无收信方），-2 余额不足，-3 托运方手机为空，-4 收货方手机为空，-5 网点手机为空
+        /// </summary>
+        private int SendBillMessages(Guid consignmentBillID, string shipperText, string receiverText, Guid branchID, string branchText)
+        {
+            ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.ID == consignmentBillID);
+            if (bill == null)
+            {
+                return -1;
+            }
+            List<KeyValuePair<string, string>> messages = new List<KeyValuePair<string, string>>();
+            if (!string.IsNullOrEmpty(shipperText))
+            {
+                if (string.IsNullOrEmpty(bill.ShipperContactMobile))
+                {
+                    return -3;
+                }
+                messages.Add(new KeyValuePair<string, string>(bill.ShipperContactMobile, shipperText));
+            }
+            if (!string.IsNullOrEmpty(receiverText))
+            {
+                if (string.IsNullOrEmpty(bill.ReceiverContactMobile))
+                {
+                    return -4;
+                }
+                messages.Add(new KeyValuePair<string, string>(bill.ReceiverContactMobile, receiverText));
+            }
+            if (branchID != Guid.Empty)
+            {
+                BranchInfo branch = store.BranchInfos.FirstOrDefault(b => Live(b) && b.ID == branchID);
+                if (branch == null || string.IsNullOrEmpty(branch.Mobile))
+                {
+                    return -5;
+                }
+                messages.Add(new KeyValuePair<string, string>(branch.Mobile, branchText));
+            }
+            if (messages.Count == 0)
+            {
+                return -1;
+            }
+            return SendMessages(bill.CorporationID, messages);
         }
 
         public int Set(ConsignmentBill bill, bool isModifyCostInformation)

@@ -65,5 +65,37 @@ namespace TaldaNia.LeasedLine.Stubs
             templates.ForEach(t => t.Status = delFlag);
             return templates.Count;
         }
+
+        /// <summary>
+        /// 发出短信（号码、内容）：每条最长64字，超出的另计一条，按系统设置的资费从公司账户扣款，
+        /// 每个号码记一笔短信消费（备注为号码和内容）。1 已发送，-2 余额不足
+        /// </summary>
+        private int SendMessages(Guid corporationID, IList<KeyValuePair<string, string>> messages)
+        {
+            decimal price = store.SystemSetting != null ? store.SystemSetting.SMScharges : 0;
+            Func<string, int> parts = text => Math.Max(1, ((text ?? string.Empty).Length + 63) / 64);
+            decimal cost = messages.Sum(m => price * parts(m.Value));
+            UserAccount account = store.UserAccounts.FirstOrDefault(a => Live(a) && a.CorporationID == corporationID);
+            if (account == null || account.Balance < cost)
+            {
+                return -2;
+            }
+            foreach (KeyValuePair<string, string> message in messages)
+            {
+                ConsumeHistory history = new ConsumeHistory
+                {
+                    CorporationID = corporationID,
+                    ConsumeType = (int)ConsumeTypes.MessageService,
+                    Money = price * parts(message.Value),
+                    Remark = message.Key + "：" + message.Value,
+                    DelFlag = DelFlags.Normal
+                };
+                Stamp(history);
+                store.ConsumeHistories.Add(history);
+            }
+            account.Balance -= cost;
+            account.TotalConsumed += cost;
+            return 1;
+        }
     }
 }

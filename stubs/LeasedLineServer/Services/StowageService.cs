@@ -118,7 +118,9 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public List<StowageBill> GetTheWayStowageByConsignBill(Guid consignmentBillID)
         {
-            throw new NotSupportedException("IStowageBll.GetTheWayStowageByConsignBill is not served by the stand-in yet");
+            // 装有这张托运单、正在途中的配载单
+            return store.StowageBills.Where(s => Live(s) && s.State == StowageBillStates.OnRoad
+                && (s.ConsignmentBillID == consignmentBillID || (s.Items != null && s.Items.Contains(consignmentBillID)))).ToList();
         }
 
         public int[] InBoundStowageBills(IList<Guid> stowageBillIDs)
