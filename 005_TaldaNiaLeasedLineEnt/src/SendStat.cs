@@ -10,12 +10,15 @@ namespace TaldaNia.LeasedLine.Ent
     [DataContract]
     public enum SendStat
     {
+        // The same codes as the departure and arrival-at-station sends (FrmWayBTransit, FrmWayToStation):
+        // 0 is shown as an exception, -1 as a failed send, -3 the shipper's mobile, -5 the branch's mobile,
+        // and -6 the voided bill.
         [EnumMember] Succeed = 1,
-        [EnumMember] Fail = 0,
-        [EnumMember] ApplicationError = -1,
+        [EnumMember] ApplicationError = 0,
+        [EnumMember] Fail = -1,
         [EnumMember] Short_Message_ShortFall = -2,
-        [EnumMember] Expressbill_Non_Existent = -3,
-        [EnumMember] Commission_Mobile_Non_Existent = -4,
+        [EnumMember] Commission_Mobile_Non_Existent = -3,
         [EnumMember] End_Mobile_NoExist = -5,
+        [EnumMember] Expressbill_Non_Existent = -6,
     }
 }

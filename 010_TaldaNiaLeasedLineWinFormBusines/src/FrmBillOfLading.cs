@@ -498,7 +498,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 chukuriqi.Visible = false;
                 if (Consignment != null)
                 {
-                    if (Consignment.State != ConsignmentBillStates.InTransit)        //只有到站托运单才能生成自提单
+                    if (Consignment.State != ConsignmentBillStates.Arrival)        //只有到站托运单才能生成自提单
                     {
                         buttonX5.Enabled =false;
                     }

@@ -517,7 +517,7 @@ namespace TaldaNia.LeasedLine.WinForm.Business
 
                     if (ConsignmentBillBll.GetConsignmentInfoByID(o.ID) != null)
                     {
-                        break;
+                        continue;
                     }
                     var result = ConsignmentBillBll.Add(o);
                     // State 1 is the only result treated as success. Anything else stops the
@@ -660,7 +660,7 @@ namespace TaldaNia.LeasedLine.WinForm.Business
             conbill.Receiver.HelpCode = SpellsHelpers.GetSpells(obj.ReceiverContactCorp);
             conbill.Receiver.Address = obj.ReceiverContactAddress;
             conbill.Receiver.LinkMan = obj.ReceiverContactName;
-            conbill.Receiver.ClientType = (int)ClientTypes.Shipper;
+            conbill.Receiver.ClientType = (int)ClientTypes.Receiver;
             conbill.ReceiverContactCorp = obj.ReceiverContactCorp;
             conbill.ReceiverContactName = obj.ReceiverContactName;
             conbill.ReceiverContactTel = obj.ReceiverContactTel;
@@ -692,7 +692,7 @@ namespace TaldaNia.LeasedLine.WinForm.Business
             conbill.Shipper.Areacode = obj.ShipperContactArea;
             conbill.Shipper.HelpCode = SpellsHelpers.GetSpells(obj.ShipperContactCorp);
             conbill.Shipper.Address = obj.ShipperContactAddress;
-            conbill.Shipper.ClientType = (int)ClientTypes.Receiver;
+            conbill.Shipper.ClientType = (int)ClientTypes.Shipper;
 
             conbill.ShipperContactCorp = obj.ShipperContactCorp;
             conbill.ShipperContactName = obj.ShipperContactName;
