@@ -173,5 +173,11 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember]
         [Description("配载单出库")]
         SignForConsignmentGoods = StowageLibrary,
+        /// <summary>
+        /// 自提出库（提货单出库）
+        /// </summary>
+        [EnumMember]
+        [Description("自提出库")]
+        SalesPlatform = MentionedLibrary,
     }
 }

@@ -159,7 +159,7 @@ namespace TaldaNia.LeasedLine.Stubs
             {
                 return new List<ConsignmentBillPathBranh>();
             }
-            return GetTheWayStowageByConsignBill(bill.ID).Select(s => new ConsignmentBillPathBranh
+            return StowageBillsOf(bill.ID).OrderBy(s => s.StartTime).Select(s => new ConsignmentBillPathBranh
             {
                 StowageBill = s,
                 ConsignmentBillsChargeOff = store.ConsignmentBillsChargeOffs.FirstOrDefault(e => e.CorporationID == corporationID && e.ConsignmentBillSN == consignmentSN && e.ParentBranchInfoID == s.EndBranchID)
