@@ -216,6 +216,60 @@ namespace TaldaNia.LeasedLine.Stubs
             };
         }
 
+        public IList<ConsignmentBill4D> GetConsignmentBillList(Guid corporationID, DateTime start, DateTime end, string likeSn, bool isTheOld)
+        {
+            // 托运单列表：含已作废的；isTheOld 时按单号包含 likeSn 查全部，否则按开单时间
+            IEnumerable<ConsignmentBill4D> bills = store.ConsignmentBills.Where(b => b.CorporationID == corporationID);
+            if (isTheOld)
+            {
+                bills = bills.Where(b => b.SN != null && b.SN.Contains(likeSn ?? string.Empty));
+            }
+            else
+            {
+                bills = bills.Where(b => b.Time >= start && b.Time <= end);
+            }
+            return bills.OrderBy(b => b.Time).Select(ListItem).ToList();
+        }
+
+        /// <summary>
+        /// 列表用的托运单副本：带上货物，托运方、收货方取公司的客户档案（按名称），没有档案时按联系人信息生成
+        /// </summary>
+        private ConsignmentBill4D ListItem(ConsignmentBill4D bill)
+        {
+            ConsignmentBill4D item = Copy(bill);
+            item.Goods = store.ConsignmentGoods.Where(g => g.ConsignmentBillSN == bill.SN && g.CorporationID == bill.CorporationID).ToList();
+            item.Shipper = item.Shipper ?? Client(bill.CorporationID, bill.ShipperContactCorp, bill.ShipperContactName, bill.ShipperContactMobile, bill.ShipperContactTel, bill.ShipperContactAddress);
+            item.Receiver = item.Receiver ?? Client(bill.CorporationID, bill.ReceiverContactCorp, bill.ReceiverContactName, bill.ReceiverContactMobile, bill.ReceiverContactTel, bill.ReceiverContactAddress);
+            return item;
+        }
+
+        private ClientInfo Client(Guid corporationID, string corp, string name, string mobile, string tel, string address)
+        {
+            string clientName = string.IsNullOrEmpty(corp) ? (name ?? string.Empty) : corp;
+            ClientInfo client = store.ClientInfos.FirstOrDefault(c => Live(c) && c.CorporationID == corporationID && c.Name == clientName);
+            if (client != null)
+            {
+                return client;
+            }
+            // 同名的客户得到同一个ID
+            byte[] hash = System.Security.Cryptography.MD5.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(corporationID + clientName));
+            return new ClientInfo { ID = new Guid(hash), CorporationID = corporationID, Name = clientName, LinkMan = name, Mobile = mobile, Tel = tel, Address = address };
+        }
+
+        /// <summary>
+        /// 数据契约对象的深副本（返回给调用方的附加内容不写回内存数据）
+        /// </summary>
+        private static T Copy<T>(T o)
+        {
+            System.Runtime.Serialization.DataContractSerializer serializer = new System.Runtime.Serialization.DataContractSerializer(typeof(T));
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+            {
+                serializer.WriteObject(stream, o);
+                stream.Position = 0;
+                return (T)serializer.ReadObject(stream);
+            }
+        }
+
         public IList<ConsignmentBill4D> GetConsignmentBillsAndBranchInfos(Guid corporationID, DateTime start, DateTime end)
         {
             // 开单时间在范围内的托运单（核销窗体据此筛选未核销、已核销）
@@ -356,6 +410,28 @@ namespace TaldaNia.LeasedLine.Stubs
         public int SendArrivalGoods(string shipperSmsText, Guid endBranchID, string endBranchSmsText, Guid consignmentBillID)
         {
             return SendBillMessages(consignmentBillID, shipperSmsText, null, endBranchID, endBranchSmsText);
+        }
+
+        public int SendSelfPickup(string receiverMobile, string receiverSmsText, Guid consignmentBillID)
+        {
+            // 自提短信（SendStat）：记下发出的短信；托运单作废或不存在 -3，号码或内容不对 0
+            ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.ID == consignmentBillID);
+            if (bill == null)
+            {
+                return (int)SendStat.Expressbill_Non_Existent;
+            }
+            if (string.IsNullOrEmpty(receiverSmsText) || receiverMobile == null || receiverMobile.Length != 11 || !receiverMobile.All(char.IsDigit))
+            {
+                return (int)SendStat.Fail;
+            }
+            SMSdata sms = new SMSdata
+            {
+                CorporationID = bill.CorporationID, Mobile = receiverMobile, Content = receiverSmsText, ContactName = bill.ReceiverContactName,
+                smsConnt = (receiverSmsText.Length + 63) / 64, SendTime = DateTime.Now, Status = SMSdata.SMSstatus.Success
+            };
+            Stamp(sms);
+            store.SMSdatas.Add(sms);
+            return (int)SendStat.Succeed;
         }
 
         public int SendShipment(string shipperSmsText, string receiverSmsText, Guid reachBranchID, string reachBranchSmsText, Guid consignmentBillID)
