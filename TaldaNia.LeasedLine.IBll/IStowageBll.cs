@@ -11,6 +11,14 @@ namespace TaldaNia.LeasedLine.IBll
     [ServiceContract]
     public interface IStowageBll
     {
+        /// <summary> 新建配载单（装车，Items 为装载的托运单ID）：1 成功，-1 失败，-2 托运单不可装车，-3 没有托运单 </summary>
+        [OperationContract]
+        int AddStowageBill(StowageBill stowageBill);
+
+        /// <summary> 修改配载单：1 成功，-1 失败，-2 托运单不可装车，-3 没有托运单，-4 配载单不存在，-5 配载单已发出 </summary>
+        [OperationContract]
+        int SetStowageBill(StowageBill stowageBill);
+
         /// <summary> 获取托运单涉及的全部网点ID（起始、中转、到达） </summary>
         /// <param name="flag">调用方总是传 false，含义在调用处不可见</param>
         [OperationContract]

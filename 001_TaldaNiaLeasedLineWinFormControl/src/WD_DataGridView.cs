@@ -946,6 +946,24 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
         }
 
         /// <summary>
+        /// 设置表格样式（全行选中、列头、颜色、字体、序号列）
+        /// </summary>
+        public void SetDataGridViewProperty()
+        {
+            this.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.GridColor = Color.FromArgb(236, 233, 216);
+            this.ColumnHeadersHeight = 35;
+            this.ColumnHeaderBackColor = Color.FromArgb(207, 225, 233);
+            this.ColumnHeaderFont = new Font("宋体", 9, FontStyle.Regular);
+            this.u_SpanFont = new Font("宋体", 9, FontStyle.Bold);
+            this.u_CombinFont = new Font("宋体", 9, FontStyle.Regular);
+            this.ColumHeaderForColor = Color.Black;
+            this.u_SerialVisual = true;
+            this.BackgroundColor = Color.White;
+        }
+
+        /// <summary>
         /// 清除所有配置
         /// </summary>
         public void ClearAll()

@@ -209,6 +209,11 @@ namespace TaldaNia.LeasedLine.Ent
         /// </summary>
         [DataMember]
         public string TransitId { get; set; }
+        /// <summary>
+        /// 装车编号（编号相同的托运单合计重量）
+        /// </summary>
+        [DataMember]
+        public string carInfoCode { get; set; }
 
 
         #endregion

@@ -37,6 +37,16 @@ namespace TaldaNia.LeasedLine.Stubs
             setPaidTime(bill, confirming ? date : (DateTime?)null);
             return new VerificationState { ChargeState = 1, FinanceState = 1 };
         }
+        public int AddStowageBill(StowageBill stowageBill)
+        {
+            throw new NotSupportedException("IStowageBll.AddStowageBill is not served by the stand-in yet");
+        }
+
+        public int SetStowageBill(StowageBill stowageBill)
+        {
+            throw new NotSupportedException("IStowageBll.SetStowageBill is not served by the stand-in yet");
+        }
+
         public List<Guid> GetConsignmentBillAllBranchIDByConsignmentBillID(Guid consignmentBillID, bool flag)
         {
             throw new NotSupportedException("IStowageBll.GetConsignmentBillAllBranchIDByConsignmentBillID is not served by the stand-in yet");
