@@ -339,6 +339,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Stowage
                     row["到站付"] = listStowageBillContractSelected[i].DeliveryCost.ToString("N0");
                     table.Rows.Add(row);
                 }
+                new Print.FrmPrintDialog(table, TypeCodeEnum.FrmStowageCollect) { Owner = this }.ShowDialog();
             }
         } 
         #endregion

@@ -649,6 +649,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Stowage
                     dt.Rows.Add(dr);
 
                 }
+                new Print.FrmPrintDialog(dt, TypeCodeEnum.FrmStowageIncept) { Owner = this }.ShowDialog();
 
 
             }

@@ -8,7 +8,7 @@ using TaldaNia.LeasedLine.IBll;
 namespace TaldaNia.LeasedLine.Stubs
 {
     /// <summary>
-    /// 配载单：按状态计数已由替身服务器提供，其余尚未提供（调用它的部分接入时补上）
+    /// 配载单：装车（托运单记入 Items）、出库、接收、入库改变配载单及其托运单的状态；列表按状态、网点、日期筛选
     /// </summary>
     internal partial class LeasedLineService : IStowageBll
     {
@@ -37,24 +37,174 @@ namespace TaldaNia.LeasedLine.Stubs
             setPaidTime(bill, confirming ? date : (DateTime?)null);
             return new VerificationState { ChargeState = 1, FinanceState = 1 };
         }
+        /// <summary>
+        /// 载过该托运单的配载单（按发车时间先后）
+        /// </summary>
+        private IEnumerable<StowageBill> Carrying(Guid consignmentBillID)
+        {
+            return store.StowageBills.Where(s => Live(s) && (s.ConsignmentBillID == consignmentBillID || (s.Items != null && s.Items.Contains(consignmentBillID))))
+                .OrderBy(s => s.StartTime).ThenBy(s => s.AddTime);
+        }
+
+        /// <summary>
+        /// 托运单的货物明细
+        /// </summary>
+        private List<ConsignmentGood> BillGoods(ConsignmentBill4D bill)
+        {
+            return store.ConsignmentGoods.Where(g => Live(g) && g.CorporationID == bill.CorporationID && g.ConsignmentBillSN == bill.SN).ToList();
+        }
+
+        /// <summary>
+        /// 可接收：在途；公司流程没有配载出库时，新建的也可接收
+        /// </summary>
+        private bool ReceiveAble(StowageBill stowageBill)
+        {
+            if (stowageBill.State == StowageBillStates.OnRoad)
+            {
+                return true;
+            }
+            ProcessSet processSet = store.ProcessSets.FirstOrDefault(p => Live(p) && p.CorporationID == stowageBill.CorporationID);
+            return stowageBill.State == StowageBillStates.New && processSet != null && (processSet.Process & (long)AllProcesses.StowageLibrary) == 0;
+        }
+
+        /// <summary>
+        /// 检查要装载的托运单：-3 没有托运单，-2 有托运单不存在、不是本公司的、未入库或已装在别的配载单上（stored 为正在修改的配载单）
+        /// </summary>
+        private int CheckItems(StowageBill stowageBill, StowageBill stored, out List<ConsignmentBill4D> bills)
+        {
+            bills = new List<ConsignmentBill4D>();
+            if (stowageBill.Items == null || stowageBill.Items.Count == 0)
+            {
+                return -3;
+            }
+            List<ConsignmentBill4D> loaded = stored == null ? new List<ConsignmentBill4D>() : StowedBills(stored);
+            foreach (Guid id in stowageBill.Items.Distinct())
+            {
+                ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.ID == id && b.CorporationID == stowageBill.CorporationID);
+                if (bill == null)
+                {
+                    return -2;
+                }
+                if (!loaded.Contains(bill) && (bill.State != ConsignmentBillStates.Stock || bill.Stowaged != ConsignmentBillStowageds.No))
+                {
+                    return -2;
+                }
+                bills.Add(bill);
+            }
+            return 1;
+        }
+
+        /// <summary>
+        /// 装载托运单：记入配载单（ConsignmentBillID 为第一张），托运单标为已装车，票数、件数按托运单和货物计
+        /// </summary>
+        private void Load(StowageBill stowageBill, List<ConsignmentBill4D> bills)
+        {
+            stowageBill.Items = bills.Select(b => b.ID).ToList();
+            stowageBill.ConsignmentBillID = bills[0].ID;
+            stowageBill.ItemsCount = bills.Count;
+            stowageBill.GoodsCount = bills.Sum(b => BillGoods(b).Sum(g => g.Amount));
+            stowageBill.Check = false;
+            foreach (ConsignmentBill4D bill in bills)
+            {
+                bill.Stowaged = ConsignmentBillStowageds.Stowaged;
+            }
+        }
+
         public int AddStowageBill(StowageBill stowageBill)
         {
-            throw new NotSupportedException("IStowageBll.AddStowageBill is not served by the stand-in yet");
+            // 装车：托运单须为本公司已入库、未装车的
+            List<ConsignmentBill4D> bills;
+            int check = CheckItems(stowageBill, null, out bills);
+            if (check != 1)
+            {
+                return check;
+            }
+            Stamp(stowageBill);
+            stowageBill.DelFlag = DelFlags.Normal;
+            stowageBill.State = StowageBillStates.New;
+            stowageBill.OutBoundState = StowageBillOutBoundStates.None;
+            stowageBill.InBoundState = StowageBillInBoundStates.None;
+            stowageBill.ArriveTime = null;
+            stowageBill.SpotCostPaidTime = null;
+            stowageBill.ReceiptCostPaidTime = null;
+            stowageBill.DeliveryCostPaidTime = null;
+            if (string.IsNullOrEmpty(stowageBill.No))
+            {
+                // 运输合同号：HT + 日期 + 当天序号
+                string prefix = "HT" + DateTime.Now.ToString("yyyyMMdd");
+                stowageBill.No = prefix + (store.StowageBills.Count(b => b.No != null && b.No.StartsWith(prefix)) + 1).ToString("000");
+            }
+            Load(stowageBill, bills);
+            store.StowageBills.Add(stowageBill);
+            return 1;
         }
 
         public int SetStowageBill(StowageBill stowageBill)
         {
-            throw new NotSupportedException("IStowageBll.SetStowageBill is not served by the stand-in yet");
+            StowageBill stored = store.StowageBills.FirstOrDefault(b => Live(b) && b.ID == stowageBill.ID);
+            if (stored == null)
+            {
+                return -4;
+            }
+            // 已发出（出库或被接收）的配载单不能再改
+            if (stored.State != StowageBillStates.New || stored.OutBoundState != StowageBillOutBoundStates.None)
+            {
+                return -5;
+            }
+            List<ConsignmentBill4D> bills;
+            int check = CheckItems(stowageBill, stored, out bills);
+            if (check != 1)
+            {
+                return check;
+            }
+            // 卸下不再装载的托运单
+            foreach (ConsignmentBill4D bill in StowedBills(stored).Where(b => !bills.Contains(b)))
+            {
+                bill.Stowaged = ConsignmentBillStowageds.No;
+            }
+            stored.No = string.IsNullOrEmpty(stowageBill.No) ? stored.No : stowageBill.No;
+            stored.StartBranchID = stowageBill.StartBranchID;
+            stored.StartBranchName = stowageBill.StartBranchName;
+            stored.EndBranchID = stowageBill.EndBranchID;
+            stored.EndBranchName = stowageBill.EndBranchName;
+            stored.StartTime = stowageBill.StartTime;
+            stored.CarID = stowageBill.CarID;
+            stored.CarrierID = stowageBill.CarrierID;
+            stored.ShipperName = stowageBill.ShipperName;
+            stored.CarType = stowageBill.CarType;
+            stored.PlateNumber = stowageBill.PlateNumber;
+            stored.DriverName = stowageBill.DriverName;
+            stored.DriverIDCard = stowageBill.DriverIDCard;
+            stored.CarPhone = stowageBill.CarPhone;
+            stored.Remark = stowageBill.Remark;
+            stored.SpotCost = stowageBill.SpotCost;
+            stored.ReceiptCost = stowageBill.ReceiptCost;
+            stored.DeliveryCost = stowageBill.DeliveryCost;
+            stored.TotalCost = stowageBill.TotalCost;
+            Load(stored, bills);
+            return 1;
         }
 
         public List<Guid> GetConsignmentBillAllBranchIDByConsignmentBillID(Guid consignmentBillID, bool flag)
         {
-            throw new NotSupportedException("IStowageBll.GetConsignmentBillAllBranchIDByConsignmentBillID is not served by the stand-in yet");
+            // 起票网点，以及载过该托运单的配载单的起运、到达网点
+            List<Guid> ids = new List<Guid>();
+            ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => b.ID == consignmentBillID);
+            if (bill != null)
+            {
+                ids.Add(bill.ParentBranchInfoIDStart);
+            }
+            foreach (StowageBill s in Carrying(consignmentBillID))
+            {
+                ids.Add(s.StartBranchID);
+                ids.Add(s.EndBranchID);
+            }
+            return ids.Where(id => id != Guid.Empty).Distinct().ToList();
         }
 
         public DateTime? GetConsignmentBillMaxDateByConsignmentBillID(Guid consignmentBillID)
         {
-            throw new NotSupportedException("IStowageBll.GetConsignmentBillMaxDateByConsignmentBillID is not served by the stand-in yet");
+            return Carrying(consignmentBillID).Max(s => s.ArriveTime);
         }
 
         public IList<ConsignmentBill4D> GetConsignmentBillsByStowageBillID(Guid stowageBillID)
@@ -65,22 +215,30 @@ namespace TaldaNia.LeasedLine.Stubs
                 return new List<ConsignmentBill4D>();
             }
             // 装载的托运单：Items，种子里只写一张时为 ConsignmentBillID
-            return store.ConsignmentBills.Where(b => Live(b) && ((stowageBill.Items != null && stowageBill.Items.Contains(b.ID)) || b.ID == stowageBill.ConsignmentBillID)).ToList();
+            List<ConsignmentBill4D> bills = store.ConsignmentBills.Where(b => Live(b) && ((stowageBill.Items != null && stowageBill.Items.Contains(b.ID)) || b.ID == stowageBill.ConsignmentBillID)).ToList();
+            // 没有货物明细的，带上托运单的货物
+            foreach (ConsignmentBill4D bill in bills.Where(b => b.Goods == null))
+            {
+                bill.Goods = BillGoods(bill);
+            }
+            return bills;
         }
 
         public IList<StowageBill> GetInBoundAbleStowageBills(Guid corporationID, Guid? branchID)
         {
-            throw new NotSupportedException("IStowageBll.GetInBoundAbleStowageBills is not served by the stand-in yet");
+            // 已到站、货物还没有全部入库的配载单（branchID 为到达网点，null 不限）
+            return store.StowageBills.Where(b => Live(b) && b.CorporationID == corporationID && b.State == StowageBillStates.Arrived
+                && b.InBoundState != StowageBillInBoundStates.Fully && (branchID == null || b.EndBranchID == branchID)).OrderBy(b => b.StartTime).ToList();
         }
 
         public StowageBill GetLastArriveStowageBill(Guid consignmentBillID, Guid corporationID)
         {
-            throw new NotSupportedException("IStowageBll.GetLastArriveStowageBill is not served by the stand-in yet");
+            return Carrying(consignmentBillID).Where(s => s.CorporationID == corporationID && s.ArriveTime != null).OrderBy(s => s.ArriveTime).LastOrDefault();
         }
 
         public StowageBill GetLastStowageBill(Guid consignmentBillID, Guid corporationID)
         {
-            throw new NotSupportedException("IStowageBll.GetLastStowageBill is not served by the stand-in yet");
+            return Carrying(consignmentBillID).Where(s => s.CorporationID == corporationID).LastOrDefault();
         }
 
         public IList<StowageBill> GetOutBoundAbleStowageBills(Guid corporationID)
@@ -91,7 +249,9 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public IList<StowageBill> GetReceiveAbleStowageBills(Guid corporationID, Guid? branchID)
         {
-            throw new NotSupportedException("IStowageBll.GetReceiveAbleStowageBills is not served by the stand-in yet");
+            // 发往该网点（null 不限）的在途配载单；公司不做配载出库时，新建的即可接收
+            return store.StowageBills.Where(b => Live(b) && b.CorporationID == corporationID && ReceiveAble(b)
+                && (branchID == null || b.EndBranchID == branchID)).OrderBy(b => b.StartTime).ToList();
         }
 
         public int GetSotwageBillCountByState(Guid corporationID, StowageBillStates state)
@@ -101,22 +261,101 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public StowageBill GetStowageBill(Guid stowageBillID)
         {
-            throw new NotSupportedException("IStowageBll.GetStowageBill is not served by the stand-in yet");
+            return store.StowageBills.FirstOrDefault(b => Live(b) && b.ID == stowageBillID);
         }
 
         public StowageBill GetStowageBillByConsignmentBillID(Guid branchID, Guid consignmentBillID)
         {
-            throw new NotSupportedException("IStowageBll.GetStowageBillByConsignmentBillID is not served by the stand-in yet");
+            // 最后一张已到站的；给了网点时只要到达该网点的
+            return Carrying(consignmentBillID).Where(s => s.ArriveTime != null && (branchID == Guid.Empty || s.EndBranchID == branchID)).OrderBy(s => s.ArriveTime).LastOrDefault();
         }
 
         public IList<StowageBillStatistics> GetStowageBillStatistics(Guid? branchID, DateTime start, DateTime end)
         {
-            throw new NotSupportedException("IStowageBll.GetStowageBillStatistics is not served by the stand-in yet");
+            // 每张在范围内发车的配载单一行：所装托运单的票数、应收（现付、回付、月结、到付）与回扣，已核销的为已收/已付；车费取配载单
+            List<StowageBillStatistics> rows = new List<StowageBillStatistics>();
+            foreach (StowageBill s in store.StowageBills.Where(b => Live(b) && b.StartTime >= start && b.StartTime <= end
+                && (branchID == null || b.StartBranchID == branchID)).OrderBy(b => b.StartTime))
+            {
+                List<ConsignmentBill4D> bills = StowedBills(s);
+                decimal charge = bills.Sum(b => b.CashPayment + b.ReceiptPayment + b.MonthlyPayment + b.DeliveryPayment);
+                decimal collected = bills.Sum(b => (b.CashPaymentChargeOff != null ? b.CashPayment : 0) + (b.ReceiptPaymentChargeOff != null ? b.ReceiptPayment : 0)
+                    + (b.MonthlyPaymentChargeOff != null ? b.MonthlyPayment : 0) + (b.DeliveryPaymentChargeOff != null ? b.DeliveryPayment : 0));
+                decimal kickback = bills.Sum(b => b.KickbackCashPayment + b.KickbackReceiptPayment);
+                decimal paidKickback = bills.Sum(b => (b.KickbackCashPaymentChargeOff != null ? b.KickbackCashPayment : 0) + (b.KickbackReceiptPaymentChargeOff != null ? b.KickbackReceiptPayment : 0));
+                rows.Add(new StowageBillStatistics
+                {
+                    AddTime = s.StartTime,
+                    StartBranchID = s.StartBranchID,
+                    StartBranchName = s.StartBranchName,
+                    EndBranchID = s.EndBranchID,
+                    EndBranchName = s.EndBranchName,
+                    ItemCount = bills.Count,
+                    TotalCharge = charge,
+                    CollectedCharge = collected,
+                    UnCollectedCharge = charge - collected,
+                    DeliveryCharge = bills.Sum(b => b.DeliveryPayment),
+                    TotalKickback = kickback,
+                    PaidKickback = paidKickback,
+                    UnPaidKickback = kickback - paidKickback,
+                    CarInfo = s.PlateNumber,
+                    TotalCost = s.TotalCost,
+                    SpotCost = s.SpotCost,
+                    ReceiptCost = s.ReceiptCost,
+                    DeliveryCost = s.DeliveryCost
+                });
+            }
+            return rows;
         }
 
         public IList<StrowZeroConsignList> GetStowageBillZeroByStowageId(Guid stowageBillID)
         {
-            throw new NotSupportedException("IStowageBll.GetStowageBillZeroByStowageId is not served by the stand-in yet");
+            // 配载单所装托运单，每张一行，货物按托运单的货物明细
+            StowageBill stowageBill = store.StowageBills.FirstOrDefault(b => b.ID == stowageBillID);
+            if (stowageBill == null)
+            {
+                return new List<StrowZeroConsignList>();
+            }
+            List<StrowZeroConsignList> rows = new List<StrowZeroConsignList>();
+            foreach (ConsignmentBill4D b in StowedBills(stowageBill))
+            {
+                List<ConsignmentGood> goods = BillGoods(b);
+                rows.Add(new StrowZeroConsignList
+                {
+                    cb_AddTime = b.AddTime,
+                    ConsgignSn = b.SN,
+                    receiverContactCorp = b.ReceiverContactCorp,
+                    receiverContactAreaName = b.ReceiverContactAreaName,
+                    shipperContactCorp = b.ShipperContactCorp,
+                    shipperContactAreaName = b.ShipperContactAreaName,
+                    shipperContactName = b.ShipperContactName,
+                    shipperContactMobile = b.ShipperContactMobile,
+                    shipperContactTel = b.ShipperContactTel,
+                    shipperContactAddress = b.ShipperContactAddress,
+                    receiverContactName = b.ReceiverContactName,
+                    receiverContactMobile = b.ReceiverContactMobile,
+                    receiverContactTel = b.ReceiverContactTel,
+                    receiverContactAddress = b.ReceiverContactAddress,
+                    ParentBranchInfoNameStart = b.ParentBranchInfoNameStart,
+                    ParentBranchInfoNameEnd = b.ParentBranchInfoNameEnd,
+                    cb_CashPayment = b.CashPayment,
+                    cb_DeliveryPayment = b.DeliveryPayment,
+                    cb_ReceiptPayment = b.ReceiptPayment,
+                    cb_MonthlyPayment = b.MonthlyPayment,
+                    cb_KickbackCashPayment = b.KickbackCashPayment,
+                    cb_KickbackReceiptPayment = b.KickbackReceiptPayment,
+                    cb_CareOfCharges = b.CareOfCharges,
+                    cb_Remark = b.Remark,
+                    goodNameLsit = goods.Select(g => g.Name).ToList(),
+                    goodCountList = goods.Select(g => g.Amount).ToList(),
+                    goodWeight = goods.Select(g => g.Weight).ToList(),
+                    goodVolumn = goods.Select(g => g.Size).ToList(),
+                    goodUnitType = goods.Select(g => g.UnitType).ToList(),
+                    backReceiptCount = b.ReceiptCount,
+                    carInfoCode = b.stowBillCarInfo
+                });
+            }
+            return rows;
         }
 
         public IList<StowageBill> GetStowageBills(Guid corporationID, Guid? branchID, DateTime start, DateTime end)
@@ -128,12 +367,41 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public List<StowageBill> GetTheWayStowageByConsignBill(Guid consignmentBillID)
         {
-            throw new NotSupportedException("IStowageBll.GetTheWayStowageByConsignBill is not served by the stand-in yet");
+            return Carrying(consignmentBillID).Where(s => s.State == StowageBillStates.OnRoad).Reverse().ToList();
         }
 
         public int[] InBoundStowageBills(IList<Guid> stowageBillIDs)
         {
-            throw new NotSupportedException("IStowageBll.InBoundStowageBills is not served by the stand-in yet");
+            // 1 成功，-2 不存在，-5 已入库，-3 不是已到站状态；入库后配载单完成，托运单在到达网点入库、可再配载
+            List<int> results = new List<int>();
+            foreach (Guid id in stowageBillIDs)
+            {
+                StowageBill stowageBill = store.StowageBills.FirstOrDefault(b => Live(b) && b.ID == id);
+                if (stowageBill == null)
+                {
+                    results.Add(-2);
+                    continue;
+                }
+                if (stowageBill.InBoundState == StowageBillInBoundStates.Fully)
+                {
+                    results.Add(-5);
+                    continue;
+                }
+                if (stowageBill.State != StowageBillStates.Arrived)
+                {
+                    results.Add(-3);
+                    continue;
+                }
+                stowageBill.InBoundState = StowageBillInBoundStates.Fully;
+                stowageBill.State = StowageBillStates.Finished;
+                foreach (ConsignmentBill4D bill in StowedBills(stowageBill))
+                {
+                    bill.State = ConsignmentBillStates.Stock;
+                    bill.Stowaged = ConsignmentBillStowageds.No;
+                }
+                results.Add(1);
+            }
+            return results.ToArray();
         }
 
         public int[] OutBoundStowageBills(Guid[] stowageBillIDs)
@@ -166,7 +434,31 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int[] ReceiveStowageBills(IList<Guid> stowageBillIDs)
         {
-            throw new NotSupportedException("IStowageBll.ReceiveStowageBills is not served by the stand-in yet");
+            // 1 成功，-2 不存在，-3 当前状态不能接收；接收后配载单到站，托运单到达到达网点
+            List<int> results = new List<int>();
+            foreach (Guid id in stowageBillIDs)
+            {
+                StowageBill stowageBill = store.StowageBills.FirstOrDefault(b => Live(b) && b.ID == id);
+                if (stowageBill == null)
+                {
+                    results.Add(-2);
+                    continue;
+                }
+                if (!ReceiveAble(stowageBill))
+                {
+                    results.Add(-3);
+                    continue;
+                }
+                stowageBill.State = StowageBillStates.Arrived;
+                stowageBill.ArriveTime = DateTime.Now;
+                foreach (ConsignmentBill4D bill in StowedBills(stowageBill))
+                {
+                    bill.State = ConsignmentBillStates.Arrival;
+                    bill.LastArriveStowageBranchID = stowageBill.EndBranchID;
+                }
+                results.Add(1);
+            }
+            return results.ToArray();
         }
 
         public VerificationState SetDeliveryCostConfirmState(Guid stowageBillID, string sn, Guid corporationID, Guid branchID, string branchName, Guid coBranchID, string coBranchName, decimal fee, DateTime date, ObjectOwner userInfo, CostConfirmStates costConfirmState)
@@ -186,7 +478,26 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int SetStowageBillDelFlag(StowageBill stowageBill)
         {
-            throw new NotSupportedException("IStowageBll.SetStowageBillDelFlag is not served by the stand-in yet");
+            // 1 成功，-3 不存在或已删除，-2 已发出（出库或接收），-5 车费已核销；删除后托运单回到未装车
+            StowageBill stored = store.StowageBills.FirstOrDefault(b => Live(b) && b.ID == stowageBill.ID);
+            if (stored == null)
+            {
+                return -3;
+            }
+            if (stored.State != StowageBillStates.New || stored.OutBoundState != StowageBillOutBoundStates.None)
+            {
+                return -2;
+            }
+            if (stored.SpotCostPaidTime != null || stored.ReceiptCostPaidTime != null || stored.DeliveryCostPaidTime != null)
+            {
+                return -5;
+            }
+            foreach (ConsignmentBill4D bill in StowedBills(stored))
+            {
+                bill.Stowaged = ConsignmentBillStowageds.No;
+            }
+            stored.DelFlag = DelFlags.已删除;
+            return 1;
         }
     }
 }
