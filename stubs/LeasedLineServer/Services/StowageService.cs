@@ -68,6 +68,20 @@ namespace TaldaNia.LeasedLine.Stubs
         }
 
         /// <summary>
+        /// 入库：配载单完成，托运单在到达网点入库、可再配载
+        /// </summary>
+        private void InBound(StowageBill stowageBill)
+        {
+            stowageBill.InBoundState = StowageBillInBoundStates.Fully;
+            stowageBill.State = StowageBillStates.Finished;
+            foreach (ConsignmentBill4D bill in StowedBills(stowageBill))
+            {
+                bill.State = ConsignmentBillStates.Stock;
+                bill.Stowaged = ConsignmentBillStowageds.No;
+            }
+        }
+
+        /// <summary>
         /// 检查要装载的托运单：-3 没有托运单，-2 有托运单不存在、不是本公司的、未入库或已装在别的配载单上（stored 为正在修改的配载单）
         /// </summary>
         private int CheckItems(StowageBill stowageBill, StowageBill stored, out List<ConsignmentBill4D> bills)
@@ -392,13 +406,7 @@ namespace TaldaNia.LeasedLine.Stubs
                     results.Add(-3);
                     continue;
                 }
-                stowageBill.InBoundState = StowageBillInBoundStates.Fully;
-                stowageBill.State = StowageBillStates.Finished;
-                foreach (ConsignmentBill4D bill in StowedBills(stowageBill))
-                {
-                    bill.State = ConsignmentBillStates.Stock;
-                    bill.Stowaged = ConsignmentBillStowageds.No;
-                }
+                InBound(stowageBill);
                 results.Add(1);
             }
             return results.ToArray();
@@ -455,6 +463,12 @@ namespace TaldaNia.LeasedLine.Stubs
                 {
                     bill.State = ConsignmentBillStates.Arrival;
                     bill.LastArriveStowageBranchID = stowageBill.EndBranchID;
+                }
+                // 公司流程没有配载入库时，接收即入库
+                ProcessSet processSet = store.ProcessSets.FirstOrDefault(p => Live(p) && p.CorporationID == stowageBill.CorporationID);
+                if (processSet != null && (processSet.Process & (long)AllProcesses.StowageStorage) == 0)
+                {
+                    InBound(stowageBill);
                 }
                 results.Add(1);
             }
