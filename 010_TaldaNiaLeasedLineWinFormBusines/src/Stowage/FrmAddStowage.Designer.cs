@@ -182,6 +182,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Stowage
             // 
             // txtPlateNumber
             // 
+            this.txtPlateNumber.ReadOnly = true;
             this.txtPlateNumber.Location = new System.Drawing.Point(380, 81);
             this.txtPlateNumber.Name = "txtPlateNumber";
             this.txtPlateNumber.Size = new System.Drawing.Size(160, 21);

@@ -228,7 +228,8 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Stowage
                 MessageBox.Show("起运网点和到达网点不能相同！", "提示");
                 return;
             }
-            if (string.IsNullOrEmpty(txtPlateNumber.Text.Trim()))
+            CarInfo car = cboCar.SelectedItem as CarInfo;
+            if (car == null)
             {
                 MessageBox.Show("请选择车辆！", "提示");
                 return;
@@ -253,15 +254,11 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Stowage
             bill.StartBranchName = start.Name;
             bill.EndBranchID = end.ID;
             bill.EndBranchName = end.Name;
-            CarInfo car = cboCar.SelectedItem as CarInfo;
-            if (car != null)
-            {
-                bill.CarID = car.ID;
-                bill.CarrierID = car.ShipperID;
-                bill.ShipperName = car.ShipperName;
-                bill.CarType = ((int)car.CarType).ToString();
-                bill.DriverIDCard = car.DriverIDCard;
-            }
+            bill.CarID = car.ID;
+            bill.CarrierID = car.ShipperID;
+            bill.ShipperName = car.ShipperName;
+            bill.CarType = ((int)car.CarType).ToString();
+            bill.DriverIDCard = car.DriverIDCard;
             bill.PlateNumber = txtPlateNumber.Text.Trim();
             bill.DriverName = txtDriverName.Text.Trim();
             bill.CarPhone = txtCarPhone.Text.Trim();
