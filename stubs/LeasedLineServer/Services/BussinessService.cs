@@ -38,7 +38,7 @@ namespace TaldaNia.LeasedLine.Stubs
                 {
                     continue;
                 }
-                foreach (GZActionType actionType in actionTypes ?? new List<GZActionType>())
+                foreach (GZActionType actionType in (actionTypes ?? new List<GZActionType>()).Where(a => a != null))
                 {
                     exchange.Logs.Add(new gz_FlowRateLog
                     {

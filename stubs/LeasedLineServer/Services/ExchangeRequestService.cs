@@ -369,7 +369,8 @@ namespace TaldaNia.LeasedLine.Stubs
         {
             ActionTypeSet.ActivationRequstID, ActionTypeSet.ExchangeSearchID, ActionTypeSet.FirewallSetID, ActionTypeSet.FirewallSerachID,
             ActionTypeSet.OpinionRequstID, ActionTypeSet.ReplyResponseID,
-            ActionTypeSet.CompareVersionsRequestID, ActionTypeSet.DataUnitDownloadRequestID, ActionTypeSet.CodeValueDownloadRequestID
+            ActionTypeSet.CompareVersionsRequestID, ActionTypeSet.DataUnitDownloadRequestID, ActionTypeSet.CodeValueDownloadRequestID,
+            ActionTypeSet.UploadStateToCenter, ActionTypeSet.UploadStateTo
         }.Select(a => new GZActionType { actionType = a, documentName = a, documentVersionNumber = "1.0" }).ToList();
 
         public readonly List<gz_CorpExchangeCode> Activations = new List<gz_CorpExchangeCode>();
