@@ -152,11 +152,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             this.webEndInfo.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.webEndInfo.IsWebBrowserContextMenuEnabled = false;
             this.webEndInfo.Location = new System.Drawing.Point(0, 66);
             this.webEndInfo.MinimumSize = new System.Drawing.Size(20, 20);
             this.webEndInfo.Name = "webEndInfo";
-            this.webEndInfo.ScrollBarsEnabled = false;
             this.webEndInfo.Size = new System.Drawing.Size(970, 430);
             this.webEndInfo.TabIndex = 10;
             this.webEndInfo.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.webEndInfo_DocumentCompleted);
