@@ -36,11 +36,12 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill.WatbillChild
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            DateTime picked = this.dtpTime.Value.Date;
             this.DialogResult = DialogResult.OK;
             this.Close();
             if (this.OnDateTimePicked != null)
             {
-                this.OnDateTimePicked(this.dtpTime.Value.Date, this.type);
+                this.OnDateTimePicked(picked, this.type);
             }
         }
 
