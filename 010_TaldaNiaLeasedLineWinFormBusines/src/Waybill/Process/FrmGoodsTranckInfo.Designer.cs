@@ -198,8 +198,6 @@ this.colTime, this.colBranch, this.colNode, this.colRemark});
             this.wdBackgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.wdBackgroundWorker1_DoWork);
             this.wdBackgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.wdBackgroundWorker1_RunWorkerCompleted);
             // 
-            // 
-            // 
             // FrmGoodsTranckInfo
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
