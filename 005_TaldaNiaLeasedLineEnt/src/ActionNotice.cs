@@ -4,9 +4,8 @@ using System.Runtime.Serialization;
 namespace TaldaNia.LeasedLine.Ent
 {
     /// <summary>
-    /// 托运单确认、核销操作的返回结果（服务端以 int 返回）.
-    /// 每个操作有自己的一组值（与 EndInfo、StarInfo、ConsignmentInput 按数字读取的相同），
-    /// 所以不同操作的成员可以同值：到货确认 3、2、1、0、-1..-8；回单核销 1、0、-1..-6；作废 1、0、-2..-9。
+    /// 托运单确认、核销、作废操作的返回结果（服务端以 int 返回）。各操作各用一组值，同一操作内互不相同，
+    /// 与目的网点、起始网点后期录入按数值判断的结果一致（1 成功，0 数据库操作不成功，-6 未设置当前网点）.
     /// </summary>
     [Serializable]
     [DataContract]
@@ -32,10 +31,9 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember] 失败_已经返回 = -2,
         [EnumMember] 失败_已回始发网点 = -4,
         [EnumMember] 失败_已取走 = -3,
-        [EnumMember] 失败_未回销 = -2,
-        [EnumMember] 失败_未回始发网点 = -5,
         [EnumMember] 失败_未回单确认 = -4,
-        [EnumMember] 失败_未知原因 = 0,
+        [EnumMember] 失败_未回销 = -10,
+        [EnumMember] 失败_未回始发网点 = -5,
         [EnumMember] 失败_已退单 = -2,
         [EnumMember] 失败_已打开 = -3,
         [EnumMember] 失败_已装车 = -4,
@@ -43,5 +41,6 @@ namespace TaldaNia.LeasedLine.Ent
         [EnumMember] 失败_单据已作废 = -7,
         [EnumMember] 失败_单据已核销 = -8,
         [EnumMember] 失败_已经提送 = -9,
+        [EnumMember] 失败_未知原因 = -11,
     }
 }

@@ -47,6 +47,13 @@ namespace TaldaNia.LeasedLine.Stubs
         public readonly List<PackageGood> PackageGoods = new List<PackageGood>();
         public readonly List<Transit> Transits = new List<Transit>();
         public readonly List<TransferInfos> TransferInfos = new List<TransferInfos>();
+        /// <summary>
+        /// 托运单在各网点的费用记录（派车、短驳、转运，目的网点的进仓时间、进仓费及其核销），每张托运单每个网点（配载单）一条
+        /// </summary>
+        public readonly List<ConsignmentBillsChargeOff> ConsignmentBillsChargeOffs = new List<ConsignmentBillsChargeOff>();
+        public readonly List<Delivery> Deliveries = new List<Delivery>();
+        public readonly List<Sendgoods> SendGoods = new List<Sendgoods>();
+        public readonly List<BlackList4A> BlackLists = new List<BlackList4A>();
         public readonly List<SMSdata> SMSdatas = new List<SMSdata>();
         public SystemSetting SystemSetting;
         /// <summary>
@@ -146,6 +153,7 @@ namespace TaldaNia.LeasedLine.Stubs
                 case ConsignmentGood good: ConsignmentGoods.Add(good); break;
                 case StowageBill stowageBill: StowageBills.Add(stowageBill); break;
                 case Transit transit: Transits.Add(transit); break;
+                case TransferInfos transfer: TransferInfos.Add(transfer); break;
                 case SystemSetting setting: SystemSetting = setting; break;
                 default: throw new NotSupportedException("Seed element " + entity.GetType().Name + " is not kept by the stand-in");
             }
