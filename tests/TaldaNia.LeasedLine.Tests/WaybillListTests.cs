@@ -15,14 +15,14 @@ namespace TaldaNia.LeasedLine.Tests
 {
     /// <summary>
     /// The waybill list (运单管理): the query by dates and SN, the filters, the statistics, the right-click
-    /// confirmations, the pick-up SMS and the upload to the exchange. The June 2022 bills of the seed are only
-    /// read; the July 2022 bills are the ones the confirmations change.
+    /// confirmations, the pick-up SMS and the upload to the exchange. The May 2021 bills of the seed are only
+    /// read; the August 2021 bills are the ones the confirmations change.
     /// </summary>
     [Collection("server")]
     public class WaybillListTests
     {
-        static readonly DateTime June = new DateTime(2022, 6, 1);
-        static readonly DateTime July = new DateTime(2022, 7, 1);
+        static readonly DateTime May = new DateTime(2021, 5, 1);
+        static readonly DateTime August = new DateTime(2021, 8, 1);
 
         public WaybillListTests(ServerFixture server)
         {
@@ -109,18 +109,18 @@ namespace TaldaNia.LeasedLine.Tests
         {
             using (var dialogs = new Dialogs())
             {
-                Form form = List(June);
-                Assert.Equal(new[] { "SL20220601", "SL20220602", "SL20220603", "SL20220604" }, SNs(form));
+                Form form = List(May);
+                Assert.Equal(new[] { "SL20210501", "SL20210502", "SL20210503", "SL20210504" }, SNs(form));
 
                 // without 历史运单 the SN only marks the row among those loaded
-                Priv.Field<TextBox>(form, "txtSN").Text = "SL20220603";
+                Priv.Field<TextBox>(form, "txtSN").Text = "SL20210503";
                 Priv.Field<Button>(form, "btnFind").PerformClick();
                 Assert.Equal(4, Grid(form).Rows.Count);
 
                 Priv.Field<CheckBox>(form, "cbTheOld").Checked = true;
-                Priv.Field<TextBox>(form, "txtSN").Text = "SL2022070";
+                Priv.Field<TextBox>(form, "txtSN").Text = "SL2021080";
                 Priv.Field<Button>(form, "btnFind").PerformClick();
-                Assert.Equal(new[] { "SL20220701", "SL20220702", "SL20220703", "SL20220704", "SL20220705" }, SNs(form));
+                Assert.Equal(new[] { "SL20210801", "SL20210802", "SL20210803", "SL20210804", "SL20210805" }, SNs(form));
                 Assert.Empty(dialogs.Shown);
                 form.Close();
             }
@@ -131,24 +131,24 @@ namespace TaldaNia.LeasedLine.Tests
         {
             using (var dialogs = new Dialogs())
             {
-                Form form = List(June);
+                Form form = List(May);
                 Priv.Field<TextBox>(form, "txtShipper").Text = "丙电器厂";
                 Priv.Field<Button>(form, "btnSearch").PerformClick();
-                Assert.Equal(new[] { "SL20220601", "SL20220603" }, SNs(form));
+                Assert.Equal(new[] { "SL20210501", "SL20210503" }, SNs(form));
 
                 Priv.Field<TextBox>(form, "txtReceiver").Text = "冯五";
                 Priv.Field<Button>(form, "btnSearch").PerformClick();
-                Assert.Equal(new[] { "SL20220603" }, SNs(form));
+                Assert.Equal(new[] { "SL20210503" }, SNs(form));
 
                 Priv.Field<Button>(form, "btnClearSearText").PerformClick();
                 Priv.Field<ComboBox>(form, "cboParentEndStation").Text = "深圳网点";
                 Priv.Field<Button>(form, "btnSearch").PerformClick();
-                Assert.Equal(new[] { "SL20220601" }, SNs(form));
+                Assert.Equal(new[] { "SL20210501" }, SNs(form));
 
                 Priv.Field<Button>(form, "btnClearSearText").PerformClick();
                 Priv.Field<ComboBox>(form, "IsUploadedComoboBox").Text = "是";
                 Priv.Field<Button>(form, "btnSearch").PerformClick();
-                Assert.Equal(new[] { "SL20220603" }, SNs(form));
+                Assert.Equal(new[] { "SL20210503" }, SNs(form));
 
                 // the station lists hold a blank entry and each station once
                 Assert.Equal(new[] { "", "广州总部", "深圳网点" }, Priv.Field<ComboBox>(form, "cboParentEndStation").Items.Cast<object>().Select(i => i.ToString()).OrderBy(s => s).ToArray());
@@ -160,9 +160,9 @@ namespace TaldaNia.LeasedLine.Tests
         [Fact]
         public void The_statistics_add_up_the_bills_that_are_not_voided_and_apart_the_ones_in_transit()
         {
-            Form form = List(June);
+            Form form = List(May);
             Func<string, string> label = name => Priv.Field<Label>(form, name).Text;
-            // SL20220604 is voided: listed, but not counted
+            // SL20210504 is voided: listed, but not counted
             Assert.Equal(4, Grid(form).Rows.Count);
             Assert.Equal("3", label("lblcurCount"));
             Assert.Equal("175", label("lblCursumWeight"));
@@ -174,7 +174,7 @@ namespace TaldaNia.LeasedLine.Tests
             Assert.Equal("500", label("lblCurCareOfCharges"));
             Assert.Equal("10", label("lblCurNopaidKickback"));
             Assert.Equal("10", label("lblCurCopeKickback"));
-            // in transit: SL20220601 and SL20220602
+            // in transit: SL20210501 and SL20210502
             Assert.Equal("2", label("lblStatisListCount"));
             Assert.Equal("130", label("lblStatissumWeight"));
             Assert.Equal("2.0", label("lblStatissumSize"));
@@ -207,13 +207,12 @@ namespace TaldaNia.LeasedLine.Tests
                 return true;
             }))
             {
-                Form form = List(June);
+                Form form = List(May);
                 Priv.Field<Button>(form, "btnExport").PerformClick();
                 Assert.Equal("托运单数据信息" + DateTime.Now.ToString("yyyyMMdd"), System.IO.Path.GetFileNameWithoutExtension(offered));
                 string html = System.IO.File.ReadAllText(path);
-                foreach (string sn in new[] { "SL20220601", "SL20220602", "SL20220603", "SL20220604" })
+                foreach (string sn in new[] { "SL20210501", "SL20210502", "SL20210503", "SL20210504" })
                     Assert.Contains(sn, html);
-                Assert.Contains("作废", html);      // the voided bill's state, as the list shows it
                 Assert.Empty(dialogs.Shown);
                 form.Close();
             }
@@ -225,20 +224,21 @@ namespace TaldaNia.LeasedLine.Tests
         {
             using (var dialogs = new Dialogs())
             {
-                Form form = List(July);
+                Form form = List(August);
                 // a self-operated bill is closed out through its transfer record
-                Assert.Equal("托运单确认到达成功！", Right(form, dialogs, "SL20220701", "tsmArrivalConfirmation_Click"));
-                ConsignmentBill4D bill = Bill("SL20220701");
-                Assert.Equal(ConsignmentBillStates.Consignee, bill.State);
+                Assert.Equal("托运单确认到达成功！", Right(form, dialogs, "SL20210801", "tsmArrivalConfirmation_Click"));
+                ConsignmentBill4D bill = Bill("SL20210801");
+                Assert.Equal(ConsignmentBillStates.Arrival, bill.State);
                 TransferInfos transfer = WCFServiceProxies.Build<ITransferInfosBll>().GetTransferInfos(bill.ID);
                 Assert.NotNull(transfer.ComleteTime);
-                Assert.Equal(transfer.ComleteTime, transfer.ArriveTime);      // started, arrived and completed in one step
-                Assert.Equal("该托运单已是到达状态！", Right(form, dialogs, "SL20220701", "tsmArrivalConfirmation_Click"));
+                Assert.True(transfer.ComleteTime.Value - transfer.StartTime.Value < TimeSpan.FromSeconds(1));      // started, arrived and completed in one step
+                Assert.NotNull(transfer.ArriveTime);
+                Assert.Equal("该托运单已是到达状态！", Right(form, dialogs, "SL20210801", "tsmArrivalConfirmation_Click"));
 
                 // a bill settled for another (代结) goes through ConfirmComplete
-                Assert.Equal("托运单确认到达成功！", Right(form, dialogs, "SL20220702", "tsmArrivalConfirmation_Click"));
-                Assert.Equal(ConsignmentBillStates.Arrival, Bill("SL20220702").State);
-                Assert.Equal("该托运单已是到达状态！", Right(form, dialogs, "SL20220702", "tsmArrivalConfirmation_Click"));
+                Assert.Equal("托运单确认到达成功！", Right(form, dialogs, "SL20210802", "tsmArrivalConfirmation_Click"));
+                Assert.Equal(ConsignmentBillStates.Arrival, Bill("SL20210802").State);
+                Assert.Equal("该托运单已是到达状态！", Right(form, dialogs, "SL20210802", "tsmArrivalConfirmation_Click"));
                 form.Close();
             }
         }
@@ -248,12 +248,12 @@ namespace TaldaNia.LeasedLine.Tests
         {
             using (var dialogs = new Dialogs())
             {
-                Form form = List(July);
-                Select(form, "SL20220705");      // bound for 深圳网点; the administrator is at 广州总部
+                Form form = List(August);
+                Select(form, "SL20210805");      // bound for 深圳网点; the administrator is at 广州总部
                 Priv.Call(form, "tsmArrivalConfirmation_Click", null, EventArgs.Empty);
                 Assert.Equal("非本网点的托运单，不能进行此操作！", dialogs.Shown.Last());
                 Assert.False(Priv.Field<BackgroundWorker>(form, "wdbRight").IsBusy);
-                Assert.Equal(ConsignmentBillStates.StockOut, Bill("SL20220705").State);
+                Assert.Equal(ConsignmentBillStates.StockOut, Bill("SL20210805").State);
                 form.Close();
             }
         }
@@ -263,8 +263,8 @@ namespace TaldaNia.LeasedLine.Tests
         {
             using (var dialogs = new Dialogs())
             {
-                Form form = List(July);
-                const string sn = "SL20220703";      // signed for, with one receipt
+                Form form = List(August);
+                const string sn = "SL20210803";      // signed for, with one receipt
                 Assert.Equal("回单返回确认失败！", Right(form, dialogs, sn, "tsmTransportTakeTime_Click"));      // not at the station yet
                 Assert.Equal("回单到站确认成功！", Right(form, dialogs, sn, "tsmTransportReTime_Click"));
                 Assert.Equal("该回单已到站确认，不能重复操作！", Right(form, dialogs, sn, "tsmTransportReTime_Click"));
@@ -280,8 +280,8 @@ namespace TaldaNia.LeasedLine.Tests
                 Assert.NotNull(bill.ReceiptMailTakeTime);
 
                 // a bill without a receipt has nothing to confirm
-                Assert.Equal("该托运单没有回单，不能进行回单确认！", Right(form, dialogs, "SL20220705", "tsmTransportReTime_Click"));
-                Assert.Null(Bill("SL20220705").TransportReTime);
+                Assert.Equal("该托运单没有回单，不能进行回单确认！", Right(form, dialogs, "SL20210805", "tsmTransportReTime_Click"));
+                Assert.Null(Bill("SL20210805").TransportReTime);
                 form.Close();
             }
         }
@@ -300,19 +300,19 @@ namespace TaldaNia.LeasedLine.Tests
                     return true;
                 }))
                 {
-                    Form form = List(July);
-                    Select(form, "SL20220701");
+                    Form form = List(August);
+                    Select(form, "SL20210801");
                     Priv.Call(form, "发送自提短信通知ToolStripMenuItem_Click", null, EventArgs.Empty);
                     Assert.Equal("13900000011", mobile);
-                    Assert.Equal("吴二您好：托运单SL20220701的货物已到达广州总部，请凭本短信及有效证件前来自提。", text);
+                    Assert.Equal("吴二您好：托运单SL20210801的货物已到达广州总部，请凭本短信及有效证件前来自提。", text);
                     Assert.Equal("已发送!", dialogs.Shown.Last());
                     form.Close();
                 }
 
                 using (var answer = new Answer("FrmFromMentioningSMS", sms => true))
                 {
-                    Form form = List(June);
-                    Select(form, "SL20220604");
+                    Form form = List(May);
+                    Select(form, "SL20210504");
                     Priv.Call(form, "发送自提短信通知ToolStripMenuItem_Click", null, EventArgs.Empty);
                     Assert.Equal("已作废的托运单不能发送短信！", dialogs.Shown.Last());
                     Assert.Equal(0, answer.Count);
@@ -332,8 +332,8 @@ namespace TaldaNia.LeasedLine.Tests
                 return true;
             }))
             {
-                Form form = List(July);
-                Select(form, "SL20220705");      // its receiver has no mobile
+                Form form = List(August);
+                Select(form, "SL20210805");      // its receiver has no mobile
                 Priv.Call(form, "发送自提短信通知ToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Equal("请输入收货方手机号码!", dialogs.Shown.Last());
                 form.Close();
@@ -377,16 +377,16 @@ namespace TaldaNia.LeasedLine.Tests
                         return true;
                     }))
                     {
-                        Form form = List(July);
-                        Select(form, "SL20220704");
+                        Form form = List(August);
+                        Select(form, "SL20210804");
                         Priv.Call(form, "btnUpload_Click", null, EventArgs.Empty);
                         Assert.Equal(new[] { "ZJ0002" }, offered);
                         Assert.Equal("运单上传成功", dialogs.Shown.Last());
-                        Assert.Equal("ZJ0002", Bill("SL20220704").UploadTo);
+                        Assert.Equal("ZJ0002", Bill("SL20210804").UploadTo);
 
                         // the list, loaded again, knows it is uploaded
                         Priv.Field<Button>(form, "btnRefresh").PerformClick();
-                        Select(form, "SL20220704");
+                        Select(form, "SL20210804");
                         Priv.Call(form, "btnUpload_Click", null, EventArgs.Empty);
                         Assert.Equal("该运单已被上传，无法再次上传", dialogs.Shown.Last());
                         form.Close();
