@@ -93,7 +93,7 @@ namespace TaldaNia.LeasedLine.IBll
         [OperationContract]
         int SendArrivalGoods(string shipperSmsText, Guid endBranchID, string endBranchSmsText, Guid consignmentBillID);
 
-        /// <summary> 发送自提短信（收货方手机号与内容）：SendStat，1 已发送，0 失败，-3 托运单已作废或不存在 </summary>
+        /// <summary> 发送自提短信（收货方手机号与内容）：SendStat，1 已发送，0 失败，-2 余额不足，-3 托运单已作废或不存在 </summary>
         [OperationContract]
         int SendSelfPickup(string receiverMobile, string receiverSmsText, Guid consignmentBillID);
 

@@ -123,6 +123,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                     MessageBox.Show("已发送!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.None);
                     this.Close();
                     break;
+                case (int)SendStat.Short_Message_ShortFall:
+                    MessageBox.Show("发送失败!余额不足!", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    break;
                 case (int)SendStat.Expressbill_Non_Existent:
                     MessageBox.Show("托运单已经被作废或已不存在!", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     break;

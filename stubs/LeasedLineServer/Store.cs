@@ -54,7 +54,6 @@ namespace TaldaNia.LeasedLine.Stubs
         public readonly List<Delivery> Deliveries = new List<Delivery>();
         public readonly List<Sendgoods> SendGoods = new List<Sendgoods>();
         public readonly List<BlackList4A> BlackLists = new List<BlackList4A>();
-        public readonly List<SMSdata> SMSdatas = new List<SMSdata>();
         public SystemSetting SystemSetting;
         /// <summary>
         /// 在线会话：用户ID → 最近一次登录的令牌

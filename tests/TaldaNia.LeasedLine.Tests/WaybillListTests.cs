@@ -292,6 +292,7 @@ namespace TaldaNia.LeasedLine.Tests
             using (var dialogs = new Dialogs())
             {
                 string mobile = null, text = null;
+                DateTime since = DateTime.Now.AddSeconds(-1);
                 using (new Answer("FrmFromMentioningSMS", sms =>
                 {
                     mobile = Priv.Field<TextBox>(sms, "txtMobile").Text;
@@ -306,6 +307,9 @@ namespace TaldaNia.LeasedLine.Tests
                     Assert.Equal("13900000011", mobile);
                     Assert.Equal("吴二您好：托运单SL20210801的货物已到达广州总部，请凭本短信及有效证件前来自提。", text);
                     Assert.Equal("已发送!", dialogs.Shown.Last());
+                    ConsumeHistory sent = WCFServiceProxies.Build<IConsumeBll>().GetConsumeHistoryByCorporationID(since, DateTime.Now.AddMinutes(1), ServerFixture.Corporation).Single();
+                    Assert.Equal("13900000011：" + text, sent.Remark);
+                    Assert.Equal(0.1m, sent.Money);
                     form.Close();
                 }
 

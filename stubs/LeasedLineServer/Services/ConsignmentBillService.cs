@@ -414,7 +414,7 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int SendSelfPickup(string receiverMobile, string receiverSmsText, Guid consignmentBillID)
         {
-            // 自提短信（SendStat）：记下发出的短信；托运单作废或不存在 -3，号码或内容不对 0
+            // 自提短信（SendStat）：与其他短信一样记为短信消费并扣费；托运单作废或不存在 -3，号码或内容不对 0，余额不足 -2
             ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.ID == consignmentBillID);
             if (bill == null)
             {
@@ -424,14 +424,7 @@ namespace TaldaNia.LeasedLine.Stubs
             {
                 return (int)SendStat.Fail;
             }
-            SMSdata sms = new SMSdata
-            {
-                CorporationID = bill.CorporationID, Mobile = receiverMobile, Content = receiverSmsText, ContactName = bill.ReceiverContactName,
-                smsConnt = (receiverSmsText.Length + 63) / 64, SendTime = DateTime.Now, Status = SMSdata.SMSstatus.Success
-            };
-            Stamp(sms);
-            store.SMSdatas.Add(sms);
-            return (int)SendStat.Succeed;
+            return SendMessages(bill.CorporationID, new List<KeyValuePair<string, string>> { new KeyValuePair<string, string>(receiverMobile, receiverSmsText) });
         }
 
         public int SendShipment(string shipperSmsText, string receiverSmsText, Guid reachBranchID, string reachBranchSmsText, Guid consignmentBillID)
