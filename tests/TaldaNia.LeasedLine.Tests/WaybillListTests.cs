@@ -120,7 +120,7 @@ namespace TaldaNia.LeasedLine.Tests
                 Priv.Field<CheckBox>(form, "cbTheOld").Checked = true;
                 Priv.Field<TextBox>(form, "txtSN").Text = "SL2021080";
                 Priv.Field<Button>(form, "btnFind").PerformClick();
-                Assert.Equal(new[] { "SL20210801", "SL20210802", "SL20210803", "SL20210804", "SL20210805" }, SNs(form));
+                Assert.Equal(new[] { "SL20210801", "SL20210802", "SL20210803", "SL20210804", "SL20210805", "SL20210806" }, SNs(form));
                 Assert.Empty(dialogs.Shown);
                 form.Close();
             }
@@ -254,6 +254,51 @@ namespace TaldaNia.LeasedLine.Tests
                 Assert.Equal("非本网点的托运单，不能进行此操作！", dialogs.Shown.Last());
                 Assert.False(Priv.Field<BackgroundWorker>(form, "wdbRight").IsBusy);
                 Assert.Equal(ConsignmentBillStates.StockOut, Bill("SL20210805").State);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void A_bill_not_yet_loaded_is_voided_and_a_loaded_or_voided_one_is_not()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                var bills = WCFServiceProxies.Build<IConsignmentBill>();
+                Form form = List(August);
+                Select(form, "SL20210806");
+                Priv.Call(form, "btnInvalid_Click", null, EventArgs.Empty);
+                Assert.True(Priv.Until(() => dialogs.Shown.Count == 2 && !Priv.Field<BackgroundWorker>(form, "wdbInvalid").IsBusy));
+                Assert.Equal(new[] { "确定要作废该托运单吗？", "托运单作废成功！" }, dialogs.Shown);
+                Assert.Equal(DelFlags.Deleted, bills.GetConsignmentBillStateBySN(ServerFixture.Corporation, "SL20210806").DelFlag);
+                // the list is loaded again and shows it voided
+                DataGridViewRow row = Grid(form).Rows.Cast<DataGridViewRow>().Single(r => ((ConsignmentBillViewObject)r.DataBoundItem).SN == "SL20210806");
+                Assert.Equal("作废", row.Cells["State"].FormattedValue);
+
+                Select(form, "SL20210806");
+                Priv.Call(form, "btnInvalid_Click", null, EventArgs.Empty);
+                Assert.Equal("托运单作废失败！", dialogs.Shown.Last());
+                Assert.False(Priv.Field<BackgroundWorker>(form, "wdbInvalid").IsBusy);
+
+                Select(form, "SL20210805");      // on a stowage bill already
+                Priv.Call(form, "btnInvalid_Click", null, EventArgs.Empty);
+                Assert.True(Priv.Until(() => dialogs.Shown.Count == 6 && !Priv.Field<BackgroundWorker>(form, "wdbInvalid").IsBusy), string.Join("|", dialogs.Shown));
+                Assert.Equal("该托运单已配载，不能作废！", dialogs.Shown.Last());
+                Assert.Equal(DelFlags.Normal, bills.GetConsignmentBillStateBySN(ServerFixture.Corporation, "SL20210805").DelFlag);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void A_voided_bill_is_not_opened_for_editing()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                Form form = List(May);
+                Select(form, "SL20210504");
+                Priv.Field<Button>(form, "btnEdit").PerformClick();
+                Assert.True(Priv.Until(() => dialogs.Shown.Count == 1 && !Priv.Field<BackgroundWorker>(form, "wdbEdit").IsBusy));
+                Assert.Equal("该托运单已作废，不能修改！", dialogs.Shown.Single());
+                Assert.False(Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FrmConsignmentProcessManage"));
                 form.Close();
             }
         }
