@@ -332,30 +332,42 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
-        public void A_pick_up_SMS_is_sent_to_the_receiver_and_none_for_a_voided_bill()
+        public void A_pick_up_SMS_is_sent_to_the_receiver_and_charged_and_none_for_a_voided_bill()
         {
             using (var dialogs = new Dialogs())
             {
-                string mobile = null, text = null;
-                DateTime since = DateTime.Now.AddSeconds(-1);
-                using (new Answer("FrmFromMentioningSMS", sms =>
+                // sent in the company of account wblist, so that the demo company's balance stays as the other tests expect
+                Guid company = new Guid("19000000-0000-0000-0000-000000000001");
+                LauncherTests.Login("wblist", "admin", "123456");
+                try
                 {
-                    mobile = Priv.Field<TextBox>(sms, "txtMobile").Text;
-                    text = Priv.Field<TextBox>(sms, "txtContext").Text;
-                    Priv.Field<Button>(sms, "btnSend").PerformClick();
-                    return true;
-                }))
-                {
-                    Form form = List(August);
-                    Select(form, "SL20210801");
-                    Priv.Call(form, "发送自提短信通知ToolStripMenuItem_Click", null, EventArgs.Empty);
-                    Assert.Equal("13900000011", mobile);
-                    Assert.Equal("吴二您好：托运单SL20210801的货物已到达广州总部，请凭本短信及有效证件前来自提。", text);
-                    Assert.Equal("已发送!", dialogs.Shown.Last());
-                    ConsumeHistory sent = WCFServiceProxies.Build<IConsumeBll>().GetConsumeHistoryByCorporationID(since, DateTime.Now.AddMinutes(1), ServerFixture.Corporation).Single();
+                    decimal balance = WCFServiceProxies.Build<IUserAccountBll>().GetUserAccountByCorporationID(company).Balance;
+                    string mobile = null, text = null;
+                    DateTime since = DateTime.Now.AddSeconds(-1);
+                    using (new Answer("FrmFromMentioningSMS", sms =>
+                    {
+                        mobile = Priv.Field<TextBox>(sms, "txtMobile").Text;
+                        text = Priv.Field<TextBox>(sms, "txtContext").Text;
+                        Priv.Field<Button>(sms, "btnSend").PerformClick();
+                        return true;
+                    }))
+                    {
+                        Form form = List(August);
+                        Select(form, "NN20210801");
+                        Priv.Call(form, "发送自提短信通知ToolStripMenuItem_Click", null, EventArgs.Empty);
+                        Assert.Equal("13900000011", mobile);
+                        Assert.Equal("吴二您好：托运单NN20210801的货物已到达南宁总部，请凭本短信及有效证件前来自提。", text);
+                        Assert.Equal("已发送!", dialogs.Shown.Last());
+                        form.Close();
+                    }
+                    ConsumeHistory sent = WCFServiceProxies.Build<IConsumeBll>().GetConsumeHistoryByCorporationID(since, DateTime.Now.AddMinutes(1), company).Single();
                     Assert.Equal("13900000011：" + text, sent.Remark);
                     Assert.Equal(0.1m, sent.Money);
-                    form.Close();
+                    Assert.Equal(balance - 0.1m, WCFServiceProxies.Build<IUserAccountBll>().GetUserAccountByCorporationID(company).Balance);
+                }
+                finally
+                {
+                    LauncherTests.Login("demo", "admin", "123456");
                 }
 
                 using (var answer = new Answer("FrmFromMentioningSMS", sms => true))
