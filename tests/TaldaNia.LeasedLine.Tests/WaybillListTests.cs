@@ -293,12 +293,14 @@ namespace TaldaNia.LeasedLine.Tests
         {
             using (var dialogs = new Dialogs())
             {
+                Func<int> opened = () => Application.OpenForms.Cast<Form>().Count(f => f.GetType().Name == "FrmConsignmentProcessManage");
+                int before = opened();
                 Form form = List(May);
                 Select(form, "SL20210504");
                 Priv.Field<Button>(form, "btnEdit").PerformClick();
                 Assert.True(Priv.Until(() => dialogs.Shown.Count == 1 && !Priv.Field<BackgroundWorker>(form, "wdbEdit").IsBusy));
                 Assert.Equal("该托运单已作废，不能修改！", dialogs.Shown.Single());
-                Assert.False(Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FrmConsignmentProcessManage"));
+                Assert.Equal(before, opened());
                 form.Close();
             }
         }
