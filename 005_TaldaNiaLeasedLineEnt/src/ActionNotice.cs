@@ -4,7 +4,8 @@ using System.Runtime.Serialization;
 namespace TaldaNia.LeasedLine.Ent
 {
     /// <summary>
-    /// 托运单确认、核销操作的返回结果（服务端以 int 返回）.
+    /// 托运单确认、核销、作废操作的返回结果（服务端以 int 返回）。各操作各用一组值，同一操作内互不相同，
+    /// 与目的网点、起始网点后期录入按数值判断的结果一致（1 成功，0 数据库操作不成功，-6 未设置当前网点）.
     /// </summary>
     [Serializable]
     [DataContract]
@@ -12,34 +13,34 @@ namespace TaldaNia.LeasedLine.Ent
     {
         [EnumMember] 成功 = 1,
         [EnumMember] 不成功_数据库操作 = 0,
-        [EnumMember] 失败_车辆无法到达 = -1,
-        [EnumMember] 失败_已提送 = -2,
-        [EnumMember] 失败_未装车 = -3,
-        [EnumMember] 失败_未在网点发到 = -4,
-        [EnumMember] 失败_已经递送完成 = -5,
-        [EnumMember] 失败_外部干线 = -6,
-        [EnumMember] 失败_已到站未到达 = -7,
-        [EnumMember] 失败_未设置当前网点 = -8,
-        [EnumMember] 失败_未到达状态 = -9,
-        [EnumMember] 失败_未面提未装车 = -10,
-        [EnumMember] 失败_其他原因 = -11,
-        [EnumMember] 失败_已核销 = -12,
-        [EnumMember] 失败_未申请回单 = -13,
-        [EnumMember] 失败_已回销 = -14,
-        [EnumMember] 失败_未提送 = -15,
-        [EnumMember] 失败_已经返回 = -16,
-        [EnumMember] 失败_已回始发网点 = -17,
-        [EnumMember] 失败_已取走 = -18,
-        [EnumMember] 失败_未回销 = -19,
-        [EnumMember] 失败_未回始发网点 = -20,
-        [EnumMember] 失败_未回单确认 = -21,
-        [EnumMember] 失败_未知原因 = -22,
-        [EnumMember] 失败_已退单 = -23,
-        [EnumMember] 失败_已打开 = -24,
-        [EnumMember] 失败_已装车 = -25,
-        [EnumMember] 失败_已派送 = -26,
-        [EnumMember] 失败_单据已作废 = -27,
-        [EnumMember] 失败_单据已核销 = -28,
-        [EnumMember] 失败_已经提送 = -29,
+        [EnumMember] 失败_车辆无法到达 = 3,
+        [EnumMember] 失败_已提送 = 2,
+        [EnumMember] 失败_未装车 = -1,
+        [EnumMember] 失败_未在网点发到 = -2,
+        [EnumMember] 失败_已经递送完成 = -3,
+        [EnumMember] 失败_外部干线 = -4,
+        [EnumMember] 失败_已到站未到达 = -5,
+        [EnumMember] 失败_未设置当前网点 = -6,
+        [EnumMember] 失败_未到达状态 = -7,
+        [EnumMember] 失败_未面提未装车 = -8,
+        [EnumMember] 失败_其他原因 = -1,
+        [EnumMember] 失败_已核销 = -2,
+        [EnumMember] 失败_未申请回单 = -3,
+        [EnumMember] 失败_已回销 = -4,
+        [EnumMember] 失败_未提送 = -5,
+        [EnumMember] 失败_已经返回 = -2,
+        [EnumMember] 失败_已回始发网点 = -4,
+        [EnumMember] 失败_已取走 = -3,
+        [EnumMember] 失败_未回单确认 = -4,
+        [EnumMember] 失败_未回销 = -10,
+        [EnumMember] 失败_未回始发网点 = -5,
+        [EnumMember] 失败_已退单 = -2,
+        [EnumMember] 失败_已打开 = -3,
+        [EnumMember] 失败_已装车 = -4,
+        [EnumMember] 失败_已派送 = -5,
+        [EnumMember] 失败_单据已作废 = -7,
+        [EnumMember] 失败_单据已核销 = -8,
+        [EnumMember] 失败_已经提送 = -9,
+        [EnumMember] 失败_未知原因 = -11,
     }
 }
