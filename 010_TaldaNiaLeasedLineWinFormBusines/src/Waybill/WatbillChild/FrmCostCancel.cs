@@ -35,7 +35,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill.WatbillChild
             this.InitializeComponent();
             // Must follow InitializeComponent, since dtpTime does not exist before it; the picker
             // starts at the current business date.
-            this.dtpTime.Text = AppContext.CurrentTime.ToShortDateString();
+            this.dtpTime.Value = AppContext.CurrentTime.Date;
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -162,7 +162,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill.WatbillChild
         {
             get
             {
-                return this.dtpTime.Text;
+                return this.dtpTime.Value.ToString("yyyy-MM-dd");
             }
             set
             {
