@@ -331,7 +331,7 @@ namespace TaldaNia.LeasedLine.Tests
                 Assert.Equal(1, Get<int>(saved, "return2"));
                 Delivery delivery = WCFServiceProxies.Build<IDeliveryBll>().GetDeliveryByID2("LC20240004", Corporation);
                 Assert.Equal("陈二", delivery.Deliveryman);
-                Assert.StartsWith("TH", delivery.BillofLading);
+                Assert.Equal("ZTLC20240004", delivery.BillofLading);
                 ConsignmentBill4D bill = bills.GetBySN("LC20240004", Corporation);
                 Assert.Equal(ConsignmentBillStowageds.自提, bill.Stowaged);
                 Assert.Equal(ConsignmentBillStates.PickUpGoods, bill.State);
@@ -370,7 +370,11 @@ namespace TaldaNia.LeasedLine.Tests
                 Assert.Equal(ConsignmentBillStowageds.中转, bills.GetBySN("LC20240008", Corporation).Stowaged);
 
                 // a second new record for a bill that already has one is refused with the existing type's text
-                SetField(send, "sendgoods", new Sendgoods { EnterpriseID = Corporation, Consignmentnote = "LC20240007", Delflag = DelFlags.Normal });
+                SetField(send, "sendgoods", new Sendgoods
+                {
+                    Pilot = "钱五", SignPeople = "陈二", Time = new DateTime(2024, 2, 6), CreateTime = DateTime.Now, EnterpriseID = Corporation, Founder = "吴十",
+                    Consignmentnote = "LC20240007", ParentID = Headquarters, Delflag = DelFlags.Normal, Status = Sendgoods.ThelibraryStatus.入库
+                });
                 object refused = Work(send, "wdBackgroundWorker4", New("FeeAndReturn", "endBranchRemark", ""));
                 Assert.Equal((int)ConsignmentBillStowageds.送货, Get<int>(refused, "return2"));
                 Complete(send, "wdBackgroundWorker4", refused);
@@ -387,7 +391,11 @@ namespace TaldaNia.LeasedLine.Tests
                 var page = EndInfo(host, "LC20240001");
                 SetField(page, "selectedType", "自提");
                 SetField(page, "selectedInt", 1);
-                SetField(page, "delivery", new Delivery { Deliveryman = "陈二", EnterpriseID = Corporation, Consignmentnote = "LC20240001", DelFlag = DelFlags.Normal });
+                SetField(page, "delivery", new Delivery
+                {
+                    Deliveryman = "陈二", Phone = "", IDnumber = "", Remarks = "", Mobile = "", Time = new DateTime(2024, 2, 5),
+                    Createtime = DateTime.Now, EnterpriseID = Corporation, Founder = "吴十", Consignmentnote = "LC20240001", ParentID = Headquarters, DelFlag = DelFlags.Normal, Status = Delivery.ThelibraryStatus.入库
+                });
                 object refused = Work(page, "wdBackgroundWorker4", New("FeeAndReturn", "endBranchRemark", ""));
                 Assert.Equal(-5, Get<int>(refused, "return2"));
                 Complete(page, "wdBackgroundWorker4", refused);

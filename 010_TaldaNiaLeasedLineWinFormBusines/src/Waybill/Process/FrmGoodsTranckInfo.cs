@@ -76,7 +76,8 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 List<StowageBill> stowageBills = null;
                 if (bill != null)
                 {
-                    stowageBills = WCFServiceProxies.Build<IStowageBll>().GetTheWayStowageByConsignBill(bill.ID);
+                    // 途经的配载单（含已到达的），按发车时间
+                    stowageBills = WCFServiceProxies.Build<IConsignmentBillsChargeOffBll>().GetPathBranhs(bill.SN, bill.CorporationID).Select(p => p.StowageBill).ToList();
                 }
                 e.Result = new object[] { bill, GetTrackNodes(bill, stowageBills) };
             }
