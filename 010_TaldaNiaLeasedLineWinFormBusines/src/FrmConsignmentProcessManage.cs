@@ -540,11 +540,12 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             }
 
             ConsignmentBill4D consignment = e.Result as ConsignmentBill4D;
-            // Only these three fields are copied. The rest keep the values of the object created
-            // before the lookup.
+            // Only these fields are copied. The rest keep the values of the object created before
+            // the lookup.
             this.CurConsignmentBill4D.SN = consignment.SN;
             this.CurConsignmentBill4D.ID = consignment.ID;
             this.CurConsignmentBill4D.ParentBranchInfoIDEnd = consignment.ParentBranchInfoIDEnd;
+            this.CurConsignmentBill4D.ParentBranchInfoIDStart = consignment.ParentBranchInfoIDStart;
         }
 
         #endregion

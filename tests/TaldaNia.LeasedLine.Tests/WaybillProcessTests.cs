@@ -289,6 +289,16 @@ namespace TaldaNia.LeasedLine.Tests
                 Assert.Equal("UCReceiveConfirm", affirm.GetType().Name);
                 Assert.Equal(Headquarters, Priv.Field<Guid>(affirm, "parentBranchStartID"));
                 Done(affirm, "wdBackgroundWorker1");
+
+                // after a page saves, the bill is read again by its number: the start branch comes back with it
+                Priv.Call(form, "uc_OnSaveDataAfter", "LC20240007", OperationMode.查看, "LC20240007");
+                Done(form, "wdBackgroundWorker1");
+                tabs.SelectedTab = tabs.TabPages["tpGoodTrack"];
+                tabs.SelectedTab = tabs.TabPages["tpAffirm"];
+                affirm = Priv.Field<Panel>(form, "panWaybillMain").Controls.Cast<Control>().Single();
+                Assert.Equal("LC20240007", Priv.Field<string>(affirm, "consignmentSN"));
+                Assert.Equal(Headquarters, Priv.Field<Guid>(affirm, "parentBranchStartID"));
+                Done(affirm, "wdBackgroundWorker1");
                 form.Close();
             }
         }
