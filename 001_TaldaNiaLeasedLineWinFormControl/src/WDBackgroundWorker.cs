@@ -202,6 +202,11 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                 if (containerControl == null || containerControl.IsDisposed)
                     return;
                 Control temp = containerControl;
+                // Invoke on the first control up the parent chain that has a handle, as .NET does.
+                // Mono creates a missing handle (a grid on a tab page not yet shown) on this worker
+                // thread, and every later Invoke on it then waits for a thread that never pumps.
+                while (!temp.IsHandleCreated && temp.Parent != null)
+                    temp = temp.Parent;
                 sshowShadeLayer = new MethodInvoker(() =>
                 {
                     shadeLayer = new ShadeLayerForm();

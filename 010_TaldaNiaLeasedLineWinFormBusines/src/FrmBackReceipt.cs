@@ -47,10 +47,11 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 
         /// <summary>
         /// One blank instance per form; BindCombobox checks for this instance before inserting the
-        /// blank entry.
+        /// blank entry. Its name is empty rather than null: Mono shows the type name for a null one,
+        /// and the filters read that text.
         /// </summary>
-        TaldaNia.LeasedLine.Ent.ClientInfo emptyClientInfo = new ClientInfo();
-        TaldaNia.LeasedLine.Ent.BranchInfo emptyBranch = new BranchInfo();
+        TaldaNia.LeasedLine.Ent.ClientInfo emptyClientInfo = new ClientInfo { Name = "" };
+        TaldaNia.LeasedLine.Ent.BranchInfo emptyBranch = new BranchInfo { Name = "" };
 
         /// <summary>
         /// 回单列表数据
@@ -479,27 +480,27 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 // Both tabs' combos bind the same list instances. Which set is bound depends on
                 // the tab selected when this runs.
                 this.cboWayName.DataSource = shipperInfoList;
-                this.cboWayName.DisplayMember = "NAME";
+                this.cboWayName.DisplayMember = "Name";
                 this.cboWayName.ValueMember = "ID";
                 this.cboReceiving.DataSource = receiverInfoList;
-                this.cboReceiving.DisplayMember = "NAME";
+                this.cboReceiving.DisplayMember = "Name";
                 this.cboReceiving.ValueMember = "ID";
                 
                 this.cboParentEndStation.DataSource = endparentbranchInfoList;
-                this.cboParentEndStation.DisplayMember = "NAME";
+                this.cboParentEndStation.DisplayMember = "Name";
                 this.cboParentEndStation.ValueMember = "ID";
             }
             else
             {
                 this.NocboWayName.DataSource = shipperInfoList;
-                this.NocboWayName.DisplayMember = "NAME";
+                this.NocboWayName.DisplayMember = "Name";
                 this.NocboWayName.ValueMember = "ID";
                 this.NocboReceiving.DataSource = receiverInfoList;
-                this.NocboReceiving.DisplayMember = "NAME";
+                this.NocboReceiving.DisplayMember = "Name";
                 this.NocboReceiving.ValueMember = "ID";
                 
                 this.NocboParentEndStation.DataSource = endparentbranchInfoList;
-                this.NocboParentEndStation.DisplayMember = "NAME";
+                this.NocboParentEndStation.DisplayMember = "Name";
                 this.cboParentEndStation.ValueMember = "ID";
             }
         }

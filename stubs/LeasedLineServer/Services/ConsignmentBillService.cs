@@ -45,7 +45,7 @@ namespace TaldaNia.LeasedLine.Stubs
                     store.ClientInfos.Add(client);
                 }
             }
-            foreach (ConsignmentGood good in (bill.Goods ?? new List<ConsignmentGood>()).Where(g => !string.IsNullOrEmpty(g.Name)))
+            foreach (ConsignmentGood good in bill.Goods ?? new List<ConsignmentGood>())
             {
                 Stamp(good);
                 good.ConsignmentBillSN = stored.SN;
