@@ -72,6 +72,25 @@ namespace TaldaNia.LeasedLine.Tests
             return new List<ConsignmentBill4D> { bill }.ConvertToConsignmentBillView().Single();
         }
 
+        /// <summary>Answers the save dialog of an export: the file goes into the given folder under the name the form proposes.</summary>
+        static void SaveAs(string folder, string proposed)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (o, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Save As");
+                ComboBox name = dialog == null ? null : dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text.StartsWith(proposed));
+                if (name != null)
+                {
+                    timer.Stop();
+                    name.Text = Path.Combine(folder, name.Text + ".xls");
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    timer.Dispose();
+                }
+            };
+            timer.Start();
+        }
+
         static IList<ConsumeHistory> Messages(DateTime since)
         {
             return WCFServiceProxies.Build<IConsumeBll>().GetConsumeHistoryByCorporationID(since, DateTime.Now.AddMinutes(1), Corporation);
@@ -89,6 +108,23 @@ namespace TaldaNia.LeasedLine.Tests
                 Done(form, "wdbwNoPaymentReceipt");
                 var receipts = Priv.Field<DataGridView>(form, "dgvReceipt");
                 Assert.Equal(new[] { "WB20240501", "WB20240502", "WB20240503" }, SNs(receipts));
+
+                // 导出 writes the list as shown into the .xls file chosen in the save dialog
+                string folder = Path.Combine(Path.GetTempPath(), "receipts" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                try
+                {
+                    SaveAs(folder, "回单");
+                    Priv.Call(form, "btnBRExport_Click", null, EventArgs.Empty);
+                    string exported = System.Net.WebUtility.HtmlDecode(File.ReadAllText(Directory.GetFiles(folder, "回单*.xls").Single()));
+                    Assert.Contains("<th>运单号码</th>", exported);
+                    Assert.Contains("WB20240501", exported);
+                    Assert.Contains("WB20240503", exported);
+                }
+                finally
+                {
+                    Directory.Delete(folder, true);
+                }
 
                 // 起始网点已收到: only the receipt the start branch has back
                 Priv.Field<ComboBox>(form, "cboReceiptType").SelectedIndex = 3;
