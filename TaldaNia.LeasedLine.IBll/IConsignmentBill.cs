@@ -29,6 +29,10 @@ namespace TaldaNia.LeasedLine.IBll
         [OperationContract]
         int ConfirmComplete(string consignmentSN, Guid corporationID);
 
+        /// <summary> 起始网点收货确认（待收货 → 待入库）：1 成功，0 托运单不存在，-1 状态不是待收货 </summary>
+        [OperationContract]
+        int ConfirmReceive(string consignmentSN, Guid corporationID, string verifier, DateTime confirmTime, bool visitingService);
+
         /// <summary> 按单号获取托运单，不存在返回 null </summary>
         [OperationContract]
         ConsignmentBill4D GetBySN(string consignmentSN, Guid corporationID);
@@ -40,6 +44,10 @@ namespace TaldaNia.LeasedLine.IBll
         /// <summary> 按单号获取托运单状态（删除标识、状态、配载状态） </summary>
         [OperationContract]
         ConsignmentBillState GetConsignmentBillStateBySN(Guid corporationID, string consignmentSN);
+
+        /// <summary> 托运单列表：isTheOld 为 true 时按单号包含 likeSn 查全部（不限日期），否则取开单日期在范围内的；含已作废的，带货物与托运方、收货方 </summary>
+        [OperationContract]
+        IList<ConsignmentBill4D> GetConsignmentBillList(Guid corporationID, DateTime start, DateTime end, string likeSn, bool isTheOld);
 
         /// <summary> 获取公司日期范围内的托运单（含网点与费用），供运费核销 </summary>
         [OperationContract]
@@ -69,6 +77,10 @@ namespace TaldaNia.LeasedLine.IBll
         [OperationContract]
         IList<ConsignmentBill> GetUnpaidList(Guid shipperID, Guid corporationID, DateTime start, DateTime end);
 
+        /// <summary> 货物入库（待入库 → 库存，已入库）：1 成功，0 托运单不存在，-1 状态不是待入库 </summary>
+        [OperationContract]
+        int GoToStorage(string consignmentSN, Guid corporationID);
+
         /// <summary> 打包：1 完成，0 失败，-1 单据状态已变，-2 货物未入库 </summary>
         [OperationContract]
         int Packaging(string consignmentSN, Guid corporationID, ConsignmentBillPackage package);
@@ -80,6 +92,10 @@ namespace TaldaNia.LeasedLine.IBll
         /// <summary> 发送到货短信（托运方、到达网点；空内容或 Guid.Empty 表示不发） </summary>
         [OperationContract]
         int SendArrivalGoods(string shipperSmsText, Guid endBranchID, string endBranchSmsText, Guid consignmentBillID);
+
+        /// <summary> 发送自提短信（收货方手机号与内容）：SendStat，1 已发送，0 失败，-3 托运单已作废或不存在 </summary>
+        [OperationContract]
+        int SendSelfPickup(string receiverMobile, string receiverSmsText, Guid consignmentBillID);
 
         /// <summary> 发送发货短信（托运方、收货方、到达网点；空内容或 Guid.Empty 表示不发） </summary>
         [OperationContract]

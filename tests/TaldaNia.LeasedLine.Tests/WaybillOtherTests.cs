@@ -24,9 +24,9 @@ namespace TaldaNia.LeasedLine.Tests
     [Collection("server")]
     public class WaybillOtherTests
     {
-        static readonly Guid Corporation = new Guid("15000000-0000-0000-0000-000000000001");
-        static readonly Guid Hongda = new Guid("15000000-0000-0000-0000-000000000010");     // 宏达电子厂, mobile 13900000021
-        static readonly Guid Yuanhang = new Guid("15000000-0000-0000-0000-000000000011");   // 远航五金店, no mobile
+        static readonly Guid Corporation = new Guid("17000000-0000-0000-0000-000000000001");
+        static readonly Guid Hongda = new Guid("17000000-0000-0000-0000-000000000010");     // 宏达电子厂, mobile 13900000021
+        static readonly Guid Yuanhang = new Guid("17000000-0000-0000-0000-000000000011");   // 远航五金店, no mobile
         static readonly DateTime May = new DateTime(2024, 5, 1);
 
         readonly ServerFixture server;
@@ -269,8 +269,8 @@ namespace TaldaNia.LeasedLine.Tests
             {
                 DelFlag = DelFlags.Enabled, State = ConsignmentBillStates.NoConfim, SN = string.Empty, Time = DateTime.Now,
                 OfflineConsiBillDataID = offlineID, CorporationID = Corporation, Carrier = "陈五",
-                ParentBranchInfoIDStart = new Guid("15000000-0000-0000-0000-000000000002"), ParentBranchInfoNameStart = "深圳总部",
-                ParentBranchInfoIDEnd = new Guid("15000000-0000-0000-0000-000000000004"), ParentBranchInfoNameEnd = "东莞总部",
+                ParentBranchInfoIDStart = new Guid("17000000-0000-0000-0000-000000000002"), ParentBranchInfoNameStart = "深圳总部",
+                ParentBranchInfoIDEnd = new Guid("17000000-0000-0000-0000-000000000004"), ParentBranchInfoNameEnd = "东莞总部",
                 ShipperContactID = shipper.ID, ShipperContactCorp = shipper.Name, ShipperContactName = shipper.LinkMan, ShipperContactMobile = shipper.Mobile,
                 ReceiverContactID = receiver.ID, ReceiverContactCorp = receiver.Name, ReceiverContactName = receiver.LinkMan, ReceiverContactMobile = receiver.Mobile,
                 NameOne = "音箱", UnitTypeOne = "箱", AmountOne = 6, WeightOne = 30, SizeOne = 0.5m, TransportCharges = 90, CashPayment = 90
@@ -373,7 +373,7 @@ namespace TaldaNia.LeasedLine.Tests
                 goods.Close();
 
                 // WB20240505 is voided: its state is read again before sending
-                var voided = new ConsignmentBillViewObject { ID = new Guid("15000000-0000-0000-0000-000000000105"), SN = "WB20240505", ShipperContactMobile = "13900000021" };
+                var voided = new ConsignmentBillViewObject { ID = new Guid("17000000-0000-0000-0000-000000000105"), SN = "WB20240505", ShipperContactMobile = "13900000021" };
                 Form late = Create("FrmWayToGoods", voided);
                 Done(late, "wdbwCheckConst");
                 Priv.Field<CheckBox>(late, "cboCommission").Checked = true;

@@ -11,6 +11,27 @@ namespace TaldaNia.LeasedLine.Stubs
     /// </summary>
     internal partial class LeasedLineService : IDeliveryBll
     {
+        /// <summary>
+        /// 目的网点能否为托运单建立提货、送货或中转单：1 可以；-2 托运单不存在或已作废，-5 尚未到站确认，
+        /// 已建立过其中一种时为其类型值（ConsignmentBillStowageds）
+        /// </summary>
+        private static int EndTypeRefused(ConsignmentBill4D bill)
+        {
+            if (bill == null)
+            {
+                return -2;
+            }
+            if (bill.Stowaged == ConsignmentBillStowageds.自提 || bill.Stowaged == ConsignmentBillStowageds.送货 || bill.Stowaged == ConsignmentBillStowageds.中转)
+            {
+                return (int)bill.Stowaged;
+            }
+            if (bill.State != ConsignmentBillStates.Arrival)
+            {
+                return -5;
+            }
+            return 1;
+        }
+
         public int AddDelivery(Delivery delivery)
         {
             // 1 成功，0 失败（无此托运单），-2 托运单已作废，-4 跨网点，-5 托运单未到站，
