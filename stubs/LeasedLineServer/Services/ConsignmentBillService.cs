@@ -21,7 +21,7 @@ namespace TaldaNia.LeasedLine.Stubs
             {
                 return new IDAndState<string> { ID = bill.SN, State = -8 };
             }
-            ConsignmentBill4D stored = Copy<ConsignmentBill4D>(bill);
+            ConsignmentBill4D stored = CopyAs<ConsignmentBill4D>(bill);
             Stamp(stored);
             stored.DelFlag = DelFlags.Normal;
             if (string.IsNullOrEmpty(stored.SN))
@@ -195,7 +195,7 @@ namespace TaldaNia.LeasedLine.Stubs
         public IList<ConsignmentBill> GetByShipper(Guid shipperID, Guid corporationID, DateTime start, DateTime end)
         {
             // 作废的单也列出（窗体把它们标为作废）
-            return ShipperBills(shipperID, corporationID, start, end).Select(b => Copy<ConsignmentBill>(WithParties(b))).ToList();
+            return ShipperBills(shipperID, corporationID, start, end).Select(b => CopyAs<ConsignmentBill>(WithParties(b))).ToList();
         }
 
         ConsignmentBillState IConsignmentBill.GetConsignmentBillStateBySN(Guid corporationID, string consignmentSN)
@@ -289,7 +289,7 @@ namespace TaldaNia.LeasedLine.Stubs
         public ConsignmentBill GetConsignmentInfoByID(Guid consignmentBillID)
         {
             ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.ID == consignmentBillID);
-            return bill == null ? null : Copy<ConsignmentBill>(WithParties(bill));
+            return bill == null ? null : CopyAs<ConsignmentBill>(WithParties(bill));
         }
 
         public ConsignmentInputIniExp GetConsignmetInputExp(string consignmentSN, bool isEdit, Guid consignmentBillID)
@@ -321,7 +321,7 @@ namespace TaldaNia.LeasedLine.Stubs
         {
             // 托运方未作废、费用未收清的单
             return ShipperBills(shipperID, corporationID, start, end).Where(b => Live(b) && Uncollected(b) > 0)
-                .Select(b => Copy<ConsignmentBill>(WithParties(b))).ToList();
+                .Select(b => CopyAs<ConsignmentBill>(WithParties(b))).ToList();
         }
 
         /// <summary>

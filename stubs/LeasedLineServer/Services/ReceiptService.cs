@@ -99,27 +99,21 @@ namespace TaldaNia.LeasedLine.Stubs
         }
 
         /// <summary>
-        /// 托运单的副本，带上托运方、收货方（公司的客户中同名的那个，没有时按单上的联系信息）和货物
+        /// 托运单的副本，带上托运方、收货方（公司的客户档案，没有时按单上的联系信息生成）和货物
         /// </summary>
         private ConsignmentBill4D WithParties(ConsignmentBill4D bill)
         {
-            ConsignmentBill4D copy = Copy<ConsignmentBill4D>(bill);
-            copy.Shipper = bill.Shipper ?? Party(bill.CorporationID, bill.ShipperContactCorp, bill.ShipperContactName, bill.ShipperContactMobile, bill.ShipperContactTel);
-            copy.Receiver = bill.Receiver ?? Party(bill.CorporationID, bill.ReceiverContactCorp, bill.ReceiverContactName, bill.ReceiverContactMobile, bill.ReceiverContactTel);
+            ConsignmentBill4D copy = CopyAs<ConsignmentBill4D>(bill);
+            copy.Shipper = bill.Shipper ?? Client(bill.CorporationID, bill.ShipperContactCorp, bill.ShipperContactName, bill.ShipperContactMobile, bill.ShipperContactTel, bill.ShipperContactAddress);
+            copy.Receiver = bill.Receiver ?? Client(bill.CorporationID, bill.ReceiverContactCorp, bill.ReceiverContactName, bill.ReceiverContactMobile, bill.ReceiverContactTel, bill.ReceiverContactAddress);
             copy.Goods = bill.Goods ?? store.ConsignmentGoods.Where(g => Live(g) && g.CorporationID == bill.CorporationID && g.ConsignmentBillSN == bill.SN).ToList();
             return copy;
-        }
-
-        private ClientInfo Party(Guid corporationID, string name, string linkMan, string mobile, string tel)
-        {
-            return store.ClientInfos.FirstOrDefault(c => Live(c) && c.CorporationID == corporationID && c.Name == name)
-                ?? new ClientInfo { CorporationID = corporationID, Name = name, LinkMan = linkMan, Mobile = mobile, Tel = tel };
         }
 
         /// <summary>
         /// 新的 T，带上 source 中 T 也有的各个可写属性的值（如把 ConsignmentBill4D 作为 ConsignmentBill 传出）
         /// </summary>
-        private static T Copy<T>(object source) where T : new()
+        private static T CopyAs<T>(object source) where T : new()
         {
             T copy = new T();
             foreach (PropertyInfo property in typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance))
