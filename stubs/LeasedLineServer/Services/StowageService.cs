@@ -374,8 +374,8 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public List<StowageBill> GetTheWayStowageByConsignBill(Guid consignmentBillID)
         {
-            // 装有这张托运单、正在途中的配载单
-            return StowageBillsOf(consignmentBillID).Where(s => s.State == StowageBillStates.OnRoad).ToList();
+            // 装有这张托运单的配载单，按发车时间（跟踪列出各段，车辆地图取第一张的车辆）
+            return StowageBillsOf(consignmentBillID).ToList();
         }
 
         /// <summary>
