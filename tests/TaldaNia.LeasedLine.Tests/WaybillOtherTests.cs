@@ -292,6 +292,34 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
+        public void The_exit_sync_skips_a_local_bill_already_on_the_server_and_still_uploads_the_next_one()
+        {
+            var offline = new OfflinebillingImpl();
+            var bills = WCFServiceProxies.Build<IConsignmentBill>();
+            ConsignmentBill4D onServer = bills.GetBySN("WB20240501", Corporation);
+            var receiver = new ClientInfo { ID = Guid.NewGuid(), Name = "西城五金", LinkMan = "梁六", Mobile = "13900000026", ClientType = 5, CorporationID = Corporation };
+            Func<Guid, ConsignmentBillViewObject> bill = id => new ConsignmentBillViewObject
+            {
+                ID = id, DelFlag = DelFlags.Enabled, State = ConsignmentBillStates.NoConfim, SN = string.Empty, Time = DateTime.Now, CorporationID = Corporation,
+                ShipperContactID = Hongda, ShipperContactCorp = "宏达电子厂", ShipperContactName = "陈一", ShipperContactMobile = "13900000021",
+                ReceiverContactID = receiver.ID, ReceiverContactCorp = receiver.Name, ReceiverContactName = receiver.LinkMan, ReceiverContactMobile = receiver.Mobile,
+                NameOne = "插座", AmountOne = 20, TransportCharges = 40, CashPayment = 40
+            };
+            // the first local row is a bill the server already has (an earlier upload that was not cleared)
+            Assert.True(offline.AddConsignment(XmlSerializer.Serialize(bill(onServer.ID)), Guid.NewGuid(), null, null));
+            Assert.True(offline.AddConsignment(XmlSerializer.Serialize(bill(Guid.Empty)), Guid.NewGuid(), null, receiver));
+
+            Assert.True(offline.UpdateConsignment(Corporation));
+
+            Assert.Equal(0, offline.GetConsignmentData(Corporation).Rows.Count);
+            Assert.Single(bills.GetByShipper(Hongda, Corporation, DateTime.Today, DateTime.Today.AddDays(1)), b => b.ReceiverContactCorp == "西城五金");
+            Assert.Equal("WB20240501", bills.GetConsignmentInfoByID(onServer.ID).SN);
+            // the receiver is kept on the server as a receiving client, the shipper as a shipper
+            Assert.Contains(WCFServiceProxies.Build<IClientInfoBll>().GetClientInfosByCorporationIDAndType(ClientTypes.Receiver, Corporation), c => c.Name == "西城五金");
+            Assert.DoesNotContain(WCFServiceProxies.Build<IClientInfoBll>().GetClientInfosByCorporationIDAndType(ClientTypes.Shipper, Corporation), c => c.Name == "西城五金");
+        }
+
+        [Fact]
         public void The_vehicle_carrying_a_bill_is_located_by_the_location_service_and_an_unknown_one_is_not()
         {
             ServerInfo kept = Cache.ServerInfoCache.ContainsKey(ServerType.Map) ? Cache.ServerInfoCache[ServerType.Map] : null;
