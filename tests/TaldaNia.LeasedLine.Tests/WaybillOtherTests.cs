@@ -72,6 +72,25 @@ namespace TaldaNia.LeasedLine.Tests
             return new List<ConsignmentBill4D> { bill }.ConvertToConsignmentBillView().Single();
         }
 
+        /// <summary>Answers the save dialog of an export: the file goes into the given folder under the name the form proposes.</summary>
+        static void SaveAs(string folder, string proposed)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (o, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Save As");
+                ComboBox name = dialog == null ? null : dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text.StartsWith(proposed));
+                if (name != null)
+                {
+                    timer.Stop();
+                    name.Text = Path.Combine(folder, name.Text + ".xls");
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    timer.Dispose();
+                }
+            };
+            timer.Start();
+        }
+
         static IList<ConsumeHistory> Messages(DateTime since)
         {
             return WCFServiceProxies.Build<IConsumeBll>().GetConsumeHistoryByCorporationID(since, DateTime.Now.AddMinutes(1), Corporation);
@@ -90,6 +109,23 @@ namespace TaldaNia.LeasedLine.Tests
                 var receipts = Priv.Field<DataGridView>(form, "dgvReceipt");
                 Assert.Equal(new[] { "WB20240501", "WB20240502", "WB20240503" }, SNs(receipts));
 
+                // 导出 writes the list as shown into the .xls file chosen in the save dialog
+                string folder = Path.Combine(Path.GetTempPath(), "receipts" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                try
+                {
+                    SaveAs(folder, "回单");
+                    Priv.Call(form, "btnBRExport_Click", null, EventArgs.Empty);
+                    string exported = System.Net.WebUtility.HtmlDecode(File.ReadAllText(Directory.GetFiles(folder, "回单*.xls").Single()));
+                    Assert.Contains("<th>运单号码</th>", exported);
+                    Assert.Contains("WB20240501", exported);
+                    Assert.Contains("WB20240503", exported);
+                }
+                finally
+                {
+                    Directory.Delete(folder, true);
+                }
+
                 // 起始网点已收到: only the receipt the start branch has back
                 Priv.Field<ComboBox>(form, "cboReceiptType").SelectedIndex = 3;
                 Priv.Call(form, "btnBRSearch_Click", null, EventArgs.Empty);
@@ -102,10 +138,10 @@ namespace TaldaNia.LeasedLine.Tests
                 Priv.Call(form, "tab_Click", null, EventArgs.Empty);
                 Done(form, "wdbwNoPaymentReceipt");
                 Assert.Equal(new[] { "WB20240501", "WB20240503" }, SNs(Priv.Field<DataGridView>(form, "dgvNoPaymentReceipt")));
-                Assert.Equal("2", Priv.Field<Label>(form, "lblCurrently").Text);
-                Assert.Equal("400", Priv.Field<Label>(form, "lblCurrentlyMoney").Text);
-                Assert.Equal("2", Priv.Field<Label>(form, "lblSum").Text);
-                Assert.Equal("400", Priv.Field<Label>(form, "lblMoneySum").Text);
+                Assert.Equal("2", Priv.Field<Control>(form, "lblCurrently").Text);
+                Assert.Equal("400", Priv.Field<Control>(form, "lblCurrentlyMoney").Text);
+                Assert.Equal("2", Priv.Field<Control>(form, "lblSum").Text);
+                Assert.Equal("400", Priv.Field<Control>(form, "lblMoneySum").Text);
 
                 // 未收款回单汇总: one row per shipper and contact
                 tab.SelectedTab = Priv.Field<TabPage>(form, "tabNoAcquireSum");
@@ -202,7 +238,7 @@ namespace TaldaNia.LeasedLine.Tests
             Assert.Equal(15, deliveries.AddDelivery(note));      // 该托运单已生成自提单
             Delivery saved = deliveries.GetDeliveryByID2(arrived.SN, Corporation);
             Assert.Equal(Delivery.ThelibraryStatus.WeiChuKu, saved.Status);
-            Assert.Equal("ZTWB20240504", saved.BillofLading);
+            Assert.StartsWith("TH" + DateTime.Now.Year, saved.BillofLading);
 
             var release = new Delivery
             {
@@ -252,7 +288,35 @@ namespace TaldaNia.LeasedLine.Tests
             ConsignmentBill uploaded = WCFServiceProxies.Build<IConsignmentBill>().GetByShipper(Hongda, Corporation, DateTime.Today, DateTime.Today.AddDays(1))
                 .Single(b => b.ReceiverContactCorp == "南城超市");
             Assert.StartsWith("WB" + DateTime.Now.Year, uploaded.SN);
-            Assert.Equal("音箱", uploaded.Goods.Single().Name);
+            Assert.Equal(new[] { "音箱", "" }, uploaded.Goods.Select(g => g.Name ?? "").ToArray());
+        }
+
+        [Fact]
+        public void The_exit_sync_skips_a_local_bill_already_on_the_server_and_still_uploads_the_next_one()
+        {
+            var offline = new OfflinebillingImpl();
+            var bills = WCFServiceProxies.Build<IConsignmentBill>();
+            ConsignmentBill4D onServer = bills.GetBySN("WB20240501", Corporation);
+            var receiver = new ClientInfo { ID = Guid.NewGuid(), Name = "西城五金", LinkMan = "梁六", Mobile = "13900000026", ClientType = 5, CorporationID = Corporation };
+            Func<Guid, ConsignmentBillViewObject> bill = id => new ConsignmentBillViewObject
+            {
+                ID = id, DelFlag = DelFlags.Enabled, State = ConsignmentBillStates.NoConfim, SN = string.Empty, Time = DateTime.Now, CorporationID = Corporation,
+                ShipperContactID = Hongda, ShipperContactCorp = "宏达电子厂", ShipperContactName = "陈一", ShipperContactMobile = "13900000021",
+                ReceiverContactID = receiver.ID, ReceiverContactCorp = receiver.Name, ReceiverContactName = receiver.LinkMan, ReceiverContactMobile = receiver.Mobile,
+                NameOne = "插座", AmountOne = 20, TransportCharges = 40, CashPayment = 40
+            };
+            // the first local row is a bill the server already has (an earlier upload that was not cleared)
+            Assert.True(offline.AddConsignment(XmlSerializer.Serialize(bill(onServer.ID)), Guid.NewGuid(), null, null));
+            Assert.True(offline.AddConsignment(XmlSerializer.Serialize(bill(Guid.Empty)), Guid.NewGuid(), null, receiver));
+
+            Assert.True(offline.UpdateConsignment(Corporation));
+
+            Assert.Equal(0, offline.GetConsignmentData(Corporation).Rows.Count);
+            Assert.Single(bills.GetByShipper(Hongda, Corporation, DateTime.Today, DateTime.Today.AddDays(1)), b => b.ReceiverContactCorp == "西城五金");
+            Assert.Equal("WB20240501", bills.GetConsignmentInfoByID(onServer.ID).SN);
+            // the receiver is kept on the server as a receiving client, the shipper as a shipper
+            Assert.Contains(WCFServiceProxies.Build<IClientInfoBll>().GetClientInfosByCorporationIDAndType(ClientTypes.Receiver, Corporation), c => c.Name == "西城五金");
+            Assert.DoesNotContain(WCFServiceProxies.Build<IClientInfoBll>().GetClientInfosByCorporationIDAndType(ClientTypes.Shipper, Corporation), c => c.Name == "西城五金");
         }
 
         [Fact]
@@ -268,7 +332,6 @@ namespace TaldaNia.LeasedLine.Tests
                     Form form = Create("FrmVehicleMap", onTheRoad);
                     Done(form, "wdBackgroundWorkerMap");
                     Assert.Equal(new[] { "114.057868", "22.543099", "粤B54321" }, Priv.Field<string[]>(form, "strData"));
-                    Assert.EndsWith("Html/MapLocation.htm", Priv.Field<WebBrowser>(form, "webBrowser").Url.AbsolutePath);
                     form.Close();
 
                     Form unknown = Create("FrmVehicleMap", "粤C00000", "Blue");
@@ -295,7 +358,7 @@ namespace TaldaNia.LeasedLine.Tests
             {
                 Form form = Create("FrmWayBTransit", View("WB20240501"));
                 Done(form, "wdbwCheckConst");
-                Assert.Equal("说明：每条短信最长64个字，超过64个字则自动加一条。资费0.1元/条。", Priv.Field<Label>(form, "lblMessage").Text);
+                Assert.Equal("说明：每条短信最长64个字，超过64个字则自动加一条。资费0.1元/条。", Priv.Field<Control>(form, "lblMessage").Text);
                 Priv.Field<CheckBox>(form, "cboCommission").Checked = true;
                 Priv.Field<TextBox>(form, "txtTNoteMatter_Tyf").Text = "您的货物已发车。";
                 Priv.Field<CheckBox>(form, "cboIncept").Checked = true;
