@@ -238,7 +238,7 @@ namespace TaldaNia.LeasedLine.Tests
             Assert.Equal(15, deliveries.AddDelivery(note));      // 该托运单已生成自提单
             Delivery saved = deliveries.GetDeliveryByID2(arrived.SN, Corporation);
             Assert.Equal(Delivery.ThelibraryStatus.WeiChuKu, saved.Status);
-            Assert.StartsWith("TH" + DateTime.Now.Year, saved.BillofLading);
+            Assert.Equal("ZTWB20240504", saved.BillofLading);
 
             var release = new Delivery
             {

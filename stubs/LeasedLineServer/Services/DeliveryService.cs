@@ -69,8 +69,8 @@ namespace TaldaNia.LeasedLine.Stubs
             delivery.ID = store.Deliveries.Count == 0 ? 1 : store.Deliveries.Max(d => d.ID) + 1;
             if (string.IsNullOrEmpty(delivery.BillofLading) || delivery.BillofLading.StartsWith("-"))
             {
-                // 系统生成的提货单号：TH + 年份 + 四位流水号
-                delivery.BillofLading = "TH" + DateTime.Now.Year + (store.Deliveries.Count(d => d.BillofLading != null && d.BillofLading.StartsWith("TH" + DateTime.Now.Year)) + 1).ToString("0000");
+                // 系统生成的提货单号：ZT + 托运单号
+                delivery.BillofLading = "ZT" + bill.SN;
             }
             if (delivery.BranchID == Guid.Empty)
             {
