@@ -32,8 +32,8 @@ namespace TaldaNia.LeasedLine.Stubs
             {
                 if (contract.IsDefined(typeof(ServiceContractAttribute), false) && contract != typeof(IPhoneQuery))
                 {
-                    // 版本更新服务沿用客户端 Web 引用的地址
-                    host.AddServiceEndpoint(contract, ServiceLocator.CreateBinding(), contract == typeof(ICheckUpdate) ? "CheckUpdate.asmx" : contract.Name);
+                    // 版本更新、GPS定位服务沿用客户端 Web 引用的地址
+                    host.AddServiceEndpoint(contract, ServiceLocator.CreateBinding(), contract == typeof(ICheckUpdate) ? "CheckUpdate.asmx" : contract == typeof(IVLocationService) ? "VLocationService.asmx" : contract.Name);
                 }
             }
             // 更新包下载（版本更新服务给出的地址 Update/文件名）

@@ -323,7 +323,7 @@ namespace TaldaNia.LeasedLine.Tests
         public void The_vehicle_carrying_a_bill_is_located_by_the_location_service_and_an_unknown_one_is_not()
         {
             ServerInfo kept = Cache.ServerInfoCache.ContainsKey(ServerType.Map) ? Cache.ServerInfoCache[ServerType.Map] : null;
-            Cache.ServerInfoCache[ServerType.Map] = new ServerInfo { ServerCode = "Map", ServerIP = string.Format("http://127.0.0.1:{0}/IVLocationService", server.Port), ServerType = (long)ServerType.Map, ServerPort = server.Port };
+            Cache.ServerInfoCache[ServerType.Map] = new ServerInfo { ServerCode = "Map", ServerIP = string.Format("http://127.0.0.1:{0}/VLocationService.asmx", server.Port), ServerType = (long)ServerType.Map, ServerPort = server.Port };
             try
             {
                 using (var dialogs = new Dialogs())

@@ -6,7 +6,7 @@ using System.ServiceModel;
 namespace TaldaNia.LeasedLine.Stubs
 {
     /// <summary>
-    /// GPS定位服务（客户端 Business.LocationService.VLocationService 以 SOAP 调用，地址为 ServerType.Map 的 ServerIP）。
+    /// GPS定位服务（客户端 Business.LocationService.VLocationService 以 SOAP 调用 VLocationService.asmx，地址为 ServerType.Map 的 ServerIP）。
     /// 操作上也标 XmlSerializerFormat：Mono 的 WCF 只认操作上的这个标记。
     /// </summary>
     [ServiceContract(Namespace = "http://tempuri.org/"), XmlSerializerFormat]
