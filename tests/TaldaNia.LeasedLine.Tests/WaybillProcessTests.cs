@@ -181,6 +181,8 @@ namespace TaldaNia.LeasedLine.Tests
                 form.Show();
                 Done(form, "wdBackgroundWorker1");
                 Assert.Equal("待入库", Priv.Field<Label>(form, "lblState").Text);
+                Assert.Equal(new[] { "茶叶 10", "丝绸 5" }, Priv.Field<DataGridView>(form, "dgvGoods").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["colName"].Value + " " + r.Cells["colAmount"].Value));
                 Assert.True(Priv.Field<Button>(form, "btnStorage").Enabled);
 
                 Priv.Field<Button>(form, "btnStorage").PerformClick();
