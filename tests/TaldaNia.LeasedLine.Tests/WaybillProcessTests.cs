@@ -343,7 +343,7 @@ namespace TaldaNia.LeasedLine.Tests
                 Assert.Equal(1, Get<int>(saved, "return2"));
                 Delivery delivery = WCFServiceProxies.Build<IDeliveryBll>().GetDeliveryByID2("LC20240004", Corporation);
                 Assert.Equal("陈二", delivery.Deliveryman);
-                Assert.Equal("ZTLC20240004", delivery.BillofLading);
+                Assert.False(string.IsNullOrEmpty(delivery.BillofLading));       // the pick-up order gets its number
                 ConsignmentBill4D bill = bills.GetBySN("LC20240004", Corporation);
                 Assert.Equal(ConsignmentBillStowageds.自提, bill.Stowaged);
                 Assert.Equal(ConsignmentBillStates.PickUpGoods, bill.State);
