@@ -271,6 +271,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Stowage
             bill.Items = items;
             if (stowageBill == null)
             {
+                bill.State = StowageBillStates.New;
+                bill.InBoundState = StowageBillInBoundStates.None;
+                bill.OutBoundState = StowageBillOutBoundStates.None;
                 bill.UserID = AppContext.User.ID;
                 bill.UserName = AppContext.User.U_UserName;
                 bill.RealName = AppContext.User.EmployeeName;

@@ -327,6 +327,8 @@ namespace TaldaNia.LeasedLine.Stubs
             foreach (ConsignmentBill4D b in StowedBills(stowageBill))
             {
                 List<ConsignmentGood> goods = BillGoods(b);
+                // 中转：托运单的中转记录（没有时转运费为 0）
+                Transit transit = store.Transits.FirstOrDefault(t => t.Delflag == DelFlags.Normal && t.EnterpriseID == b.CorporationID && t.Consignmentnote == b.SN);
                 rows.Add(new StrowZeroConsignList
                 {
                     cb_AddTime = b.AddTime,
@@ -359,6 +361,10 @@ namespace TaldaNia.LeasedLine.Stubs
                     goodVolumn = goods.Select(g => g.Size).ToList(),
                     goodUnitType = goods.Select(g => g.UnitType).ToList(),
                     backReceiptCount = b.ReceiptCount,
+                    t_Transitside = transit == null ? null : transit.Transitside,
+                    Real_Transitside = transit == null ? null : transit.Transitside,
+                    t_Fee = transit == null ? 0 : transit.Fee.GetValueOrDefault(),
+                    TransitId = transit == null ? null : transit.TransitID,
                     carInfoCode = b.stowBillCarInfo
                 });
             }
