@@ -159,6 +159,95 @@ namespace TaldaNia.LeasedLine.Tests
             }
         }
 
+        /// <summary>Answers each modal form of the given type the code opens; the answer returns false while the form is not ready yet.</summary>
+        sealed class Modal : IDisposable
+        {
+            readonly Timer timer = new Timer { Interval = 50 };
+            readonly HashSet<Form> answered = new HashSet<Form>();
+
+            public Modal(string formName, Func<Form, bool> answer)
+            {
+                timer.Tick += (s, e) =>
+                {
+                    if (Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"))
+                        return;
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == formName && f.Visible && f.Modal && !answered.Contains(f)).ToArray())
+                        if (answer(form))
+                            answered.Add(form);
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        [Fact]
+        public void The_list_is_exported_its_contract_printed_and_its_tabs_hold_the_outbound_receive_and_storage_forms()
+        {
+            StowageBill bill = Load(Tv);
+            string path = Path.Combine(Path.GetTempPath(), "stowages-" + Guid.NewGuid().ToString("N") + ".xls");
+            string offered = null, contract = null;
+            using (var dialogs = new Dialogs())
+            using (new Modal("DialogForm", save =>
+            {
+                ComboBox name = All(save).OfType<ComboBox>().FirstOrDefault(c => c.Text.StartsWith("配载单数据信息"));
+                Button ok = All(save).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+                if (name == null || ok == null)
+                    return false;
+                offered = name.Text;
+                name.Text = path;
+                ok.PerformClick();
+                return true;
+            }))
+            using (new Modal("FrmContractCarriagePrint", print =>
+            {
+                if (Priv.Field<BackgroundWorker>(print, "wdBackgroundContract").IsBusy || !Priv.Field<Button>(print, "btnPrint").Enabled)
+                    return false;
+                contract = Priv.Field<Label>(print, "lblStowageInfo").Text;
+                print.Close();
+                return true;
+            }))
+            {
+                Form manage = Priv.Open("BusinessManage", "FrmStowageManage");
+                Done(manage, "wdBackgroundStowageMagee");
+                Priv.Field<TaldaNia.LeasedLine.WinForm.Controls.WD_DateTimeSeek>(manage, "wDdtsStowageManage").u_DateTimeBegin = DateTime.Today;
+                Priv.Call(manage, "Refurbish");
+                Done(manage, "wdBackgroundStowageMagee");
+                var grid = Priv.Field<DataGridView>(manage, "wDdgvStowageList");
+                Pick(grid, bill.ID);
+
+                Priv.Field<Button>(manage, "btnExport").PerformClick();
+                Assert.Equal("配载单数据信息" + DateTime.Now.ToString("yyyyMMdd"), Path.GetFileNameWithoutExtension(offered));
+                Assert.Contains(bill.No, File.ReadAllText(path));
+
+                Priv.Field<Button>(manage, "btnContractPrint").PerformClick();
+                Assert.StartsWith("运输合同号：" + bill.No, contract);
+
+                // 配载出库, 配载接收 and 配载入库 each get their form when their tab is chosen
+                var tabs = Priv.Field<TabControl>(manage, "tabStowageManage");
+                tabs.SelectedTab = tabs.TabPages["tabOutBound"];
+                Form outBound = (Form)tabs.TabPages["tabOutBound"].Controls[0];
+                Assert.Equal("FrmStowageOutBound", outBound.GetType().Name);
+                Done(outBound, "wdBackgroundStowageOutBound");
+                Assert.Contains(Priv.Field<DataGridView>(outBound, "wDdgvStowageListOutBound").Rows.Cast<DataGridViewRow>(), r => ((StowageBill)r.DataBoundItem).ID == bill.ID);
+                tabs.SelectedTab = tabs.TabPages["tabIncept"];
+                Done((Form)tabs.TabPages["tabIncept"].Controls[0], "wdBackgroundStowageIncept");
+                tabs.SelectedTab = tabs.TabPages["tabEnterBound"];
+                Done((Form)tabs.TabPages["tabEnterBound"].Controls[0], "wdBackgroundStowageEnterBound");
+                Assert.Empty(dialogs.Shown);
+                manage.Close();
+            }
+            File.Delete(path);
+        }
+
         [Fact]
         public void A_vehicle_loaded_with_two_waybills_is_sent_out_received_and_put_into_storage()
         {
