@@ -552,7 +552,12 @@ namespace TaldaNia.LeasedLine.Tests
 
         object All()
         {
-            object[] all = nodes.Values.Select(n => n.Element).ToArray();
+            return Elements(nodes.Values);
+        }
+
+        object Elements(IEnumerable<Node> of)
+        {
+            object[] all = of.Select(n => n.Element).ToArray();
             return new Proxy(MonoType("Mono.WebBrowser.DOM.IElementCollection"), (name, args) =>
             {
                 switch (name)
@@ -572,6 +577,8 @@ namespace TaldaNia.LeasedLine.Tests
                 case "get_DocumentElement":
                 case "get_Body":
                     return root;
+                case "GetElementsByTagName":
+                    return Elements(nodes.Values.Where(n => string.Equals(n.Tag, (string)args[0], StringComparison.OrdinalIgnoreCase)));
                 case "GetElementById":
                     Node node;
                     return nodes.TryGetValue((string)args[0], out node) ? node.Element : null;
@@ -586,11 +593,13 @@ namespace TaldaNia.LeasedLine.Tests
         sealed class Node
         {
             public readonly object Element;
+            public readonly string Tag;
             readonly Dictionary<string, string> attributes;
             string text;
 
             public Node(Page page, string tag, Dictionary<string, string> attributes)
             {
+                Tag = tag;
                 this.attributes = attributes;
                 Element = new Proxy(MonoType("Mono.WebBrowser.DOM.IElement"), (name, args) =>
                 {

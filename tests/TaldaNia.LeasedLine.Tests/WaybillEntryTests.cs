@@ -360,5 +360,115 @@ namespace TaldaNia.LeasedLine.Tests
                 form.Close();
             }
         }
+        /// <summary>The form as the process container shows it, with its page loaded in memory (see <see cref="Page"/>).</summary>
+        static Form OnPage(string sn, OperationMode mode, List<string> saved)
+        {
+            var form = (Form)Activator.CreateInstance(EntryType("ConsignmentInput"), sn, mode, "");
+            EventInfo onSaved = form.GetType().GetEvent("OnSaveDataAfter");
+            Action<string, OperationMode, string> handler = (bill, model, search) => saved.Add(bill + " " + model);
+            onSaved.AddEventHandler(form, Delegate.CreateDelegate(onSaved.EventHandlerType, handler.Target, handler.Method));
+            bool loaded = false;
+            form.Load += (s, e) => loaded = true;
+            form.Show();
+            Assert.True(Priv.Until(() => loaded));
+            WebBrowser web = Priv.Field<WebBrowser>(form, "webEndInfo");
+            new Page(web, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Html", "ConsignmentEntry.html"));
+            // Mono navigates nowhere, so the form's first-load guard would see no new address
+            form.GetType().GetField("LoadHtmlUrl", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new Uri("about:blank"));
+            Priv.Call(form, "webEndInfo_DocumentCompleted", web, null);
+            Priv.Idle(form, "wdBWBindData");
+            Assert.True(Priv.Until(() => Priv.Field<ComboBox>(form, "cboParentBranchInfoIDEnd").DataSource != null && !Priv.Field<Button>(form, "btnAdd").Enabled == (mode == OperationMode.新增)));
+            return form;
+        }
+
+        /// <summary>The page element the form's wrapper holds under that name.</summary>
+        static HtmlElement Field(Form form, string name)
+        {
+            object page = Priv.Field<object>(form, "htmlEnt");
+            return (HtmlElement)page.GetType().GetProperty(name).GetValue(page, null);
+        }
+
+        static void Type(Form form, string name, string value)
+        {
+            Field(form, name).SetAttribute("value", value);
+        }
+
+        [Fact]
+        public void The_page_s_bill_is_checked_saved_read_back_read_only_and_reported_to_the_container()
+        {
+            string sn = NewSN();
+            var saved = new List<string>();
+            Form form = OnPage("", OperationMode.新增, saved);
+            try
+            {
+                Priv.Field<TextBox>(form, "txtCreateSN").Text = sn;
+                Priv.Field<ComboBox>(form, "cboParentbranchInfoIDStart").SelectedValue = Headquarters;
+                Priv.Field<ComboBox>(form, "cboParentBranchInfoIDEnd").SelectedValue = Baiyun;
+                Type(form, "ShipperContactCorp", "示例电器厂");
+                Type(form, "ReceiverContactCorp", "示例商贸行");
+                Type(form, "NameOne", "电视机");
+                Type(form, "UnitTypeOne", "台");
+                Type(form, "AmountOne", "5");
+                Type(form, "TransportCharges", "100");
+                Type(form, "CashPayment", "100");
+                Type(form, "AccountsTotal", "100");
+                using (var dialogs = new Dialogs())
+                {
+                    Priv.Field<Button>(form, "btnSave").PerformClick();
+                    Assert.True(Priv.Until(() => saved.Count == 1));
+                    Assert.Equal(new[] { "托运单保存成功！" }, dialogs.Shown);
+                }
+                Assert.Equal(sn + " 查看", saved[0]);
+                Assert.Equal(OperationMode.查看, Mode(form));
+                Assert.False(Priv.Field<Button>(form, "btnSave").Enabled);
+                Assert.Equal("True", Field(form, "NameOne").GetAttribute("disabled"));
+                ConsignmentBill4D stored = bills.GetBySN(sn, ServerFixture.Corporation);
+                Assert.Equal("示例电器厂", stored.ShipperContactCorp);
+                Assert.Equal("电视机", stored.Goods[0].Name);
+                Assert.Equal(5, stored.Goods[0].Amount);
+                Assert.Equal(100m, stored.CashPayment);
+            }
+            finally
+            {
+                Void(sn);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void A_bill_opened_from_the_list_is_shown_on_the_page_edited_and_saved()
+        {
+            string sn = NewSN();
+            Form add = Loaded("", OperationMode.新增);
+            Work(add, "wdBWSaveConsignmentInfo", Typed(add, sn));
+            add.Close();
+            var saved = new List<string>();
+            Form form = OnPage(sn, OperationMode.查看, saved);
+            try
+            {
+                Assert.True(Priv.Until(() => Field(form, "NameOne").GetAttribute("value") == "电视机"));
+                Assert.Equal("壹佰元整", Field(form, "TotalCN").InnerText);
+                Assert.Equal(sn, Priv.Field<Label>(form, "lblSN").Text);
+                using (var dialogs = new Dialogs())
+                {
+                    Priv.Field<Button>(form, "btnEdit").PerformClick();
+                    Assert.True(Priv.Until(() => Mode(form) == OperationMode.修改));
+                    Type(form, "NameOne", "液晶电视");
+                    Type(form, "Remark", "轻放");
+                    Priv.Field<Button>(form, "btnSave").PerformClick();
+                    Assert.True(Priv.Until(() => saved.Count == 1));
+                    Assert.Equal(new[] { "托运单保存成功！" }, dialogs.Shown);
+                }
+                ConsignmentBill4D stored = bills.GetBySN(sn, ServerFixture.Corporation);
+                Assert.Equal("液晶电视", stored.Goods[0].Name);
+                Assert.Equal("轻放", stored.Remark);
+                Assert.Equal(OperationMode.查看, Mode(form));
+            }
+            finally
+            {
+                Void(sn);
+                form.Close();
+            }
+        }
     }
 }
