@@ -259,6 +259,22 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
+        public void The_right_click_menu_offers_no_upload_or_void_for_a_bill_settled_for_another()
+        {
+            Form form = List(August);
+            var menu = Priv.Field<ContextMenuStrip>(form, "contextMenuStrip1");
+            Select(form, "SL20210802");      // 代结
+            Priv.Call(form, "contextMenuStrip1_Opened", menu, EventArgs.Empty);
+            Assert.False(menu.Items[0].Enabled);
+            Assert.False(menu.Items[1].Enabled);
+            Select(form, "SL20210801");
+            Priv.Call(form, "contextMenuStrip1_Opened", menu, EventArgs.Empty);
+            Assert.True(menu.Items[0].Enabled);
+            Assert.True(menu.Items[1].Enabled);
+            form.Close();
+        }
+
+        [Fact]
         public void A_bill_not_yet_loaded_is_voided_and_a_loaded_or_voided_one_is_not()
         {
             using (var dialogs = new Dialogs())
@@ -452,6 +468,9 @@ namespace TaldaNia.LeasedLine.Tests
                         Select(form, "SL20210804");
                         Priv.Call(form, "btnUpload_Click", null, EventArgs.Empty);
                         Assert.Equal("该运单已被上传，无法再次上传", dialogs.Shown.Last());
+                        Select(form, "SL20210805");      // on its way already
+                        Priv.Call(form, "btnUpload_Click", null, EventArgs.Empty);
+                        Assert.Equal("运单业务已经开始了，无法再上传", dialogs.Shown.Last());
                         form.Close();
                     }
                 }
