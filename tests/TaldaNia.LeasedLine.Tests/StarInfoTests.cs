@@ -437,21 +437,54 @@ namespace TaldaNia.LeasedLine.Tests
         {
             using (var dialogs = new Dialogs())
             using (var screen = new Screen(SignedSN))
+            using (var closer = new Timer { Interval = 50 })
             {
                 System.Data.DataTable printed = null;
-                using (var print = new Answer("FrmPrintDialog", f =>
+                int shown = 0;
+                // the dialog looks for the corporation's layout; once it has (none is saved: it says so), it is closed
+                closer.Tick += (s, e) =>
                 {
-                    printed = (System.Data.DataTable)f.GetType().GetProperty("MyGrid").GetValue(f, null);
-                    if (Priv.Until(() => !Priv.Field<BackgroundWorker>(f, "wdbwSelect").IsBusy))
-                        f.Close();
-                }))
-                {
-                    screen.Press("btnPrint");
-                    Assert.Equal(1, print.Count);
-                }
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmPrintDialog" && f.Visible);
+                    if (dialog == null)
+                        return;
+                    printed = (System.Data.DataTable)dialog.GetType().GetProperty("MyGrid").GetValue(dialog, null);
+                    bool loaded = (bool)dialog.GetType().GetProperty("ModelLoaded").GetValue(dialog, null);
+                    if (!Priv.Field<BackgroundWorker>(dialog, "wdbwSelect").IsBusy && (loaded || dialogs.Shown.Count > 0))
+                    {
+                        closer.Stop();
+                        shown++;
+                        dialog.Close();
+                    }
+                };
+                closer.Start();
+                screen.Press("btnPrint");
+                Assert.Equal(1, shown);
                 Assert.NotNull(printed);
                 Assert.Equal(SignedSN, printed.Rows[0]["SN"]);
                 Assert.Equal("100", printed.Rows[0]["CashPayment"]);
+            }
+        }
+
+        [Fact]
+        public void A_pickup_sms_goes_to_the_receiver_of_the_waybill()
+        {
+            using (var dialogs = new Dialogs())
+            using (var screen = new Screen(SignedSN))
+            {
+                string mobile = null, text = null;
+                using (var sms = new Answer("FrmFromMentioningSMS", f =>
+                {
+                    mobile = Priv.Field<TextBox>(f, "txtMobile").Text;
+                    text = Priv.Field<TextBox>(f, "txtContext").Text;
+                    Priv.Field<Button>(f, "btnSend").PerformClick();        // once sent it says so and closes
+                }))
+                {
+                    screen.Click("SendSMS_Click", "btSendSMS");
+                    Assert.Equal(1, sms.Count);
+                }
+                Assert.Equal("13900000021", mobile);
+                Assert.Contains(SignedSN, text);
+                Assert.Equal(new[] { "已发送!" }, dialogs.Shown);
             }
         }
 
