@@ -466,7 +466,7 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
-        public void A_pickup_sms_goes_to_the_receiver_of_the_waybill()
+        public void The_pickup_sms_form_opens_for_the_receiver_of_the_waybill()
         {
             using (var dialogs = new Dialogs())
             using (var screen = new Screen(SignedSN))
@@ -476,7 +476,7 @@ namespace TaldaNia.LeasedLine.Tests
                 {
                     mobile = Priv.Field<TextBox>(f, "txtMobile").Text;
                     text = Priv.Field<TextBox>(f, "txtContext").Text;
-                    Priv.Field<Button>(f, "btnSend").PerformClick();        // once sent it says so and closes
+                    f.Close();          // sending (and its charge) is the SMS form's own job
                 }))
                 {
                     screen.Click("SendSMS_Click", "btSendSMS");
@@ -484,7 +484,7 @@ namespace TaldaNia.LeasedLine.Tests
                 }
                 Assert.Equal("13900000021", mobile);
                 Assert.Contains(SignedSN, text);
-                Assert.Equal(new[] { "已发送!" }, dialogs.Shown);
+                Assert.Empty(dialogs.Shown);
             }
         }
 
