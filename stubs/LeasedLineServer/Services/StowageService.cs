@@ -222,12 +222,13 @@ namespace TaldaNia.LeasedLine.Stubs
             }
             // 装载的托运单：Items，种子里只写一张时为 ConsignmentBillID
             List<ConsignmentBill4D> bills = store.ConsignmentBills.Where(b => Live(b) && ((stowageBill.Items != null && stowageBill.Items.Contains(b.ID)) || b.ID == stowageBill.ConsignmentBillID)).ToList();
-            // 没有货物明细的，带上托运单的货物
-            foreach (ConsignmentBill4D bill in bills.Where(b => b.Goods == null))
+            // 副本带上托运单的货物
+            return bills.Select(b =>
             {
-                bill.Goods = BillGoods(bill);
-            }
-            return bills;
+                ConsignmentBill4D copy = Copy(b);
+                copy.Goods = BillGoods(b);
+                return copy;
+            }).ToList();
         }
 
         public IList<StowageBill> GetInBoundAbleStowageBills(Guid corporationID, Guid? branchID)
@@ -440,7 +441,7 @@ namespace TaldaNia.LeasedLine.Stubs
                 }
                 stowageBill.OutBoundState = StowageBillOutBoundStates.Fully;
                 stowageBill.State = StowageBillStates.OnRoad;
-                foreach (ConsignmentBill4D bill in GetConsignmentBillsByStowageBillID(id))
+                foreach (ConsignmentBill4D bill in StowedBills(stowageBill))
                 {
                     bill.State = ConsignmentBillStates.StockOut;
                 }
