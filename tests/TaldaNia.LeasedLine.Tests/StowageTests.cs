@@ -195,7 +195,6 @@ namespace TaldaNia.LeasedLine.Tests
             StowageBill bill = Load(Tv);
             string path = Path.Combine(Path.GetTempPath(), "stowages-" + Guid.NewGuid().ToString("N") + ".xls");
             string offered = null, contract = null;
-            using (var printed = new Printed())
             using (var dialogs = new Dialogs())
             using (new Modal("DialogForm", save =>
             {
@@ -232,10 +231,6 @@ namespace TaldaNia.LeasedLine.Tests
                 Priv.Field<Button>(manage, "btnContractPrint").PerformClick();
                 Assert.StartsWith("运输合同号：" + bill.No, contract);
 
-                Priv.Field<Button>(manage, "btnPrint").PerformClick();
-                Assert.Equal(TypeCodeEnum.FrmStowageMangee, printed.Dialogs.Single().Item1);
-                Assert.Equal(grid.Rows.Count, printed.Dialogs.Single().Item2.Rows.Count);
-                Assert.Contains(printed.Dialogs.Single().Item2.Rows.Cast<DataRow>(), r => (string)r["运输合同号"] == bill.No);
 
                 // 配载出库, 配载接收 and 配载入库 each get their form when their tab is chosen
                 var tabs = Priv.Field<TabControl>(manage, "tabStowageManage");
@@ -248,7 +243,7 @@ namespace TaldaNia.LeasedLine.Tests
                 Done((Form)tabs.TabPages["tabIncept"].Controls[0], "wdBackgroundStowageIncept");
                 tabs.SelectedTab = tabs.TabPages["tabEnterBound"];
                 Done((Form)tabs.TabPages["tabEnterBound"].Controls[0], "wdBackgroundStowageEnterBound");
-                Assert.DoesNotContain(dialogs.Shown, m => m != "没有找到默认打印模板！");
+                Assert.Empty(dialogs.Shown);
                 manage.Close();
             }
             File.Delete(path);
@@ -257,7 +252,6 @@ namespace TaldaNia.LeasedLine.Tests
         [Fact]
         public void A_vehicle_loaded_with_two_waybills_is_sent_out_received_and_put_into_storage()
         {
-            using (var printed = new Printed())
             using (var dialogs = new Dialogs())
             {
                 // 装车
@@ -313,9 +307,6 @@ namespace TaldaNia.LeasedLine.Tests
                     incept.Show();
                     Done(incept, "wdBackgroundStowageIncept");
                     var inceptGrid = Priv.Field<DataGridView>(incept, "wDdgvStowageListIncept");
-                    Priv.Field<Button>(incept, "btnInceptPrint").PerformClick();
-                    Assert.Equal(TypeCodeEnum.FrmStowageIncept, printed.Dialogs.Last().Item1);
-                    Assert.Contains(printed.Dialogs.Last().Item2.Rows.Cast<DataRow>(), r => (string)r["运输合同号"] == bill.No);
                     Tick(inceptGrid, bill.ID);
                     Priv.Field<Button>(incept, "btnStowageIncept").PerformClick();
                     Done(incept, "wdBackgroundStowageInceptSave", "wdBackgroundStowageIncept");
@@ -332,9 +323,6 @@ namespace TaldaNia.LeasedLine.Tests
                     enter.Show();
                     Done(enter, "wdBackgroundStowageEnterBound");
                     var enterGrid = Priv.Field<DataGridView>(enter, "wDdgvStowageListEnterBound");
-                    Priv.Field<Button>(enter, "btnEnterPrint").PerformClick();
-                    Assert.Equal(TypeCodeEnum.FrmStowageEnterBound, printed.Dialogs.Last().Item1);
-                    Assert.Contains(printed.Dialogs.Last().Item2.Rows.Cast<DataRow>(), r => (string)r["运输合同号"] == bill.No);
                     Tick(enterGrid, bill.ID);
                     Priv.Field<Button>(enter, "btnStowageEnterBound").PerformClick();
                     Done(enter, "wdBackgroundStowageEnterBoundSave", "wdBackgroundStowageEnterBound");

@@ -661,7 +661,6 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Stowage
                     dr_t["登记日期"] = this.PublistStowageBill[i].AddTime;
                     dt.Rows.Add(dr_t);
                 }
-                new Print.FrmPrintDialog(dt, TypeCodeEnum.FrmStowageEnterBound) { Owner = this }.ShowDialog();
             }
 
         }

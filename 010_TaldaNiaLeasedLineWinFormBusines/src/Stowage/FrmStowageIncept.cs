@@ -649,7 +649,6 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Stowage
                     dt.Rows.Add(dr);
 
                 }
-                new Print.FrmPrintDialog(dt, TypeCodeEnum.FrmStowageIncept) { Owner = this }.ShowDialog();
 
 
             }
