@@ -194,7 +194,7 @@ namespace TaldaNia.LeasedLine.Tests
         {
             StowageBill bill = Load(Tv);
             string path = Path.Combine(Path.GetTempPath(), "stowages-" + Guid.NewGuid().ToString("N") + ".xls");
-            string offered = null, contract = null;
+            string offered = null, contract = null, ltl = null;
             using (var dialogs = new Dialogs())
             using (new Modal("DialogForm", save =>
             {
@@ -215,6 +215,12 @@ namespace TaldaNia.LeasedLine.Tests
                 print.Close();
                 return true;
             }))
+            using (new Modal("FrmStowageZeroPrint", zero =>
+            {
+                ltl = Priv.Field<StowageBill>(zero, "m_stowageBill").No;
+                zero.Close();
+                return true;
+            }))
             {
                 Form manage = Priv.Open("BusinessManage", "FrmStowageManage");
                 Done(manage, "wdBackgroundStowageMagee");
@@ -230,6 +236,10 @@ namespace TaldaNia.LeasedLine.Tests
 
                 Priv.Field<Button>(manage, "btnContractPrint").PerformClick();
                 Assert.StartsWith("运输合同号：" + bill.No, contract);
+
+                // 零担清单 opens on the chosen bill (its page is built as the print test shows)
+                Priv.Field<Button>(manage, "btnStowageGather").PerformClick();
+                Assert.Equal(bill.No, ltl);
 
 
                 // 配载出库, 配载接收 and 配载入库 each get their form when their tab is chosen
