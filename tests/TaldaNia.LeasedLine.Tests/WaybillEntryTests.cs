@@ -141,7 +141,7 @@ namespace TaldaNia.LeasedLine.Tests
             try
             {
                 numbered = ((IDAndState<string>)Work(form, "wdBWSaveConsignmentInfo", Typed(form, ""))).ID;
-                Assert.False(string.IsNullOrEmpty(numbered));
+                Assert.StartsWith("SL" + DateTime.Now.Year, numbered);      // the corporation's prefix, the year and a serial
                 Assert.NotNull(bills.GetBySN(numbered, ServerFixture.Corporation));
 
                 Assert.Equal(1, ((IDAndState<string>)Work(form, "wdBWSaveConsignmentInfo", Typed(form, sn))).State);

@@ -67,9 +67,17 @@ namespace TaldaNia.LeasedLine.Stubs
             {
                 return new IDAndState<string> { ID = sn, State = -8 };
             }
-            for (int i = 1; string.IsNullOrEmpty(sn) || store.ConsignmentBills.Any(b => b.CorporationID == bill.CorporationID && b.SN == sn); i++)
+            if (string.IsNullOrEmpty(sn))
             {
-                sn = "SL" + DateTime.Now.Year + (store.ConsignmentBills.Count(b => b.CorporationID == bill.CorporationID) + i).ToString("0000");
+                // 公司前缀 + 年份 + 四位流水号（同离线开单上传）
+                Corporation corporation = store.Corporations.FirstOrDefault(c => c.ID == bill.CorporationID);
+                string head = (corporation != null ? corporation.Prefix : string.Empty) + DateTime.Now.Year;
+                int number = store.ConsignmentBills.Count(b => b.CorporationID == bill.CorporationID && b.SN != null && b.SN.StartsWith(head));
+                do
+                {
+                    sn = head + (++number).ToString("0000");
+                }
+                while (store.ConsignmentBills.Any(b => b.CorporationID == bill.CorporationID && b.SN == sn));
             }
             ConsignmentBill4D stored = new ConsignmentBill4D();
             foreach (PropertyInfo property in typeof(ConsignmentBill).GetProperties().Where(p => p.CanRead && p.CanWrite))
