@@ -238,7 +238,7 @@ namespace TaldaNia.LeasedLine.Tests
             Assert.Equal(15, deliveries.AddDelivery(note));      // 该托运单已生成自提单
             Delivery saved = deliveries.GetDeliveryByID2(arrived.SN, Corporation);
             Assert.Equal(Delivery.ThelibraryStatus.WeiChuKu, saved.Status);
-            Assert.StartsWith("TH" + DateTime.Now.Year, saved.BillofLading);
+            Assert.Equal("ZTWB20240504", saved.BillofLading);
 
             var release = new Delivery
             {
@@ -323,7 +323,7 @@ namespace TaldaNia.LeasedLine.Tests
         public void The_vehicle_carrying_a_bill_is_located_by_the_location_service_and_an_unknown_one_is_not()
         {
             ServerInfo kept = Cache.ServerInfoCache.ContainsKey(ServerType.Map) ? Cache.ServerInfoCache[ServerType.Map] : null;
-            Cache.ServerInfoCache[ServerType.Map] = new ServerInfo { ServerCode = "Map", ServerIP = string.Format("http://127.0.0.1:{0}/IVLocationService", server.Port), ServerType = (long)ServerType.Map, ServerPort = server.Port };
+            Cache.ServerInfoCache[ServerType.Map] = new ServerInfo { ServerCode = "Map", ServerIP = string.Format("http://127.0.0.1:{0}/VLocationService.asmx", server.Port), ServerType = (long)ServerType.Map, ServerPort = server.Port };
             try
             {
                 using (var dialogs = new Dialogs())

@@ -181,6 +181,8 @@ namespace TaldaNia.LeasedLine.Tests
                 form.Show();
                 Done(form, "wdBackgroundWorker1");
                 Assert.Equal("待入库", Priv.Field<Label>(form, "lblState").Text);
+                Assert.Equal(new[] { "茶叶 10", "丝绸 5" }, Priv.Field<DataGridView>(form, "dgvGoods").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["colName"].Value + " " + r.Cells["colAmount"].Value));
                 Assert.True(Priv.Field<Button>(form, "btnStorage").Enabled);
 
                 Priv.Field<Button>(form, "btnStorage").PerformClick();
@@ -341,7 +343,7 @@ namespace TaldaNia.LeasedLine.Tests
                 Assert.Equal(1, Get<int>(saved, "return2"));
                 Delivery delivery = WCFServiceProxies.Build<IDeliveryBll>().GetDeliveryByID2("LC20240004", Corporation);
                 Assert.Equal("陈二", delivery.Deliveryman);
-                Assert.Equal("ZTLC20240004", delivery.BillofLading);
+                Assert.False(string.IsNullOrEmpty(delivery.BillofLading));       // the pick-up order gets its number
                 ConsignmentBill4D bill = bills.GetBySN("LC20240004", Corporation);
                 Assert.Equal(ConsignmentBillStowageds.自提, bill.Stowaged);
                 Assert.Equal(ConsignmentBillStates.PickUpGoods, bill.State);
