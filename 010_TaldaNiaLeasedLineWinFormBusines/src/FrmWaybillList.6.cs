@@ -170,5 +170,58 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         }
 
         #endregion
+
+        #region 右键菜单：短信、提货单、托运方历史运单、车辆地图
+
+        /// <summary>
+        /// 选中的托运单（没有选中时提示并返回 null）
+        /// </summary>
+        private ConsignmentBillViewObject SelectedBill()
+        {
+            if (DgvConsignmentBills.SelectedRows.Count <= 0 || DgvConsignmentBills.SelectedRows[0].Index < 0)
+            {
+                MessageLanguage.ShowError("BusinessManage_FrmGoodsTranckInfo_NoSelectData");
+                return null;
+            }
+            return DgvConsignmentBills.SelectedRows[0].DataBoundItem as ConsignmentBillViewObject;
+        }
+
+        private void tsmWayBTransit_Click(object sender, EventArgs e)
+        {
+            ConsignmentBillViewObject bill = SelectedBill();
+            if (bill != null) new FrmWayBTransit(bill).ShowDialog();
+        }
+
+        private void tsmWayToGoods_Click(object sender, EventArgs e)
+        {
+            ConsignmentBillViewObject bill = SelectedBill();
+            if (bill != null) new FrmWayToGoods(bill).ShowDialog();
+        }
+
+        private void tsmWayToStation_Click(object sender, EventArgs e)
+        {
+            ConsignmentBillViewObject bill = SelectedBill();
+            if (bill != null) new FrmWayToStation(bill).ShowDialog();
+        }
+
+        private void tsmBillOfLading_Click(object sender, EventArgs e)
+        {
+            ConsignmentBillViewObject bill = SelectedBill();
+            if (bill != null) new FrmBillOfLading(bill.SN).ShowDialog();
+        }
+
+        private void tsmShipperHistory_Click(object sender, EventArgs e)
+        {
+            ConsignmentBillViewObject bill = SelectedBill();
+            if (bill != null && bill.Shipper != null) new FrmShipperhistorySelect(bill.Shipper.ID).ShowDialog();
+        }
+
+        private void tsmVehicleMap_Click(object sender, EventArgs e)
+        {
+            ConsignmentBillViewObject bill = SelectedBill();
+            if (bill != null) new FrmVehicleMap(new ConsignmentBill4D { ID = bill.ID }).ShowDialog();
+        }
+
+        #endregion
     }
 }

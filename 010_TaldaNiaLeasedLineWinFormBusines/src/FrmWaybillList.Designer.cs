@@ -33,6 +33,12 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             this.tsmReceiptMailReTime = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmReceiptMailTakeTime = new System.Windows.Forms.ToolStripMenuItem();
             this.发送自提短信通知ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmWayBTransit = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmWayToGoods = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmWayToStation = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmBillOfLading = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmShipperHistory = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmVehicleMap = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.label10 = new System.Windows.Forms.Label();
@@ -867,9 +873,15 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             this.tsmReceiptMailReTime,
             this.tsmReceiptMailTakeTime,
             this.toolStripSeparator2,
-            this.发送自提短信通知ToolStripMenuItem});
+            this.发送自提短信通知ToolStripMenuItem,
+            this.tsmWayBTransit,
+            this.tsmWayToGoods,
+            this.tsmWayToStation,
+            this.tsmBillOfLading,
+            this.tsmShipperHistory,
+            this.tsmVehicleMap});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
-            this.contextMenuStrip1.Size = new System.Drawing.Size(173, 236);
+            this.contextMenuStrip1.Size = new System.Drawing.Size(173, 368);
             this.contextMenuStrip1.Opened += new System.EventHandler(this.contextMenuStrip1_Opened);
             // 
             // btnUpload
@@ -934,6 +946,48 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             this.发送自提短信通知ToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
             this.发送自提短信通知ToolStripMenuItem.Text = "发送自提短信通知";
             this.发送自提短信通知ToolStripMenuItem.Click += new System.EventHandler(this.发送自提短信通知ToolStripMenuItem_Click);
+            // 
+            // tsmWayBTransit
+            // 
+            this.tsmWayBTransit.Name = "tsmWayBTransit";
+            this.tsmWayBTransit.Size = new System.Drawing.Size(172, 22);
+            this.tsmWayBTransit.Text = "发送发车短信";
+            this.tsmWayBTransit.Click += new System.EventHandler(this.tsmWayBTransit_Click);
+            // 
+            // tsmWayToGoods
+            // 
+            this.tsmWayToGoods.Name = "tsmWayToGoods";
+            this.tsmWayToGoods.Size = new System.Drawing.Size(172, 22);
+            this.tsmWayToGoods.Text = "发送到货短信";
+            this.tsmWayToGoods.Click += new System.EventHandler(this.tsmWayToGoods_Click);
+            // 
+            // tsmWayToStation
+            // 
+            this.tsmWayToStation.Name = "tsmWayToStation";
+            this.tsmWayToStation.Size = new System.Drawing.Size(172, 22);
+            this.tsmWayToStation.Text = "发送到站短信";
+            this.tsmWayToStation.Click += new System.EventHandler(this.tsmWayToStation_Click);
+            // 
+            // tsmBillOfLading
+            // 
+            this.tsmBillOfLading.Name = "tsmBillOfLading";
+            this.tsmBillOfLading.Size = new System.Drawing.Size(172, 22);
+            this.tsmBillOfLading.Text = "提货单录入";
+            this.tsmBillOfLading.Click += new System.EventHandler(this.tsmBillOfLading_Click);
+            // 
+            // tsmShipperHistory
+            // 
+            this.tsmShipperHistory.Name = "tsmShipperHistory";
+            this.tsmShipperHistory.Size = new System.Drawing.Size(172, 22);
+            this.tsmShipperHistory.Text = "托运方历史运单";
+            this.tsmShipperHistory.Click += new System.EventHandler(this.tsmShipperHistory_Click);
+            // 
+            // tsmVehicleMap
+            // 
+            this.tsmVehicleMap.Name = "tsmVehicleMap";
+            this.tsmVehicleMap.Size = new System.Drawing.Size(172, 22);
+            this.tsmVehicleMap.Text = "查看车辆地图";
+            this.tsmVehicleMap.Click += new System.EventHandler(this.tsmVehicleMap_Click);
             // 
             // toolStripSeparator1
             // 
@@ -1019,6 +1073,12 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         private System.Windows.Forms.ToolStripMenuItem tsmReceiptMailReTime;
         private System.Windows.Forms.ToolStripMenuItem tsmReceiptMailTakeTime;
         private System.Windows.Forms.ToolStripMenuItem 发送自提短信通知ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tsmWayBTransit;
+        private System.Windows.Forms.ToolStripMenuItem tsmWayToGoods;
+        private System.Windows.Forms.ToolStripMenuItem tsmWayToStation;
+        private System.Windows.Forms.ToolStripMenuItem tsmBillOfLading;
+        private System.Windows.Forms.ToolStripMenuItem tsmShipperHistory;
+        private System.Windows.Forms.ToolStripMenuItem tsmVehicleMap;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.Label label10;

@@ -25,6 +25,9 @@ namespace TaldaNia.LeasedLine.Tests
         internal static FrmLogin Login(string account, string userName, string password)
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // the forms an earlier test left open go first: libgdiplus fails once too many windows are alive
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                open.Dispose();
             var form = new FrmLogin();
             form.Show();
             Priv.Field<ComboBox>(form, "cboCorporation").Text = account;

@@ -89,9 +89,9 @@ namespace TaldaNia.LeasedLine.Tests
                 packages.Rows[0].Cells["Checked"].Value = true;
                 Priv.Field<Button>(form, "UnPackBT").PerformClick();
                 Done(form, "wdBackgroundWorker1", "wdBackgroundWorker2");
-                Assert.True(Priv.Until(() => packages.Rows.Count == 0));
+                // the worker asks first and unpacks after the answer: wait for the server, not only the emptied grid
+                Assert.True(Priv.Until(() => packages.Rows.Count == 0 && bills.GetConsignmentGoodNPSBySN(PackingSN, ServerFixture.Corporation).Single(g => g.Name == "电冰箱").Amount == 4));
                 Assert.Contains("货物拆包后，所有未打包货物都将做未入库处理。是否确认拆包？", dialogs.Shown);
-                Assert.Equal(4, bills.GetConsignmentGoodNPSBySN(PackingSN, ServerFixture.Corporation).Single(g => g.Name == "电冰箱").Amount);
                 form.Close();
             }
         }

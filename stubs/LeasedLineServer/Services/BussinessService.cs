@@ -94,7 +94,19 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public bool UploadConsignmentBackList(ExchangeArag exchangeArg, string consignmentSN, GZActionType actionType)
         {
-            throw new NotSupportedException("IBussinessBll.UploadConsignmentBackList is not served by the stand-in yet");
+            // 回传下载来的托运单（回单列表）：须已开通交换；托运单须是从别处下载的（DownLoadFrom）且尚未回传，回传地址记入 UploadTo
+            if (string.IsNullOrEmpty(exchangeArg.ExchangeCode) || exchangeArg.ToAddress == null || exchangeArg.ToAddress.Length == 0)
+            {
+                return false;
+            }
+            ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.SN == consignmentSN);
+            if (bill == null || string.IsNullOrEmpty(bill.DownLoadFrom) || !string.IsNullOrEmpty(bill.UploadTo))
+            {
+                return false;
+            }
+            bill.UploadTo = string.Join(",", exchangeArg.ToAddress);
+            ExchangeLog(exchangeArg, consignmentSN, actionType, bill.CorporationID);
+            return true;
         }
 
         public void UploadConsignmentState(ExchangeArag exchangeArg, string[] consignmentSNs, List<GZActionType> actionTypes, bool flag1, bool flag2)
