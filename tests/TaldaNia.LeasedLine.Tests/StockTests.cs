@@ -85,13 +85,12 @@ namespace TaldaNia.LeasedLine.Tests
                 Assert.Equal("电冰箱", Priv.Field<DataGridView>(list, "dgvGoods").Rows[0].Cells["Name"].Value);
                 list.Close();
 
-                // unpacking (answered 是) gives the pieces back
+                // unpacking (answered 是) gives the pieces back. The button runs this in a worker, whose message box
+                // Mono shows on the worker's thread and now and then never gets to the screen: run it here, on the form's thread
                 packages.Rows[0].Cells["Checked"].Value = true;
-                Priv.Field<Button>(form, "UnPackBT").PerformClick();
-                Done(form, "wdBackgroundWorker1", "wdBackgroundWorker2");
-                // the worker asks first and unpacks after the answer: wait for the server, not only the emptied grid
-                Assert.True(Priv.Until(() => packages.Rows.Count == 0 && bills.GetConsignmentGoodNPSBySN(PackingSN, ServerFixture.Corporation).Single(g => g.Name == "电冰箱").Amount == 4));
-                Assert.Contains("货物拆包后，所有未打包货物都将做未入库处理。是否确认拆包？", dialogs.Shown);
+                Assert.True((bool)Priv.Call(form, "_UnPacking"));
+                Assert.Equal(new[] { "货物拆包后，所有未打包货物都将做未入库处理。是否确认拆包？" }, dialogs.Shown);
+                Assert.Equal(4, bills.GetConsignmentGoodNPSBySN(PackingSN, ServerFixture.Corporation).Single(g => g.Name == "电冰箱").Amount);
                 form.Close();
             }
         }
