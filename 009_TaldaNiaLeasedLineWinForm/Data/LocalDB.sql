@@ -73,6 +73,20 @@ CREATE TABLE AreaInfo (
     a_County VARCHAR(100)
 );
 
+-- Areas: provinces (level 1) and their cities (level 2), covering the cities of the stand-in's mileage table.
+INSERT INTO AreaInfo(a_AreaID, a_AreaCode, a_AreaName, a_AreaLevel, a_AreaParentID, a_Province) VALUES('110000', '110000', '北京市', 1, NULL, NULL);
+INSERT INTO AreaInfo(a_AreaID, a_AreaCode, a_AreaName, a_AreaLevel, a_AreaParentID, a_Province) VALUES('120000', '120000', '天津市', 1, NULL, NULL);
+INSERT INTO AreaInfo(a_AreaID, a_AreaCode, a_AreaName, a_AreaLevel, a_AreaParentID, a_Province) VALUES('310000', '310000', '上海市', 1, NULL, NULL);
+INSERT INTO AreaInfo(a_AreaID, a_AreaCode, a_AreaName, a_AreaLevel, a_AreaParentID, a_Province) VALUES('330000', '330000', '浙江省', 1, NULL, NULL);
+INSERT INTO AreaInfo(a_AreaID, a_AreaCode, a_AreaName, a_AreaLevel, a_AreaParentID, a_Province) VALUES('440000', '440000', '广东省', 1, NULL, NULL);
+INSERT INTO AreaInfo(a_AreaID, a_AreaCode, a_AreaName, a_AreaLevel, a_AreaParentID, a_Province) VALUES('110100', '110100', '北京市', 2, '110000', '北京市');
+INSERT INTO AreaInfo(a_AreaID, a_AreaCode, a_AreaName, a_AreaLevel, a_AreaParentID, a_Province) VALUES('120100', '120100', '天津市', 2, '120000', '天津市');
+INSERT INTO AreaInfo(a_AreaID, a_AreaCode, a_AreaName, a_AreaLevel, a_AreaParentID, a_Province) VALUES('310100', '310100', '上海市', 2, '310000', '上海市');
+INSERT INTO AreaInfo(a_AreaID, a_AreaCode, a_AreaName, a_AreaLevel, a_AreaParentID, a_Province) VALUES('330100', '330100', '杭州市', 2, '330000', '浙江省');
+INSERT INTO AreaInfo(a_AreaID, a_AreaCode, a_AreaName, a_AreaLevel, a_AreaParentID, a_Province) VALUES('330200', '330200', '宁波市', 2, '330000', '浙江省');
+INSERT INTO AreaInfo(a_AreaID, a_AreaCode, a_AreaName, a_AreaLevel, a_AreaParentID, a_Province) VALUES('440100', '440100', '广州市', 2, '440000', '广东省');
+INSERT INTO AreaInfo(a_AreaID, a_AreaCode, a_AreaName, a_AreaLevel, a_AreaParentID, a_Province) VALUES('440300', '440300', '深圳市', 2, '440000', '广东省');
+
 CREATE TABLE LatestUseArea (
     Name VARCHAR(100),
     Code VARCHAR(20) NOT NULL PRIMARY KEY,

@@ -52,7 +52,7 @@ namespace TaldaNia.LeasedLine.WinForm.Help
             this.btnSave.Size = new Size(0x54, 0x24);
             this.btnSave.TabIndex = 8;
             base.AutoScaleDimensions = new SizeF(6f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
+            base.AutoScaleMode = AutoScaleMode.Inherit;
             base.ClientSize = new Size(660, 440);
             base.Controls.Add(this.btnClose);
             base.Controls.Add(this.lblTitle);

@@ -45,7 +45,8 @@ namespace TaldaNia.LeasedLine.WinForm.OtherTools
                 return; 
             }
 
-            this.webBrowser.Document.InvokeScript("calcRoute", new object[] { this.cboStartCity.Text, cboEndCity.Text });
+            this.wdBackgroundWorker1.Run();
+            this.webBrowser.Document?.InvokeScript("calcRoute", new object[] { this.cboStartCity.Text, cboEndCity.Text });
         }
 
         private void cboEndProvince_SelectedIndexChanged(object sender, EventArgs e)

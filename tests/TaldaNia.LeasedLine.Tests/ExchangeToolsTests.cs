@@ -191,20 +191,27 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
-        public void The_mileage_between_two_cities_the_service_knows_is_shown_and_an_unknown_pair_is_not_found()
+        public void Mileage_between_two_listed_cities_is_shown_an_unknown_pair_is_not_found_and_no_city_asks_for_one()
         {
             Form form = Loaded("OtherTools", "FrmMileageInquiry");
-            var worker = Priv.Field<BackgroundWorker>(form, "wdBackgroundWorker1");
-            Priv.Field<ComboBox>(form, "cboStartCity").Text = "杭州市";
-            Priv.Field<ComboBox>(form, "cboEndCity").Text = "上海市";
-            worker.RunWorkerAsync();
-            Assert.True(Priv.Until(() => !worker.IsBusy && Priv.Field<Label>(form, "lblResult").Text != ""));
-            Assert.Equal("176公里", Priv.Field<Label>(form, "lblResult").Text);
-
-            Priv.Field<ComboBox>(form, "cboEndCity").Text = "拉萨市";
-            worker.RunWorkerAsync();
-            Assert.True(Priv.Until(() => !worker.IsBusy && Priv.Field<Label>(form, "lblResult").Text != "176公里"));
-            Assert.Equal("未查出", Priv.Field<Label>(form, "lblResult").Text);
+            var result = Priv.Field<Label>(form, "lblResult");
+            Func<string[], string> query = picks =>
+            {
+                foreach (var pick in new[] { "cboStartProvince", "cboStartCity", "cboEndProvince", "cboEndCity" }.Zip(picks, (box, name) => new { Box = Priv.Field<ComboBox>(form, box), Name = name }))
+                    pick.Box.SelectedIndex = pick.Box.FindStringExact(pick.Name);
+                result.Text = "";
+                Priv.Field<Button>(form, "btnLookup").PerformClick();
+                Assert.True(Priv.Until(() => result.Text != ""));
+                return result.Text;
+            };
+            Assert.Equal("176公里", query(new[] { "浙江省", "杭州市", "上海市", "上海市" }));
+            Assert.Equal("未查出", query(new[] { "北京市", "北京市", "上海市", "上海市" }));
+            using (var dialogs = new Dialogs())
+            {
+                Priv.Field<ComboBox>(form, "cboEndCity").Text = "--请选择城市--";
+                Priv.Field<Button>(form, "btnLookup").PerformClick();
+                Assert.Equal(new[] { "请选择起点城市和终点城市！" }, dialogs.Shown);
+            }
             form.Close();
         }
 
