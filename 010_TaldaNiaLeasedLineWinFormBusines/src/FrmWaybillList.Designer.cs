@@ -304,7 +304,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             this.txtShipper.TabIndex = 12;
             this.txtShipper.u_isSpell = false;
             this.txtShipper.u_ListNameAndOrder = null;
-            this.txtShipper.u_RelevanceName = null;
+            this.txtShipper.u_RelevanceName = "Name";
             this.txtShipper.u_ViewData = null;
             this.txtShipper.SelectDataEvent += new TaldaNia.LeasedLine.WinForm.Controls.WD_DataTextBoxEx.SelectDataEventHand(this.txtShipper_SelectDataEvent);
             // 
@@ -325,7 +325,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             this.txtReceiver.TabIndex = 14;
             this.txtReceiver.u_isSpell = false;
             this.txtReceiver.u_ListNameAndOrder = null;
-            this.txtReceiver.u_RelevanceName = null;
+            this.txtReceiver.u_RelevanceName = "Name";
             this.txtReceiver.u_ViewData = null;
             this.txtReceiver.SelectDataEvent += new TaldaNia.LeasedLine.WinForm.Controls.WD_DataTextBoxEx.SelectDataEventHand(this.txtReceiver_SelectDataEvent);
             // 

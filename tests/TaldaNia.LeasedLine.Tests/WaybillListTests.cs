@@ -158,6 +158,28 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
+        public void A_click_into_the_shipper_box_lists_the_shippers_lets_the_mouse_go_and_a_row_fills_the_box()
+        {
+            Form form = List(August);
+            var shipper = Priv.Field<WD_DataTextBoxEx>(form, "txtShipper");
+            // the click as Mono's X11 driver delivers it: button down (which grabs the pointer), button up
+            Priv.Call(shipper, "WndProc", Message.Create(shipper.Handle, 0x0201, (IntPtr)1, (IntPtr)0x00050005));
+            Priv.Call(shipper, "WndProc", Message.Create(shipper.Handle, 0x0202, IntPtr.Zero, (IntPtr)0x00050005));
+            Assert.False(shipper.Capture);          // a grab left behind sends every later click to this box
+            var list = Priv.Field<DataGridView>(shipper, "m_showSelectData");
+            Assert.True(list.Parent.Visible);
+            string[] names = list.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Name"].Value).ToArray();
+            Assert.Equal(new[] { "丙电器厂", "戊五金店" }, names.OrderBy(s => s).ToArray());
+
+            Priv.Call(list, "OnCellClick", new DataGridViewCellEventArgs(0, Array.IndexOf(names, "戊五金店")));
+            Assert.Equal("戊五金店", shipper.Text);
+            Assert.False(list.Parent.Visible);
+            Priv.Field<Button>(form, "btnSearch").PerformClick();
+            Assert.Equal(new[] { "SL20210802", "SL20210805", "SL20210806" }, SNs(form));
+            form.Close();
+        }
+
+        [Fact]
         public void The_statistics_add_up_the_bills_that_are_not_voided_and_apart_the_ones_in_transit()
         {
             Form form = List(May);
