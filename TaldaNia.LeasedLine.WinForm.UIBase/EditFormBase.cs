@@ -53,23 +53,21 @@ namespace TaldaNia.LeasedLine.WinForm.UIBase
         }
 
         /// <summary>
-        /// 保存：验证通过后按 Id 新增或修改；返回 false 时窗体保持打开
+        /// 保存：验证通过后按 Id 新增或修改，保存成功时以 OK 关闭。重写它的窗体在自己的保存完成时关闭
         /// </summary>
         public virtual bool SaveData()
         {
-            if (!ValidateInput())
+            if (!ValidateInput() || !(Id == Guid.Empty ? SaveAddNew() : SaveUpdated()))
             {
                 return false;
             }
-            return Id == Guid.Empty ? SaveAddNew() : SaveUpdated();
+            this.DialogResult = DialogResult.OK;
+            return true;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (SaveData())
-            {
-                this.DialogResult = DialogResult.OK;
-            }
+            SaveData();
         }
 
         private void btnCanel_Click(object sender, EventArgs e)

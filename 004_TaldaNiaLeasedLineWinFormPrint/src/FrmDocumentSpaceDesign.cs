@@ -124,6 +124,7 @@ namespace TaldaNia.LeasedLine.WinForm.Print
             // Only 1 counts as success; any other integer is reported as a save error.
             if ((int)e.Result == 1)
             {
+                this.documentSpaceDesign.designer.ChangeFlage = false;
                 MessageLanguage.ShowSuccess("Print_SaveSuccess");
             }
             else

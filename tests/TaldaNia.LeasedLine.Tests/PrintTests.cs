@@ -161,8 +161,9 @@ namespace TaldaNia.LeasedLine.Tests
                 Assert.True(Priv.Until(() => dialogs.Shown.Contains("打印模板保存成功！")));
                 Assert.Null(users.GetPrintModelDefault(code));          // saved for the corporation, not as the default
                 Assert.NotNull(users.GetPrintModel(code, ServerFixture.Corporation));
-                design.Close();                                          // asks about the unsaved flag; Yes closes
+                design.Close();
                 Assert.True(Priv.Until(() => design.IsDisposed));
+                Assert.DoesNotContain("打印模板已修改但尚未保存，确定要关闭吗？", dialogs.Shown);   // the save cleared the change flag
 
                 var dialog = new FrmPrintDialog(bill, code);
                 dialog.Show();

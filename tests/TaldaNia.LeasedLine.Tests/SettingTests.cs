@@ -2,12 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TaldaNia.LeasedLine.Common;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.IBll;
 using TaldaNia.LeasedLine.WinForm.Business;
+using TaldaNia.LeasedLine.WinForm.Launcher;
 using Xunit;
 
 namespace TaldaNia.LeasedLine.Tests
@@ -166,6 +168,46 @@ namespace TaldaNia.LeasedLine.Tests
                 Assert.Empty(sms.GetSMStemplatesByContent("三日内", 5, ServerFixture.Corporation));
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void A_new_template_stays_open_while_its_content_is_empty_and_closes_once_saved()
+        {
+            var sms = WCFServiceProxies.Build<ISendSMSBll>();
+            using (var dialogs = new Dialogs())
+            {
+                Form form = Priv.Open("SMS", "FrmNoteMatterEdit");
+                Priv.Field<Button>(form, "btnSave").PerformClick();
+                Assert.Equal("模板内容不能为空！", dialogs.Shown.Last());
+                Assert.Equal(DialogResult.None, form.DialogResult);
+
+                Priv.Field<TextBox>(form, "txtMatter").Text = "货物今日发车，请留意到货。";
+                Priv.Field<Button>(form, "btnSave").PerformClick();
+                Assert.True(Priv.Until(() => form.DialogResult == DialogResult.OK));
+                sms.SetSMStemplatesDelFlagByID(10, sms.GetSMStemplatesByContent("今日发车", 5, ServerFixture.Corporation).Single().ID);
+            }
+        }
+
+        [Fact]
+        public void A_changed_process_ends_the_sessions_of_the_corporations_users()
+        {
+            var users = WCFServiceProxies.Build<IUserBll>();
+            LoginToken other = users.Login("process", "admin", "123456".MD5Encrypt());
+            Form form = Loaded("Setting", "FrmProcessSet", "bgWorkerGet");
+            Priv.Call(form, "picPeiZaiRuKuButton_Click", null, EventArgs.Empty);     // 配载入库 switched: the process changed
+            using (new Dialogs())
+            {
+                // the save has succeeded; with no main window here the restart that follows the call fails
+                var restart = Assert.Throws<TargetInvocationException>(() => Priv.Call(form, "bgWorkerSet_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(1, null, false)));
+                Assert.IsType<NullReferenceException>(restart.InnerException);
+            }
+            object seen = null;
+            HeartBeatEventHandler handler = (message, attachment) => seen = message;
+            ConnectTest.DoBusinessHeartMethod += handler;
+            ConnectTest.Beat();
+            ConnectTest.DoBusinessHeartMethod -= handler;
+            Assert.Equal(ResultCode.OutTime, ((HeartBeatResponse)seen).State);
+            Assert.Equal(ResultCode.Successful, users.HeartBeat(other.UserID.Value, other.TokenData.Value).State);   // another corporation's session stays
         }
 
         [Fact]

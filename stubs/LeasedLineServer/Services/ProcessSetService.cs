@@ -23,10 +23,14 @@ namespace TaldaNia.LeasedLine.Stubs
         }
 
         /// <summary>
-        /// 替身服务器不提供登录与心跳，没有在线会话，因此没有需要下线的用户
+        /// 流程修改后让公司的用户全部下线：结束其会话，心跳随即报告没有会话
         /// </summary>
         public void CloseAllUserByCorporationID(Guid corporationID)
         {
+            foreach (User user in store.Users.Where(u => u.CorporationID == corporationID))
+            {
+                store.Sessions.Remove(user.ID);
+            }
         }
 
         /// <summary>
