@@ -77,6 +77,8 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
             GetRightMeta(moduleList);
             // The panel is added to the form only after all boxes are built.
             this.Controls.Add(pl);
+            // Mono lays out a panel filled before it has a parent only when asked, and only then shows its scroll bars.
+            pl.PerformLayout();
             // The handler is detached while binding, because setting DataSource can raise
             // SelectedIndexChanged before the selection logic below runs.
             cboPostName.SelectedIndexChanged -= cboPostName_SelectedIndexChanged;

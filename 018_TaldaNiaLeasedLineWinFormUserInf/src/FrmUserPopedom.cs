@@ -557,6 +557,8 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                 IList<ModuleInfos> list = e.Result as IList<ModuleInfos>;
                 GetRightMeta(list);
                 this.Controls.Add(pl);
+                // Mono lays out a panel filled before it has a parent only when asked, and only then shows its scroll bars.
+                pl.PerformLayout();
 
                 // Setting DataSource raises SelectedIndexChanged. Detaching first keeps rights
                 // from loading before the wanted user is selected.

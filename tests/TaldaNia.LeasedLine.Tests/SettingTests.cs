@@ -192,6 +192,7 @@ namespace TaldaNia.LeasedLine.Tests
             Form form = Loaded("UserInfo", "FrmUserPopedom", "wdBackgroundWorker1");
             var accounts = Priv.Field<ComboBox>(form, "cboUserName").Items.Cast<User>().Select(u => u.U_UserName);
             Assert.Contains("admin", accounts);
+            Assert.True(Priv.Field<Panel>(form, "pl").VerticalScroll.Visible);       // the whole rights catalogue can be scrolled to
             form.Close();
         }
     }

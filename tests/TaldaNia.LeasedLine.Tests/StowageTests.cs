@@ -435,6 +435,38 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
+        public void An_account_made_at_the_arrival_branch_sees_the_stowage_tabs_and_loses_the_receive_tab_with_its_right()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                // 基础信息 → 账号信息: the new account is given every right of the server's catalogue
+                Form account = Priv.Open("BasicInfo", "FrmAccountInformation");
+                Priv.Field<TextBox>(account, "txtLoginAccount").Text = "by1";
+                Priv.Field<TextBox>(account, "txtPassword").Text = "by1234";
+                Priv.Field<TextBox>(account, "txtEmployeeName").Text = "李四";
+                Priv.Field<ComboBox>(account, "cboSubordinateOutlets").SelectedValue = Baiyun;
+                Priv.Field<Button>(account, "btnSave").PerformClick();
+                Assert.True(Priv.Until(() => dialogs.Shown.Contains("操作成功！")), "shown: " + string.Join("|", dialogs.Shown));
+            }
+            Func<string[]> tabs = () =>
+            {
+                LauncherTests.Login("demo", "by1", "by1234");
+                Form manage = Priv.Open("BusinessManage", "FrmStowageManage");
+                Done(manage, "wdBackgroundStowageMagee");
+                return Priv.Field<TabControl>(manage, "tabStowageManage").TabPages.Cast<TabPage>().Select(t => t.Name).ToArray();
+            };
+            Assert.Equal(new[] { "tabStowageList", "tabOutBound", "tabIncept", "tabEnterBound" }, tabs());
+            Assert.Equal(UserIsAdmin.NO, AppContext.User.IsAdmin);
+
+            // 账号权限 takes 配载接收 away
+            var users = WCFServiceProxies.Build<IUserBll>();
+            User by1 = users.GetUserByID(AppContext.User.ID);
+            by1.UserRights = users.GetUserRights(by1.ID).Where(r => r != new Guid(PermissionType.FrmStowageManagetabIncept)).Select(r => new UserRight { RightID = r }).ToList();
+            Assert.Equal(1, users.SetUserRights(by1));
+            Assert.Equal(new[] { "tabStowageList", "tabOutBound", "tabEnterBound" }, tabs());
+        }
+
+        [Fact]
         public void A_new_bill_is_not_received_or_stored_and_a_stored_bill_not_twice()
         {
             StowageBill bill = Load(Tv);
