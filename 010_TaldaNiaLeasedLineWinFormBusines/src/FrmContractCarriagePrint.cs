@@ -69,6 +69,8 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 contract.DemandEndTime = bill.StartTime.Date.AddDays(1);
                 contract.sbc_Receiver = bill.EndBranchName;
                 contract.Remark = bill.Remark;
+                Provision provision = WCFServiceProxies.Build<IProvisionBll>().GetProvision(AppContext.User.CorporationID, ProvisionType.Transport);
+                contract.Content = provision == null ? null : provision.Content;
                 e.Result = new object[] { bill, contract };
             }
             catch (Exception)

@@ -207,7 +207,10 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         private void tsmBillOfLading_Click(object sender, EventArgs e)
         {
             ConsignmentBillViewObject bill = SelectedBill();
-            if (bill != null) new FrmBillOfLading(bill.SN).ShowDialog();
+            if (bill == null) return;
+            FrmBillOfLading form = new FrmBillOfLading(bill.SN);
+            form.OnClose += (s, ev) => form.Close();
+            form.ShowDialog();
         }
 
         private void tsmShipperHistory_Click(object sender, EventArgs e)

@@ -535,6 +535,7 @@ namespace TaldaNia.  LeasedLine.WinForm.BusinessManage
                 dtss.Rows.Add(dr);
 
             }
+            new FrmPrintDialog(dtss, TypeCodeEnum.FrmWaybillList, PrintDrawItemType.A4纸打印) { Owner = this }.ShowDialog();
         }
         /// <summary>
         /// A right-click first selects the row under the cursor. The menu actions always work on

@@ -506,10 +506,10 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                     case -1:
                         MessageLanguage.ShowError("BusinessManage_FrmStartInfo_CustomersRemovedFailure");
                         break;
-                    case -2:
+                    case -3:
                         MessageLanguage.ShowError("BusinessManage_FrmStartInfo_HasCustomersRemoved");
                         break;
-                    case -3:
+                    case -10:
                         MessageLanguage.ShowError("BusinessManage_FrmStartInfo_IsNotRemovedbackWriteoff");
                         break;
                     // A -4 result for pick-up shows no message and leaves the page unchanged.

@@ -132,7 +132,7 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         /// <summary>Keeps the table and template of each print dialog the code opens, and closes it once its template is looked up.</summary>
-        sealed class Printed : IDisposable
+        internal sealed class Printed : IDisposable
         {
             public readonly List<Tuple<TypeCodeEnum, DataTable>> Dialogs = new List<Tuple<TypeCodeEnum, DataTable>>();
             readonly Timer timer = new Timer { Interval = 50 };
@@ -505,6 +505,7 @@ namespace TaldaNia.LeasedLine.Tests
                     Done(contract, "wdBackgroundContract");
                     Assert.Equal("17", Priv.Field<TextBox>(contract, "txtGoodsAmount").Text);
                     Assert.Equal("0.33", Priv.Field<TextBox>(contract, "txtGoodStonnage").Text);
+                    Assert.Equal("承运人应按约定时间将货物运达目的网点。", Priv.Field<TextBox>(contract, "txtContent").Text);     // 运输合同条款 of the settings
                     Priv.Field<TextBox>(contract, "txtContent").Text = "货到验收";
                     Priv.Field<Button>(contract, "btnPrint").PerformClick();
                     Assert.Equal(TypeCodeEnum.FrmContractCarriagePrint, printed.Dialogs.Last().Item1);

@@ -332,9 +332,11 @@ namespace TaldaNia.LeasedLine.Tests
                 Assert.Equal("回单到站确认成功！", Right(form, dialogs, sn, "tsmTransportReTime_Click"));
                 Assert.Equal("该回单已到站确认，不能重复操作！", Right(form, dialogs, sn, "tsmTransportReTime_Click"));
                 Assert.Equal("回单返回确认成功！", Right(form, dialogs, sn, "tsmTransportTakeTime_Click"));
+                Assert.Equal("该回单尚未返回，不能确认客户取走！", Right(form, dialogs, sn, "tsmReceiptMailTakeTime_Click"));
                 Assert.Equal("收到回单确认成功！", Right(form, dialogs, sn, "tsmReceiptMailReTime_Click"));
                 Assert.Equal("该回单已确认收到，不能重复操作！", Right(form, dialogs, sn, "tsmReceiptMailReTime_Click"));
                 Assert.Equal("回单客户取走确认成功！", Right(form, dialogs, sn, "tsmReceiptMailTakeTime_Click"));
+                Assert.Equal("该回单已被客户取走，不能重复操作！", Right(form, dialogs, sn, "tsmReceiptMailTakeTime_Click"));
 
                 ConsignmentBill4D bill = Bill(sn);
                 Assert.NotNull(bill.TransportReTime);
@@ -479,6 +481,69 @@ namespace TaldaNia.LeasedLine.Tests
                     exchange.DelFriends(new List<string> { "ZJ0002" });
                     AppContext.ExchangeCode = code;
                 }
+            }
+        }
+
+        [Fact]
+        public void The_listed_bills_are_handed_to_the_print_dialog()
+        {
+            using (var printed = new StowageTests.Printed())
+            using (var dialogs = new Dialogs())
+            {
+                Form form = List(August);
+                Priv.Field<Button>(form, "btnPrint").PerformClick();
+                Assert.Equal(TypeCodeEnum.FrmWaybillList, printed.Dialogs.Single().Item1);
+                Assert.Equal(SNs(form), printed.Dialogs.Single().Item2.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["托运单号"]).OrderBy(s => s));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void The_history_of_a_shipper_without_a_client_record_holds_its_bills()
+        {
+            string[] listed = null;
+            using (var dialogs = new Dialogs())
+            using (new Answer("FrmShipperhistorySelect", history =>
+            {
+                var seek = Priv.Field<WD_DateTimeSeek>(history, "wDDtSearchTime");
+                seek.u_CurrentEState = SeekState.Custom;
+                seek.u_DateTimeBegin = August;
+                seek.u_DateTimeEnd = August.AddMonths(1).AddSeconds(-1);
+                Priv.Idle(history, "wdBackgroundWorker1");
+                Priv.Call(history, "btnRefresh_Click", null, EventArgs.Empty);
+                var grid = Priv.Field<DataGridView>(history, "dgvShipperHistory");
+                Priv.Until(() => grid.Rows.Count > 0);
+                listed = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["SN"].Value).OrderBy(s => s).ToArray();
+                history.Close();
+                return true;
+            }))
+            {
+                Form form = List(August);
+                Select(form, "SL20210801");      // 丙电器厂, a shipper with no client record
+                Priv.Call(form, "tsmShipperHistory_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "SL20210801", "SL20210803", "SL20210804" }, listed);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void The_pick_up_order_opened_from_the_list_closes_on_its_close_button()
+        {
+            bool closed = false;
+            using (var dialogs = new Dialogs())
+            using (new Answer("FrmBillOfLading", order =>
+            {
+                Priv.Call(order, "buttonX1_Click", null, EventArgs.Empty);
+                closed = !order.Visible;
+                order.DialogResult = DialogResult.Cancel;      // ends the dialog all the same, so a failure does not hang
+                return true;
+            }))
+            {
+                Form form = List(August);
+                Select(form, "SL20210803");
+                Priv.Call(form, "tsmBillOfLading_Click", null, EventArgs.Empty);
+                Assert.True(closed);
+                form.Close();
             }
         }
     }

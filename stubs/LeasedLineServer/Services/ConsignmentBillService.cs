@@ -333,13 +333,14 @@ namespace TaldaNia.LeasedLine.Stubs
         }
 
         /// <summary>
-        /// 托运方（单上的托运方ID，或与该客户同名的托运公司）开单时间在范围内的单
+        /// 托运方（单上的托运方ID，或与该客户同名的托运公司，或列表为没有档案的托运方生成的ID）开单时间在范围内的单
         /// </summary>
         private IEnumerable<ConsignmentBill4D> ShipperBills(Guid shipperID, Guid corporationID, DateTime start, DateTime end)
         {
             ClientInfo shipper = store.ClientInfos.FirstOrDefault(c => c.ID == shipperID && c.CorporationID == corporationID);
             return store.ConsignmentBills.Where(b => b.CorporationID == corporationID && b.Time >= start && b.Time <= end
-                && ((b.Shipper != null && b.Shipper.ID == shipperID) || (shipper != null && b.ShipperContactCorp == shipper.Name)))
+                && ((b.Shipper != null && b.Shipper.ID == shipperID) || (shipper != null && b.ShipperContactCorp == shipper.Name)
+                    || (b.Shipper == null && Client(b.CorporationID, b.ShipperContactCorp, b.ShipperContactName, null, null, null).ID == shipperID)))
                 .OrderBy(b => b.Time);
         }
 

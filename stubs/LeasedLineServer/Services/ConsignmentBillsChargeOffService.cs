@@ -263,7 +263,7 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public int SetReceiptMailTakeTime(string consignmentSN, Guid corporationID, bool isConfirm, DateTime? time)
         {
-            // 回单客户取走确认（写入日期）或取消：1 成功，-1 找不到托运单，-2 已被客户取走，-3 回单尚未收到，-4 尚未取走
+            // 回单客户取走确认（写入日期）或取消：1 成功，-1 找不到托运单，-3 已被客户取走，-10 回单尚未收到，-4 尚未取走
             ConsignmentBill4D bill = store.ConsignmentBills.FirstOrDefault(b => Live(b) && b.CorporationID == corporationID && b.SN == consignmentSN);
             if (bill == null)
             {
@@ -273,11 +273,11 @@ namespace TaldaNia.LeasedLine.Stubs
             {
                 if (bill.ReceiptMailTakeTime != null)
                 {
-                    return -2;
+                    return -3;
                 }
                 if (bill.ReceiptMailReTime == null)
                 {
-                    return -3;
+                    return -10;
                 }
                 bill.ReceiptMailTakeTime = time ?? DateTime.Now.Date;
                 return 1;
