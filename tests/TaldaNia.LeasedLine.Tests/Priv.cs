@@ -65,7 +65,16 @@ namespace TaldaNia.LeasedLine.Tests
         {
             timer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                Form[] open;
+                try
+                {
+                    open = Application.OpenForms.Cast<Form>().ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                    return;     // a form opened or closed on a worker's thread meanwhile; the next tick looks again
+                }
+                foreach (Form box in open.Where(f => f.GetType().Name == "MessageBoxForm"))
                 {
                     Shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
                     box.Controls.OfType<Button>().OrderBy(b => b.Text == "OK" || b.Text == "Yes" ? 0 : 1).First().PerformClick();
