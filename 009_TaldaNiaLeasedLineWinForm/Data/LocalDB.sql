@@ -197,6 +197,7 @@ CREATE TABLE PrintModelDefault (
 INSERT INTO ServerInfo(ServerCode, ServerIP, ServerType, ServerPort) VALUES('WindowServer', '127.0.0.1', 3, 9100);
 INSERT INTO ServerInfo(ServerCode, ServerIP, ServerType, ServerPort) VALUES('WebUpdateService', 'http://127.0.0.1:9100/CheckUpdate.asmx', 2, 9100);
 INSERT INTO ServerInfo(ServerCode, ServerIP, ServerType, ServerPort) VALUES('Map', 'http://127.0.0.1:9100/VLocationService.asmx', 6, 9100);
+INSERT INTO ServerInfo(ServerCode, ServerIP, ServerType, ServerPort) VALUES('MainWebSite', 'http://127.0.0.1:9100/Recharge', 5, 9100);
 
 -- The installed main program version.
 INSERT INTO VersionInfo(FileName, VersionCode, UpdateTime, VersionType) VALUES('MainVersion', '1.0.0.0', '2026-01-01 00:00:00', 1);

@@ -72,6 +72,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
         protected override int SaveRevenue(decimal money)
         {
             FillRevenue(ED, money);
+            ED.ByType = CreateTypes.输入;     // 列表交来的 ED 不带录入方式，0 不能传给服务；这里修改的是用户录入的收入
             return revenue.UpdateRevenue(ED);
         }
     }

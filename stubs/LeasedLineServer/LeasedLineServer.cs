@@ -40,6 +40,8 @@ namespace TaldaNia.LeasedLine.Stubs
             host.AddServiceEndpoint(typeof(IUpdateFiles), new WebHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "Update").Behaviors.Add(new System.ServiceModel.Description.WebHttpBehavior());
             // 手机号码归属地查询页：客户端以 HTTP GET 读取 search.asp
             host.AddServiceEndpoint(typeof(IPhoneQuery), new System.ServiceModel.WebHttpBinding(), "search.asp").Behaviors.Add(new System.ServiceModel.Description.WebHttpBehavior());
+            // 充值站点：只答一张不收款的说明页
+            host.AddServiceEndpoint(typeof(IRechargeSite), new System.ServiceModel.WebHttpBinding(), "Recharge").Behaviors.Add(new System.ServiceModel.Description.WebHttpBehavior());
             host.Open();
             return host;
         }

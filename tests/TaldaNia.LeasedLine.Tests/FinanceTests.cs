@@ -161,7 +161,7 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
-        public void An_income_entry_is_added_from_the_income_list_and_counted_in_the_income_total()
+        public void An_income_entry_is_added_from_the_income_list_listed_with_its_full_amount_and_counted_in_the_income_total()
         {
             var revenues = WCFServiceProxies.Build<IRevenueManagesBll>();
             decimal before = revenues.GetRevenueSumRevenueMoney(StatusEnum.启用, ServerFixture.Corporation, DelFlags.NoDelete);
@@ -178,9 +178,12 @@ namespace TaldaNia.LeasedLine.Tests
                 Form form = Priv.Open("Finance", "FrmIncomeManagementList");
                 var list = Priv.Field<BackgroundWorker>(form, "wdBackgroundWorker1");
                 Assert.True(Priv.Until(() => !list.IsBusy));
+                InMarch(Priv.Field<WD_DateTimeSeek>(form, "wD_DateTimeSeek1"));
                 Priv.Field<Button>(form, "btnAdd").PerformClick();
                 Assert.Equal(1, entry.Count);
                 Assert.True(Priv.Until(() => !list.IsBusy));
+                var grid = Priv.Field<DataGridView>(form, "dgvIncomeManagementList");
+                Assert.Equal(new[] { "80.00", "35.50" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RevenueMoney"].FormattedValue));
                 Revenue added = revenues.GetRevenue(March, March.AddMonths(1), ServerFixture.Corporation, DelFlags.NoDelete).Single(r => r.RevenueSummary == "测试收入");
                 Assert.Equal(35.5m, added.RevenueMoney);
                 Assert.Equal("运费补收", added.RevenueTypeName);
@@ -193,6 +196,123 @@ namespace TaldaNia.LeasedLine.Tests
                 Assert.Equal(before, revenues.GetRevenueSumRevenueMoney(StatusEnum.启用, ServerFixture.Corporation, DelFlags.NoDelete));
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void An_income_entry_is_edited_from_the_income_list_whose_edit_form_shows_its_registrar()
+        {
+            var revenues = WCFServiceProxies.Build<IRevenueManagesBll>();
+            using (var dialogs = new Dialogs())
+            {
+                string realName = null, money = null;
+                using (var edit = new Answer("FrmUpdateFinancialIncome", f =>
+                {
+                    realName = (string)f.GetType().GetProperty("RealName").GetValue(f);
+                    money = Priv.Field<TextBox>(f, "txtRevenueMoney").Text;
+                    Priv.Field<TextBox>(f, "txtRevenueMoney").Text = "64.25";
+                    Priv.Field<Button>(f, "btnSave").PerformClick();
+                }))
+                {
+                    Form form = Priv.Open("Finance", "FrmIncomeManagementList");
+                    var list = Priv.Field<BackgroundWorker>(form, "wdBackgroundWorker1");
+                    var grid = Priv.Field<DataGridView>(form, "dgvIncomeManagementList");
+                    Assert.True(Priv.Until(() => !list.IsBusy));
+                    InMarch(Priv.Field<WD_DateTimeSeek>(form, "wD_DateTimeSeek1"));
+                    Priv.Field<Button>(form, "btnRefurbish1").PerformClick();
+                    Assert.True(Priv.Until(() => !list.IsBusy && grid.Rows.Count == 1));
+                    grid.Rows[0].Selected = true;
+                    Priv.Field<Button>(form, "btnUpdate").PerformClick();
+                    Assert.Equal(1, edit.Count);
+                    Assert.True(Priv.Until(() => !list.IsBusy));
+                    Assert.Equal("64.25", grid.Rows[0].Cells["RevenueMoney"].FormattedValue);
+                    form.Close();
+                }
+                Assert.Equal("张三", realName);
+                Assert.Equal("80.00", money);
+                Assert.Empty(dialogs.Shown);
+            }
+            // the seed's amount back, for the reports
+            Revenue seeded = revenues.GetRevenueByID(new Guid("b4000000-0000-0000-0000-000000000001"));
+            seeded.RevenueMoney = 80;
+            Assert.Equal(1, revenues.UpdateRevenue(seeded));
+        }
+
+        [Fact]
+        public void The_transport_fee_write_off_lists_the_stowage_bills_of_march()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                Form form = Priv.Open("Finance", "FrmTransportationCancelAfterVerification");
+                var loader = Priv.Field<BackgroundWorker>(form, "wdbwTransportation");
+                var grid = Priv.Field<DataGridView>(form, "dgvTransportationCancelAfterVerification");
+                Assert.True(Priv.Until(() => !loader.IsBusy));
+                InMarch(Priv.Field<WD_DateTimeSeek>(form, "wD_DateTimeSeek"));
+                Priv.Call(form, "btnRefurbish_Click", null, EventArgs.Empty);
+                Assert.True(Priv.Until(() => !loader.IsBusy && grid.Rows.Count == 2), "rows " + grid.Rows.Count + " " + string.Join("|", dialogs.Shown));
+                Assert.Equal(new[] { "HT20230301", "HT20230302" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["No"].Value));
+                Assert.Empty(dialogs.Shown);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void A_transport_fee_is_written_off_from_its_cell_and_the_stowage_bill_holds_the_date()
+        {
+            var stowage = WCFServiceProxies.Build<IStowageBll>();
+            DateTime january = new DateTime(2024, 1, 1);
+            Func<StowageBill> bill = () => stowage.GetStowageBills(ServerFixture.Corporation, null, january, january.AddMonths(1)).Single(b => b.No == "HT20240001");
+            using (var dialogs = new Dialogs())
+            using (var date = new Answer("VerificationDateTime", f => Priv.Call(f, "btnOK_Click", null, EventArgs.Empty)))
+            {
+                Form form = Priv.Open("Finance", "FrmTransportationCancelAfterVerification");
+                var loader = Priv.Field<BackgroundWorker>(form, "wdbwTransportation");
+                var writer = Priv.Field<BackgroundWorker>(form, "wdbwVerifications");
+                var grid = Priv.Field<DataGridView>(form, "dgvTransportationCancelAfterVerification");
+                Assert.True(Priv.Until(() => !loader.IsBusy));
+                var seek = Priv.Field<WD_DateTimeSeek>(form, "wD_DateTimeSeek");
+                seek.u_CurrentEState = SeekState.Custom;
+                seek.u_DateTimeBegin = january;
+                seek.u_DateTimeEnd = january.AddMonths(1);
+                Priv.Call(form, "btnRefurbish_Click", null, EventArgs.Empty);
+                Assert.True(Priv.Until(() => !loader.IsBusy && grid.Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells["No"].Value == "HT20240001")));
+                int row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["No"].Value == "HT20240001").Index;
+
+                Priv.Call(form, "dgvTransportationCancelAfterVerification_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["SpotCostPaidTimeButton"].Index, row));
+                Assert.True(Priv.Until(() => dialogs.Shown.Count > 0 && !writer.IsBusy && !loader.IsBusy));
+                Assert.Equal(1, date.Count);
+                Assert.Equal(1, dialogs.Shown.Count);
+                Assert.NotNull(bill().SpotCostPaidTime);
+                form.Close();
+            }
+            // put the bill back as the seed has it
+            Assert.Equal(1, stowage.SetSpotCostConfirmState(bill().ID, "HT20240001", ServerFixture.Corporation, Guid.Empty, null, Guid.Empty, null, 800, DateTime.Now, new ObjectOwner { UserID = ServerFixture.Admin }, CostConfirmStates.UnConfirm).ChargeState);
+        }
+
+        [Fact]
+        public void The_account_summary_puts_the_march_bills_and_stowage_costs_in_its_march_row()
+        {
+            Form form = Priv.Open("Finance", "FrmAccount");
+            var seek = Priv.Field<WD_DateTimeSeek>(form, "wD_DateTimeSeek");
+            InMarch(seek);
+            Priv.Call(form, "GetBegin");            // the data step of 刷新; the table itself is an HTML page Mono does not render
+            var months = (IList<ReportAccount>)Priv.Call(form, "DisposeReportList", Priv.Field<IList<ReportAccount>>(form, "curAccountList"));
+            Assert.Equal("3月份", months[2].Month);
+            Assert.Equal(180m, months[2].Turnover);
+            Assert.Equal(100m, months[2].StowCost);
+            Assert.Null(months[3].Turnover);
+            form.Close();
+        }
+
+        [Fact]
+        public void The_recharge_next_step_goes_to_the_recharge_site_of_the_local_settings()
+        {
+            new TaldaNia.LeasedLine.WinForm.Launcher.BootUpImpl().LoadLocalServerInfo();     // as the program does at start
+            Form form = Priv.Open("Finance", "FrmAccountRecharge");
+            Priv.Field<TextBox>(form, "txtRechargeMoney_zfb").Text = "100";
+            // the address is found; the browser it then starts, IEXPLORE.EXE, is not on this platform
+            var error = Assert.Throws<System.Reflection.TargetInvocationException>(() => Priv.Call(form, "btnNext_zfb_Click", null, EventArgs.Empty));
+            Assert.IsType<System.ComponentModel.Win32Exception>(error.InnerException);
+            form.Close();
         }
 
         [Fact]

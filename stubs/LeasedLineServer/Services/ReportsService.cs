@@ -56,12 +56,12 @@ namespace TaldaNia.LeasedLine.Stubs
         }
 
         /// <summary>
-        /// 收款汇总：每月每个起始站点一行托运单收款（运费、到付、回扣、派送费，已收与未收），每张配载单一行车费
+        /// 收款汇总：每月每个起始站点一行托运单收款（运费、到付、回扣、派送费，已收与未收），每张配载单一行车费；月份只写月数（如 "3"），客户端按整数读
         /// </summary>
         public IList<ReportAccount> GetAccountSummaryReport(DateTime start, DateTime end, Guid corporationID)
         {
             List<ReportAccount> rows = new List<ReportAccount>();
-            foreach (var g in ReportBills(corporationID, start, end).GroupBy(b => new { Month = Month(b.Time), b.ParentBranchInfoIDStart, Branch = b.BranchInfoIDStart.GetValueOrDefault() }))
+            foreach (var g in ReportBills(corporationID, start, end).GroupBy(b => new { Month = b.Time.Month.ToString(), b.ParentBranchInfoIDStart, Branch = b.BranchInfoIDStart.GetValueOrDefault() }))
             {
                 decimal yetTurnover = g.Sum(b => (b.CashPaymentChargeOff != null ? b.CashPayment : 0) + (b.ReceiptPaymentChargeOff != null ? b.ReceiptPayment : 0)
                     + (b.MonthlyPaymentChargeOff != null ? b.MonthlyPayment : 0) + (b.DeliveryPaymentChargeOff != null ? b.DeliveryPayment : 0));
@@ -94,7 +94,7 @@ namespace TaldaNia.LeasedLine.Stubs
             {
                 rows.Add(new ReportAccount
                 {
-                    Month = Month(stowage.StartTime),
+                    Month = stowage.StartTime.Month.ToString(),
                     StowMonth = Month(stowage.StartTime),
                     StowId = stowage.ID,
                     ParentBranchId = TopBranch(stowage.StartBranchID),

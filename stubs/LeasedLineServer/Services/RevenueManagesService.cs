@@ -45,9 +45,18 @@ namespace TaldaNia.LeasedLine.Stubs
             return 1;
         }
 
+        /// <summary>
+        /// 金额按数据库的精度保存（4 位小数，80 存为 80.0000），客户端的收入列表按此去掉末两位
+        /// </summary>
+        private static decimal Stored(decimal money)
+        {
+            return decimal.Round(money, 4) + 0.0000m;
+        }
+
         public int AddRevenue(Revenue revenue)
         {
             Stamp(revenue);
+            revenue.RevenueMoney = Stored(revenue.RevenueMoney);
             store.Revenues.Add(revenue);
             return 1;
         }
@@ -71,7 +80,7 @@ namespace TaldaNia.LeasedLine.Stubs
             kept.RevenueTypeID = revenue.RevenueTypeID;
             kept.RevenueTypeName = revenue.RevenueTypeName;
             kept.RevenueSummary = revenue.RevenueSummary;
-            kept.RevenueMoney = revenue.RevenueMoney;
+            kept.RevenueMoney = Stored(revenue.RevenueMoney);
             kept.Certificate = revenue.Certificate;
             kept.Remark = revenue.Remark;
             return 1;

@@ -15,11 +15,15 @@ namespace TaldaNia.LeasedLine.Stubs
 
         /// <summary>
         /// 运输费用确认（Confirmed：写入支付时间）或反确认（UnConfirm：清除）：
-        /// 1 成功；-1 找不到配载单，-2 费用不符，-3 已是该状态
+        /// 1 成功；-1 找不到配载单，-2 费用不符，-3 已是该状态。没有给公司时取登录的操作用户的公司
         /// </summary>
-        private VerificationState CostConfirm(Guid stowageBillID, Guid corporationID, decimal fee, DateTime date, CostConfirmStates costConfirmState,
+        private VerificationState CostConfirm(Guid stowageBillID, Guid corporationID, ObjectOwner userInfo, decimal fee, DateTime date, CostConfirmStates costConfirmState,
             Func<StowageBill, decimal> cost, Func<StowageBill, DateTime?> paidTime, Action<StowageBill, DateTime?> setPaidTime)
         {
+            if (corporationID == Guid.Empty)
+            {
+                corporationID = store.Users.Where(u => u.ID == userInfo.UserID && store.Sessions.ContainsKey(u.ID)).Select(u => u.CorporationID).FirstOrDefault();
+            }
             StowageBill bill = store.StowageBills.FirstOrDefault(b => Live(b) && b.ID == stowageBillID && b.CorporationID == corporationID);
             if (bill == null)
             {
@@ -487,17 +491,17 @@ namespace TaldaNia.LeasedLine.Stubs
 
         public VerificationState SetDeliveryCostConfirmState(Guid stowageBillID, string sn, Guid corporationID, Guid branchID, string branchName, Guid coBranchID, string coBranchName, decimal fee, DateTime date, ObjectOwner userInfo, CostConfirmStates costConfirmState)
         {
-            return CostConfirm(stowageBillID, corporationID, fee, date, costConfirmState, b => b.DeliveryCost, b => b.DeliveryCostPaidTime, (b, d) => b.DeliveryCostPaidTime = d);
+            return CostConfirm(stowageBillID, corporationID, userInfo, fee, date, costConfirmState, b => b.DeliveryCost, b => b.DeliveryCostPaidTime, (b, d) => b.DeliveryCostPaidTime = d);
         }
 
         public VerificationState SetReceiptCostConfirmState(Guid stowageBillID, string sn, Guid corporationID, Guid branchID, string branchName, Guid coBranchID, string coBranchName, decimal fee, DateTime date, ObjectOwner userInfo, CostConfirmStates costConfirmState)
         {
-            return CostConfirm(stowageBillID, corporationID, fee, date, costConfirmState, b => b.ReceiptCost, b => b.ReceiptCostPaidTime, (b, d) => b.ReceiptCostPaidTime = d);
+            return CostConfirm(stowageBillID, corporationID, userInfo, fee, date, costConfirmState, b => b.ReceiptCost, b => b.ReceiptCostPaidTime, (b, d) => b.ReceiptCostPaidTime = d);
         }
 
         public VerificationState SetSpotCostConfirmState(Guid stowageBillID, string sn, Guid corporationID, Guid branchID, string branchName, Guid coBranchID, string coBranchName, decimal fee, DateTime date, ObjectOwner userInfo, CostConfirmStates costConfirmState)
         {
-            return CostConfirm(stowageBillID, corporationID, fee, date, costConfirmState, b => b.SpotCost, b => b.SpotCostPaidTime, (b, d) => b.SpotCostPaidTime = d);
+            return CostConfirm(stowageBillID, corporationID, userInfo, fee, date, costConfirmState, b => b.SpotCost, b => b.SpotCostPaidTime, (b, d) => b.SpotCostPaidTime = d);
         }
 
         public int SetStowageBillDelFlag(StowageBill stowageBill)
