@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.IBll;
@@ -31,8 +29,7 @@ namespace TaldaNia.LeasedLine.Tests
         /// <summary>Shows a plug-in form made through one of its constructors.</summary>
         static Form Create(string part, string name, params object[] args)
         {
-            var plugin = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "TaldaNia.LeasedLine.WinForm." + part + ".dll"));
-            var form = (Form)Activator.CreateInstance(plugin.GetType("TaldaNia.LeasedLine.WinForm." + part + "." + name), args);
+            var form = (Form)Activator.CreateInstance(Priv.PluginType(part, name), args);
             form.Show();
             return form;
         }

@@ -49,9 +49,7 @@ namespace TaldaNia.LeasedLine.Tests
 
         static void InMarch(WD_DateTimeSeek seek)
         {
-            seek.u_CurrentEState = SeekState.Custom;     // a from-to range, as the user picks it
-            seek.u_DateTimeBegin = March;
-            seek.u_DateTimeEnd = March.AddMonths(1).AddSeconds(-1);
+            Priv.InMonth(seek, March);
         }
 
         static decimal Uncollected()
@@ -269,10 +267,7 @@ namespace TaldaNia.LeasedLine.Tests
                 var writer = Priv.Field<BackgroundWorker>(form, "wdbwVerifications");
                 var grid = Priv.Field<DataGridView>(form, "dgvTransportationCancelAfterVerification");
                 Assert.True(Priv.Until(() => !loader.IsBusy));
-                var seek = Priv.Field<WD_DateTimeSeek>(form, "wD_DateTimeSeek");
-                seek.u_CurrentEState = SeekState.Custom;
-                seek.u_DateTimeBegin = january;
-                seek.u_DateTimeEnd = january.AddMonths(1);
+                Priv.InMonth(Priv.Field<WD_DateTimeSeek>(form, "wD_DateTimeSeek"), january);
                 Priv.Call(form, "btnRefurbish_Click", null, EventArgs.Empty);
                 Assert.True(Priv.Until(() => !loader.IsBusy && grid.Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells["No"].Value == "HT20240001")));
                 int row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["No"].Value == "HT20240001").Index;

@@ -132,10 +132,9 @@ namespace TaldaNia.LeasedLine.Tests
         [Fact]
         public void The_post_site_and_password_dialogs_show_their_save_and_close_buttons_inside_themselves()
         {
-            var help = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "TaldaNia.LeasedLine.WinForm.Help.dll"));
             foreach (var args in new[] { new object[] { "FrmSetupGuideStep3Operas", null, Guid.Empty, null }, new object[] { "FrmSetupGuideStep4_5Operas", Guid.Empty, null }, new object[] { "FrmSetupGuideStep5ResetPassword", GuideAdmin } })
             {
-                var dialog = (Form)Activator.CreateInstance(help.GetType("TaldaNia.LeasedLine.WinForm.Help." + args[0]), args.Skip(1).ToArray());
+                var dialog = (Form)Activator.CreateInstance(Priv.PluginType("Help", (string)args[0]), args.Skip(1).ToArray());
                 dialog.Show();
                 Assert.True(dialog.ClientRectangle.Contains(Priv.Field<Control>(dialog, "btnSave").Bounds), args[0] + " 保存");
                 Assert.True(dialog.ClientRectangle.Contains(Priv.Field<Control>(dialog, "btnClose").Bounds), args[0] + " 关闭");

@@ -35,11 +35,26 @@ namespace TaldaNia.LeasedLine.Tests
             return opened;
         }
 
+        /// <summary>A class of a plug-in, by its name in the plug-in's namespace, from the plug-in as the menu loads it.</summary>
+        public static Type PluginType(string part, string name)
+        {
+            string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "TaldaNia.LeasedLine.WinForm." + part + ".dll");
+            return Assembly.LoadFrom(path).GetType("TaldaNia.LeasedLine.WinForm." + part + "." + name, true);
+        }
+
         /// <summary>Waits until none of the form's named background workers is busy, and returns the form.</summary>
         public static Form Idle(Form form, params string[] workers)
         {
             Assert.True(Until(() => workers.All(w => !Field<System.ComponentModel.BackgroundWorker>(form, w).IsBusy)));
             return form;
+        }
+
+        /// <summary>Sets a date range control to the whole month, as a user picks a from-to range.</summary>
+        public static void InMonth(TaldaNia.LeasedLine.WinForm.Controls.WD_DateTimeSeek seek, DateTime month)
+        {
+            seek.u_CurrentEState = TaldaNia.LeasedLine.WinForm.Controls.SeekState.Custom;
+            seek.u_DateTimeBegin = month;
+            seek.u_DateTimeEnd = month.AddMonths(1).AddSeconds(-1);
         }
 
         /// <summary>Lets the form's background workers and their completions run until done holds (at most a minute).</summary>

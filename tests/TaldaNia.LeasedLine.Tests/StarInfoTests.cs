@@ -39,8 +39,7 @@ namespace TaldaNia.LeasedLine.Tests
 
         static Type BusinessManageType(string name)
         {
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "TaldaNia.LeasedLine.WinForm.BusinessManage.dll");
-            return Assembly.LoadFrom(path).GetType("TaldaNia.LeasedLine.WinForm.BusinessManage." + name, true);
+            return Priv.PluginType("BusinessManage", name);
         }
 
         static ConsignmentBill4D Bill(string sn)

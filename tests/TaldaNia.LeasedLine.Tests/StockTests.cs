@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.IBll;
@@ -27,8 +25,7 @@ namespace TaldaNia.LeasedLine.Tests
 
         static Type StockType(string name)
         {
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "TaldaNia.LeasedLine.WinForm.Stock.dll");
-            return Assembly.LoadFrom(path).GetType("TaldaNia.LeasedLine.WinForm.Stock." + name, true);
+            return Priv.PluginType("Stock", name);
         }
 
         static void Done(Form form, params string[] workers)

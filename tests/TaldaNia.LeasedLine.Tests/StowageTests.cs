@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.IBll;
@@ -46,8 +45,7 @@ namespace TaldaNia.LeasedLine.Tests
 
         static Type BmType(string name)
         {
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "TaldaNia.LeasedLine.WinForm.BusinessManage.dll");
-            return Assembly.LoadFrom(path).GetType("TaldaNia.LeasedLine.WinForm.BusinessManage." + name, true);
+            return Priv.PluginType("BusinessManage", name);
         }
 
         static Form Create(string name, params object[] args)

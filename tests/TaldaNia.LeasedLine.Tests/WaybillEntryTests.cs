@@ -33,8 +33,7 @@ namespace TaldaNia.LeasedLine.Tests
 
         static Type EntryType(string name)
         {
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "TaldaNia.LeasedLine.WinForm.BusinessManage.dll");
-            return Assembly.LoadFrom(path).GetType("TaldaNia.LeasedLine.WinForm.BusinessManage." + name, true);
+            return Priv.PluginType("BusinessManage", name);
         }
 
         static OperationMode Mode(Form form)

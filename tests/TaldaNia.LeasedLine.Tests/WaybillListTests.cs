@@ -62,10 +62,7 @@ namespace TaldaNia.LeasedLine.Tests
         static Form List(DateTime month)
         {
             Form form = Priv.Open("BusinessManage", "FrmWaybillList");
-            var seek = Priv.Field<WD_DateTimeSeek>(form, "DtsSearchTime");
-            seek.u_CurrentEState = SeekState.Custom;
-            seek.u_DateTimeBegin = month;
-            seek.u_DateTimeEnd = month.AddMonths(1).AddSeconds(-1);
+            Priv.InMonth(Priv.Field<WD_DateTimeSeek>(form, "DtsSearchTime"), month);
             Priv.Field<Button>(form, "btnRefresh").PerformClick();
             return form;
         }
@@ -527,10 +524,7 @@ namespace TaldaNia.LeasedLine.Tests
             using (var dialogs = new Dialogs())
             using (new Answer("FrmShipperhistorySelect", history =>
             {
-                var seek = Priv.Field<WD_DateTimeSeek>(history, "wDDtSearchTime");
-                seek.u_CurrentEState = SeekState.Custom;
-                seek.u_DateTimeBegin = August;
-                seek.u_DateTimeEnd = August.AddMonths(1).AddSeconds(-1);
+                Priv.InMonth(Priv.Field<WD_DateTimeSeek>(history, "wDDtSearchTime"), August);
                 Priv.Idle(history, "wdBackgroundWorker1");
                 Priv.Call(history, "btnRefresh_Click", null, EventArgs.Empty);
                 var grid = Priv.Field<DataGridView>(history, "dgvShipperHistory");

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TaldaNia.LeasedLine.Common;
 using TaldaNia.LeasedLine.Ent;
@@ -39,8 +38,7 @@ namespace TaldaNia.LeasedLine.Tests
 
         static Form Create(string name, params object[] args)
         {
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "TaldaNia.LeasedLine.WinForm.BusinessManage.dll");
-            var form = (Form)Activator.CreateInstance(Assembly.LoadFrom(path).GetType("TaldaNia.LeasedLine.WinForm.BusinessManage." + name, true), args);
+            var form = (Form)Activator.CreateInstance(Priv.PluginType("BusinessManage", name), args);
             form.Show();
             return form;
         }
@@ -56,9 +54,7 @@ namespace TaldaNia.LeasedLine.Tests
 
         static void InMay(WD_DateTimeSeek seek)
         {
-            seek.u_CurrentEState = SeekState.Custom;
-            seek.u_DateTimeBegin = May;
-            seek.u_DateTimeEnd = May.AddMonths(1).AddSeconds(-1);
+            Priv.InMonth(seek, May);
         }
 
         static string[] SNs(DataGridView grid)
