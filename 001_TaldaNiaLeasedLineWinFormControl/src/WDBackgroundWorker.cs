@@ -259,10 +259,11 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
 
         protected override void OnRunWorkerCompleted(RunWorkerCompletedEventArgs e)
         {
-            // Closes the message form before the container check, so the form is closed even when
-            // the container is gone.
+            // Removes the message form before the container check, so it goes even when the
+            // container is gone. Dispose, because Mono ignores Close while another modal form is
+            // active, as a dialog is once its Load has shown the form.
             if (shadeLayer != null && !shadeLayer.IsDisposed)
-                shadeLayer.Close();
+                shadeLayer.Dispose();
             if (this.containerControl == null || this.containerControl.IsDisposed)
                 return;
             HideOpaqueLayer();

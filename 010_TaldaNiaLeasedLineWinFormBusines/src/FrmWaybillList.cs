@@ -515,7 +515,7 @@ namespace TaldaNia.  LeasedLine.WinForm.BusinessManage
                 dr["托运方"] = o.ShipperContactCorp;
                 dr["联系人"] = o.ShipperContactName;
                 dr["起始地"] = o.ShipperContactFullAddress;
-                dr["货物名"] = o.NameOne+ "/r/n" + o.NameTwo;
+                dr["货物名"] = o.NameOne+ "\r\n" + o.NameTwo;
                 // Each weight is rounded to a whole number before the two are added. For example,
                 // 1.5 and 1.5 become 2 and 2, giving 4, not 3. Pieces are handled the same way.
                 dr["重量/kg"] =Convert.ToDecimal(o.WeightOne.ToString("F0")) + Convert.ToDecimal(o.WeightTwo.ToString("F0"));

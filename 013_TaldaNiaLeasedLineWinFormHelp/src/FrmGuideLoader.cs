@@ -150,7 +150,6 @@ namespace TaldaNia.LeasedLine.WinForm.Help
             if (hasProcessEdited)
             {
                 IProcessSetBll wcfProSet = WCFServiceProxies.Build<IProcessSetBll>();
-                wcfProSet.CloseAllUserByCorporationID(AppContext.User.CorporationID);
                 Form main = Application.OpenForms["FrmMain"];
                 if (main != null)
                 {
@@ -160,6 +159,7 @@ namespace TaldaNia.LeasedLine.WinForm.Help
                     main.Invoke(new Action(() =>
                     {
                         MessageBox.Show("您已修改过流程设置，专线宝即将重启。");
+                        wcfProSet.CloseAllUserByCorporationID(AppContext.User.CorporationID);
                         Process.Start(Application.ExecutablePath);
                         System.Environment.Exit(0);
                     }));
@@ -167,6 +167,7 @@ namespace TaldaNia.LeasedLine.WinForm.Help
                 else
                 {
                     MessageBox.Show("您已修改过流程设置，专线宝即将重启。");
+                    wcfProSet.CloseAllUserByCorporationID(AppContext.User.CorporationID);
                     Process.Start(Application.ExecutablePath);
                     System.Environment.Exit(0);
                 }

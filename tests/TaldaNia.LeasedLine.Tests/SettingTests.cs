@@ -9,7 +9,9 @@ using TaldaNia.LeasedLine.Common;
 using TaldaNia.LeasedLine.Ent;
 using TaldaNia.LeasedLine.IBll;
 using TaldaNia.LeasedLine.WinForm.Business;
+using TaldaNia.LeasedLine.WinForm.Controls;
 using TaldaNia.LeasedLine.WinForm.Launcher;
+using TaldaNia.LeasedLine.WinForm.Launcher.Menu;
 using Xunit;
 
 namespace TaldaNia.LeasedLine.Tests
@@ -229,13 +231,29 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
-        public void Account_rights_opened_from_the_menu_list_the_accounts()
+        public void Account_rights_opened_from_the_menu_list_the_accounts_and_leave_no_busy_window()
         {
-            Form form = Loaded("UserInfo", "FrmUserPopedom", "wdBackgroundWorker1");
-            var accounts = Priv.Field<ComboBox>(form, "cboUserName").Items.Cast<User>().Select(u => u.U_UserName);
+            List<string> accounts = null;
+            bool scrolls = false;
+            var shades = Application.OpenForms.OfType<ShadeLayerForm>().ToList();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms["FrmUserPopedom"];
+                    if (form == null || !form.Visible || new[] { "wdBackgroundWorker1", "wdBackgroundWorker3" }.Any(w => Priv.Field<BackgroundWorker>(form, w).IsBusy))
+                        return;
+                    timer.Stop();
+                    accounts = Priv.Field<ComboBox>(form, "cboUserName").Items.Cast<User>().Select(u => u.U_UserName).ToList();
+                    scrolls = Priv.Field<Panel>(form, "pl").VerticalScroll.Visible;
+                    form.Close();
+                };
+                timer.Start();
+                new MenuAction(new ToolStripMenuItem { Tag = new MenuTagItem("TaldaNia.LeasedLine.WinForm.UserInfo", "", "FrmUserPopedom") }).NewForm();
+            }
             Assert.Contains("admin", accounts);
-            Assert.True(Priv.Field<Panel>(form, "pl").VerticalScroll.Visible);       // the whole rights catalogue can be scrolled to
-            form.Close();
+            Assert.True(scrolls);       // the whole rights catalogue can be scrolled to
+            Assert.Empty(Application.OpenForms.OfType<ShadeLayerForm>().Except(shades));        // the 正在处理... window of each worker is gone
         }
     }
 }

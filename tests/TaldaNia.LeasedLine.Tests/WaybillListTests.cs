@@ -510,9 +510,13 @@ namespace TaldaNia.LeasedLine.Tests
             using (var dialogs = new Dialogs())
             {
                 Form form = List(August);
+                var first = (ConsignmentBillViewObject)Grid(form).Rows[0].DataBoundItem;
+                first.NameOne = "五金件";
+                first.NameTwo = "工具";
                 Priv.Field<Button>(form, "btnPrint").PerformClick();
                 Assert.Equal(TypeCodeEnum.FrmWaybillList, printed.Dialogs.Single().Item1);
                 Assert.Equal(SNs(form), printed.Dialogs.Single().Item2.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["托运单号"]).OrderBy(s => s));
+                Assert.Equal("五金件\r\n工具", printed.Dialogs.Single().Item2.Rows[0]["货物名"]);     // a bill's two goods on two lines
                 form.Close();
             }
         }
