@@ -236,19 +236,16 @@ namespace TaldaNia.LeasedLine.Tests
             List<string> accounts = null;
             bool scrolls = false;
             var shades = Application.OpenForms.OfType<ShadeLayerForm>().ToList();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            using (new WaybillListTests.Answer("FrmUserPopedom", form =>
             {
-                timer.Tick += (s, e) =>
-                {
-                    Form form = Application.OpenForms["FrmUserPopedom"];
-                    if (form == null || !form.Visible || new[] { "wdBackgroundWorker1", "wdBackgroundWorker3" }.Any(w => Priv.Field<BackgroundWorker>(form, w).IsBusy))
-                        return;
-                    timer.Stop();
-                    accounts = Priv.Field<ComboBox>(form, "cboUserName").Items.Cast<User>().Select(u => u.U_UserName).ToList();
-                    scrolls = Priv.Field<Panel>(form, "pl").VerticalScroll.Visible;
-                    form.Close();
-                };
-                timer.Start();
+                if (new[] { "wdBackgroundWorker1", "wdBackgroundWorker3" }.Any(w => Priv.Field<BackgroundWorker>(form, w).IsBusy))
+                    return false;
+                accounts = Priv.Field<ComboBox>(form, "cboUserName").Items.Cast<User>().Select(u => u.U_UserName).ToList();
+                scrolls = Priv.Field<Panel>(form, "pl").VerticalScroll.Visible;
+                form.Close();
+                return true;
+            }))
+            {
                 new MenuAction(new ToolStripMenuItem { Tag = new MenuTagItem("TaldaNia.LeasedLine.WinForm.UserInfo", "", "FrmUserPopedom") }).NewForm();
             }
             Assert.Contains("admin", accounts);

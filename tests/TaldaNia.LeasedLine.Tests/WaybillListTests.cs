@@ -30,7 +30,7 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         /// <summary>Answers each modal form of the given type once, when answer says it could (it is tried again on the next tick otherwise).</summary>
-        sealed class Answer : IDisposable
+        internal sealed class Answer : IDisposable
         {
             readonly Timer timer = new Timer { Interval = 50 };
             readonly HashSet<Form> answered = new HashSet<Form>();
