@@ -20,9 +20,9 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
             // unbound.
             foreach (Control ctrl in container.Controls)
             {
-                // Any control reporting child controls is recursed into, and its own value is left
-                // untouched.
-                if (ctrl.HasChildren)
+                // Any control other than a grid reporting child controls is recursed into, and its
+                // own value is left untouched.
+                if (ctrl.HasChildren && !(ctrl is System.Windows.Forms.DataGridView))
                 {
                     ClearValue(ctrl);
                 }
