@@ -262,7 +262,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                         this.CurrentLabel = label;
                         // label.Top is measured inside panel1, which sits 27 down; 7 here plus 20
                         // in ResetUpdatePanelPosition make up that offset.
-                        this.ResetUpdatePanelPosition(this.Left + this.Width - this.UpdatePanel.Width - 15, label.Top + 7, 0, 0);
+                        this.ResetUpdatePanelPosition(this.Width - this.UpdatePanel.Width - 15, label.Top + 7, 0, 0);
                     }
                     label.ForeColor = OnColor;
                 };
@@ -547,10 +547,13 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                 {
                     UpdatePanel.Visible = false;
 
-                    panel1.Controls[0].ForeColor = OnColor;
-                    if (itemClick != null)
+                    if (panel1.Controls.Count > 0)
                     {
-                        this.itemClick(panel1.Controls[0].Tag);
+                        panel1.Controls[0].ForeColor = OnColor;
+                        if (itemClick != null)
+                        {
+                            this.itemClick(panel1.Controls[0].Tag);
+                        }
                     }
                 }
             }
@@ -581,12 +584,13 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                     }
                     else
                     {
+                        var renamedKey = CurrentLabel.Tag.ToString();
                         if (renameUpdatePanel != null && renameUpdatePanel(CurrentLabel.Tag, UpdateField.Text))
                         {
                             foreach (Control c in this.panel1.Controls)
                             {
                                 // Labels are matched by the string form of the key.
-                                if (c is Label && (c).Tag.ToString() == CurrentLabel.Tag.ToString())
+                                if (c is Label && (c).Tag.ToString() == renamedKey)
                                 {
                                     c.ForeColor = System.Drawing.Color.Red;
                                     this.CurrentLabel = c as Label;
