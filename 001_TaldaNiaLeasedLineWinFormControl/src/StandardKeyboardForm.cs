@@ -70,6 +70,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
         private readonly string[] otherkeys = "` ~ ! @ # $ % ^ & * ( ) _ + [ ] \\ ; ' , . / { } | : \" < > ? - =".Split();
         private readonly string[] numberKeys = "1 2 3 4 5 6 7 8 9 0".Split();
         private readonly string[] letterKeys = "a b c d e f g h i j k l m n o p q r s t u v w x y z".Split();
+        private static readonly Random keyRandom = new Random();
         public StandardKeyboardForm()
         {
             InitializeComponent();
@@ -156,7 +157,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
             bool isdisorder = this.Disorder;
             // count is reset because it also indexes the new array.
             count = 0;
-            foreach (string s in numberKeys)
+            foreach (string s in isdisorder ? ShuffleKeys(numberKeys) : numberKeys)
             {
                 KeyButton button = new KeyButton();
                 button.Text = s;
@@ -182,7 +183,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
             this.letterkeyButtons = new KeyButton[letterKeys.Length];
             isdisorder = this.Disorder;
             count = 0;
-            foreach (string s in letterKeys)
+            foreach (string s in isdisorder ? ShuffleKeys(letterKeys) : letterKeys)
             {
                 KeyButton button = new KeyButton();
                 button.Text = s;
@@ -258,7 +259,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                     break;
                 case "退格":
                     // Empty text leaves nothing to delete.
-                    if (string.IsNullOrEmpty(this.TargetTextBox.Text))
+                    if (this.TargetTextBox == null || string.IsNullOrEmpty(this.TargetTextBox.Text))
                         return;
                     if (this.TargetTextBox.SelectionStart > 0)
                     {
@@ -291,10 +292,24 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                 default:
                     {
                         // Other keys type their current label, so letters follow the shift state.
-                        this.TargetTextBox.SelectedText += button.Text;
+                        if (this.TargetTextBox != null)
+                            this.TargetTextBox.SelectedText += button.Text;
                     }
                     break;
             }
+        }
+
+        private static string[] ShuffleKeys(string[] keys)
+        {
+            string[] result = (string[])keys.Clone();
+            for (int i = result.Length - 1; i > 0; i--)
+            {
+                int j = keyRandom.Next(i + 1);
+                string temp = result[i];
+                result[i] = result[j];
+                result[j] = temp;
+            }
+            return result;
         }
 
         private void KeyboardFormMouseDown(System.Object sender, System.Windows.Forms.MouseEventArgs e)
