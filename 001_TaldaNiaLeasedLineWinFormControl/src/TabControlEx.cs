@@ -753,9 +753,9 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                     rect.X += 1;
                     rect.Width -= 2;
                     path.AddLine(rect.X, rect.Bottom, rect.X, rect.Y + this.Radius / 2);
-                    path.AddArc(rect.X, rect.Y, this.Radius, this.Radius, 180, 90);
+                    if (this.Radius > 0) path.AddArc(rect.X, rect.Y, this.Radius, this.Radius, 180, 90);
 
-                    path.AddArc(rect.Right - this.Radius, rect.Y, this.Radius, this.Radius, 270, 90);
+                    if (this.Radius > 0) path.AddArc(rect.Right - this.Radius, rect.Y, this.Radius, this.Radius, 270, 90);
                     path.AddLine(rect.Right, rect.Y + this.Radius / 2, rect.Right, rect.Bottom);
 
                     break;
@@ -763,9 +763,9 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                     rect.X += 1;
                     rect.Width -= 2;
                     path.AddLine(rect.X, rect.Y, rect.X, rect.Bottom - this.Radius / 2);
-                    path.AddArc(rect.X, rect.Bottom - this.Radius, this.Radius, this.Radius, 180, -90);
+                    if (this.Radius > 0) path.AddArc(rect.X, rect.Bottom - this.Radius, this.Radius, this.Radius, 180, -90);
 
-                    path.AddArc(rect.Right - this.Radius, rect.Bottom - this.Radius, this.Radius, this.Radius, 90, -90);
+                    if (this.Radius > 0) path.AddArc(rect.Right - this.Radius, rect.Bottom - this.Radius, this.Radius, this.Radius, 90, -90);
                     path.AddLine(rect.Right, rect.Bottom - this.Radius / 2, rect.Right, rect.Y);
 
                     break;
@@ -773,18 +773,18 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                     rect.Y += 1;
                     rect.Height -= 2;
                     path.AddLine(rect.Right, rect.Y, rect.X + this.Radius / 2, rect.Y);
-                    path.AddArc(rect.X, rect.Y, this.Radius, this.Radius, 270, -90);
+                    if (this.Radius > 0) path.AddArc(rect.X, rect.Y, this.Radius, this.Radius, 270, -90);
 
-                    path.AddArc(rect.X, rect.Bottom - this.Radius, this.Radius, this.Radius, 180, -90);
+                    if (this.Radius > 0) path.AddArc(rect.X, rect.Bottom - this.Radius, this.Radius, this.Radius, 180, -90);
                     path.AddLine(rect.X + this.Radius / 2, rect.Bottom, rect.Right, rect.Bottom);
                     break;
                 case TabAlignment.Right:
                     rect.Y += 1;
                     rect.Height -= 2;
                     path.AddLine(rect.X, rect.Y, rect.Right - this.Radius / 2, rect.Y);
-                    path.AddArc(rect.Right - this.Radius, rect.Y, this.Radius, this.Radius, 270, 90);
+                    if (this.Radius > 0) path.AddArc(rect.Right - this.Radius, rect.Y, this.Radius, this.Radius, 270, 90);
 
-                    path.AddArc(rect.Right - this.Radius, rect.Bottom - this.Radius, this.Radius, this.Radius, 0, 90);
+                    if (this.Radius > 0) path.AddArc(rect.Right - this.Radius, rect.Bottom - this.Radius, this.Radius, this.Radius, 0, 90);
                     path.AddLine(rect.Right - this.Radius / 2, rect.Bottom, rect.X, rect.Bottom);
                     break;
             }
