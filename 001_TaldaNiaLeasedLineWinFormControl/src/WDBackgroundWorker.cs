@@ -197,7 +197,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
         protected override void OnDoWork(DoWorkEventArgs e)
         {
             MethodInvoker sshowShadeLayer = null;
-            if (this.ShowShadeLayer)
+            if (this.ShowShadeLayer && containerControl != null && !containerControl.IsDisposed)
             {
                 if (containerControl == null || containerControl.IsDisposed)
                     return;
@@ -264,9 +264,8 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
             // active, as a dialog is once its Load has shown the form.
             if (shadeLayer != null && !shadeLayer.IsDisposed)
                 shadeLayer.Dispose();
-            if (this.containerControl == null || this.containerControl.IsDisposed)
-                return;
-            HideOpaqueLayer();
+            if (this.containerControl != null && !this.containerControl.IsDisposed)
+                HideOpaqueLayer();
             base.OnRunWorkerCompleted(e);
         }
 
