@@ -697,17 +697,10 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                         // Integer division drops the remainder. For example widths 100 and 51
                         // become 75 each, so the group shrinks by 1 pixel.
                         int avage = width / count;
-                        // The inner loop goes over all groups, not only group j, so every merged
-                        // column in every group is set to the average of the group handled last.
-                        for (int i = 0; i < realCombinIndexs.Count; i++)
+                        // Every merged column of group j is set to the average of group j.
+                        for (int k = 0; k < realCombinIndexs[j].Count; k++)
                         {
-                            if (realCombinIndexs[i] != null)
-                            {
-                                for (int k = 0; k < realCombinIndexs[i].Count; k++)
-                                {
-                                    Columns[realCombinIndexs[i][k]].Width = avage;
-                                }
-                            }
+                            Columns[realCombinIndexs[j][k]].Width = avage;
                         }
                     }
                 }
@@ -916,7 +909,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                 currentIndex = this.SelectedRows[0].Index;
 
             }
-            for (int i = 0; i < this.SelectedRows.Count; i++)
+            for (int i = this.SelectedRows.Count - 1; i >= 0; i--)
             {
                 SelectedRows[i].Selected = false;
             }
@@ -1142,10 +1135,14 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
         public void ReDrawHead()
         {
             // Only the header cells are invalidated. Their text spans columns, so it has to be
-            // redrawn after scrolling or resizing. An unmapped display index throws here.
+            // redrawn after scrolling or resizing. An unmapped display index is skipped here.
             foreach (var item in SpanRows.Keys)
             {
-                this.Invalidate(GetCellDisplayRectangle(DispalyIndexToColumnIndex[item], -1, true));
+                int columnIndex;
+                if (DispalyIndexToColumnIndex.TryGetValue(item, out columnIndex))
+                {
+                    this.Invalidate(GetCellDisplayRectangle(columnIndex, -1, true));
+                }
             }
             for (int i = 0; i < realCombinIndexs.Count; i++)
             {
