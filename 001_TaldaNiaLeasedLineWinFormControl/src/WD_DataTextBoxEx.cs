@@ -209,7 +209,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
             {
                 string rowFileter = string.Empty;
                 string keyword = EscapeLikeValue(base.Text.Trim());
-                if (m_dt.Columns[u_RelevanceName] != null)
+                if (!String.IsNullOrEmpty(u_RelevanceName) && m_dt.Columns[u_RelevanceName] != null)
                 {
                     if (u_isSpell)
                     {
