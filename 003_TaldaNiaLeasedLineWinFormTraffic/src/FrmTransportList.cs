@@ -109,7 +109,7 @@ namespace TaldaNia.LeasedLine.WinForm.TrafficCapacity
                     {
                         return;
                     }
-                    this.wdBackgroundWorker2.RunWorkerAsync();
+                    this.wdBackgroundWorker2.RunWorkerAsync(dgvList.SelectedRows[0].Cells["ID"].Value);
                 }
             }
             else
@@ -210,9 +210,9 @@ namespace TaldaNia.LeasedLine.WinForm.TrafficCapacity
         {
             try
             {
-                // The ID is read from the grid's selected row when the worker runs, not when the
-                // user confirmed, so the selection must not change while a delete is in progress.
-                int flag = WCFServiceProxies.Build<IClientInfoBll>().SetClientInfoDelFlagByID(Guid.Parse(dgvList.SelectedRows[0].Cells["ID"].Value.ToString()));
+                // The ID is taken from the selected row when the user confirmed and passed in as
+                // the worker's argument, so later selection changes do not affect it.
+                int flag = WCFServiceProxies.Build<IClientInfoBll>().SetClientInfoDelFlagByID(Guid.Parse(e.Argument.ToString()));
                 e.Result = flag;
             }
             catch (Exception)
