@@ -148,6 +148,7 @@ namespace TaldaNia.LeasedLine.WinForm.TrafficCapacity
                     this.txtTransportationLength.Text = carInfo.Length.ToString();
                 }
                 this.txtTransportationName.Text = carInfo.ShipperName;
+                this.client.ID = carInfo.ShipperID;
                 this.txtTransportationNumber.Text = carInfo.CarCode;
                 this.txtTransportDesc.Text = carInfo.CarDetails;
                 // A whole volume is shown without decimals, e.g. 30.0 becomes "30". Otherwise one
@@ -201,8 +202,8 @@ namespace TaldaNia.LeasedLine.WinForm.TrafficCapacity
         private void txtTransportationName_SelectDataEvent(object sender, SelectDataEventArgs e)
         {
             this.txtTransportationName.Text = e.Value["Name"].ToString();
-            // client.ID is set only here. The load path fills the carrier name text but does not
-            // set this ID.
+            // client.ID is set here on selection. The load path sets it from the stored record's
+            // ShipperID.
             this.client.ID = Guid.Parse(e.Value["ID"].ToString());
         }
 
