@@ -244,7 +244,6 @@ namespace TaldaNia.LeasedLine.WinForm.Print.Control
                 g.DrawImage(arrow, designer.Location.X + designer.Width - designer.LRight - 8, designer.Location.Y + designer.Height, 16, 16);
             }
             #endregion
-            g.Dispose();
         }
 
         private int HitTest(Point point)
