@@ -295,8 +295,8 @@ namespace TaldaNia.LeasedLine.WinForm.Print.DrawItem
         //序列化函数
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            // The keys must match the deserializing constructor. Checked is stored, while ToPrint
-            // is not written, so a reloaded checkbox gets ToPrint true from its field default.
+            // The keys must match the deserializing constructor. Checked and ToPrint are stored;
+            // data saved without ToPrint reloads with ToPrint true from its field default.
             info.AddValue("Rectangle", Rectangle);
             info.AddValue("LineColor", LineColor);
             info.AddValue("FillColor", FillColor);
@@ -309,6 +309,7 @@ namespace TaldaNia.LeasedLine.WinForm.Print.DrawItem
             info.AddValue("Alignment", Alignment);
             info.AddValue("LineWidth", this.LineWidth);
             info.AddValue("Checked", Checked);
+            info.AddValue("ToPrint", ToPrint);
         }
 
         //反序列化
@@ -331,6 +332,13 @@ namespace TaldaNia.LeasedLine.WinForm.Print.DrawItem
             // There is no fallback here. Data without the Checked key makes GetValue throw, and
             // deserialization fails.
             Checked = (bool)info.GetValue("Checked", typeof(bool));
+            foreach (SerializationEntry entry in info)
+            {
+                if (entry.Name == "ToPrint")
+                {
+                    ToPrint = info.GetBoolean("ToPrint");
+                }
+            }
         }
 
     }
