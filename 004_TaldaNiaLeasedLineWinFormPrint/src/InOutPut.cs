@@ -27,7 +27,27 @@ namespace TaldaNia.LeasedLine.WinForm.Print
             {
                 string assemblyTobeDeserialized = System.Reflection.Assembly.GetExecutingAssembly().FullName;
                 Type type = Type.GetType(string.Format("{0}, {1}", typeName, assemblyTobeDeserialized));
+                if (type == null)
+                    type = Type.GetType(string.Format("{0}, {1}", typeName, assemblyName));
+                if (!IsAllowedType(type))
+                    throw new SerializationException(typeName);
                 return type;
+            }
+
+            private static bool IsAllowedType(Type type)
+            {
+                if (type == null) return false;
+                if (type.IsArray) return IsAllowedType(type.GetElementType());
+                if (type.Assembly == typeof(UBinder).Assembly) return true;
+                if (type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime) || type == typeof(TimeSpan) || type == typeof(Guid) || type == typeof(System.Collections.ArrayList)) return true;
+                if (type.Assembly == typeof(System.Drawing.Font).Assembly) return true;
+                if (type.IsGenericType && (type.Namespace == "System.Collections.Generic" || type.GetGenericTypeDefinition() == typeof(Nullable<>)))
+                {
+                    foreach (Type arg in type.GetGenericArguments())
+                        if (!IsAllowedType(arg)) return false;
+                    return true;
+                }
+                return false;
             }
         }
         public class SerializableObj<T>
