@@ -5,10 +5,9 @@ using System.Xml.Serialization;
 namespace TaldaNia.LeasedLine.Ent.Exchange
 {
     /// <summary>
-    /// Request body for the flow statistics upload. It is internal, so it cannot be built or
-    /// serialized outside this assembly.
+    /// Request body for the flow statistics upload. It is public so that it can be serialized.
     /// </summary>
-    internal class FlowStatisticsRequest
+    public class FlowStatisticsRequest
     {
         public FlowStatisticsRequest()
         {
@@ -92,6 +91,7 @@ namespace TaldaNia.LeasedLine.Ent.Exchange
                 {
                     return countTime.ToString(true);
                 }
+                set { }
             }
 
             /// <summary>
@@ -163,6 +163,7 @@ namespace TaldaNia.LeasedLine.Ent.Exchange
                     // message stay in one format.
                     return consignmentDateTime.ToString(true);
                 }
+                set { }
             }
         }
     }
