@@ -106,6 +106,7 @@ namespace TaldaNia.LeasedLine.Ent
     [EnumMember,Description("H28")]
     中型特殊结构 = 31,
     /// <summary>货车</summary>
+    [EnumMember]
     货车 = 32,
     /// <summary>轻型普通货车</summary>
     [EnumMember,Description("H31")]
