@@ -196,6 +196,10 @@ namespace TaldaNia.LeasedLine.WinForm.BasicInfo
                 
                 MessageBox.Show("操作繁忙！", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            else if (e.Error != null)
+            {
+                MessageBox.Show("操作失败！", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             else
             {
                 int result = 0;
