@@ -273,7 +273,7 @@ namespace TaldaNia.LeasedLine.WinForm.BasicInfo
             catch (Exception)
             {
 
-                this.wD_drvCGLinkMan.DataSource = null;
+                e.Result = null;
                 MessageLanguage.ShowNetworkError();
             }
 
