@@ -196,7 +196,7 @@ namespace TaldaNia.LeasedLine.WinForm.BasicInfo
             }
             catch (Exception)
             {
-                wD_drvShipper.DataSource = null;
+                wD_drvShipper.Invoke((MethodInvoker)(() => wD_drvShipper.DataSource = null));
                 MessageLanguage.ShowNetworkError();
             }
         }
