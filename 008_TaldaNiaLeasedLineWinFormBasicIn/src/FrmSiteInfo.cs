@@ -38,8 +38,11 @@ namespace TaldaNia.LeasedLine.WinForm.BasicInfo
             }
             catch (Exception)
             {
-                wD_SiteInfo.DataSource = null;
-                MessageLanguage.ShowNetworkError();
+                this.Invoke((MethodInvoker)delegate
+                {
+                    wD_SiteInfo.DataSource = null;
+                    MessageLanguage.ShowNetworkError();
+                });
             }
         }
 
