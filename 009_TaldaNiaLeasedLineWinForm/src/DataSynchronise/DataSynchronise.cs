@@ -247,9 +247,8 @@ namespace TaldaNia.LeasedLine.WinForm.DataSynchronise
                 return false;
             }
             var delitem = new BatchSqlItem();
-            // Unlike the three syncs above, provisions and parameter sets delete by the user's
-            // corporation but insert each row's own corporationID, so a row from another
-            // corporation survives this delete and can be inserted again on the next sync.
+            // Like the three syncs above, provisions and parameter sets both delete and insert
+            // under the user's corporation, so every inserted row is removed by the next sync.
             delitem.Sql = "DELETE FROM Provisions  WHERE corporationID=@corporationID";
             delitem.Parameters = new SQLiteParameter[]{
                            new SQLiteParameter(){ParameterName="corporationID", Value= AppContext.User.CorporationID}
@@ -263,7 +262,7 @@ namespace TaldaNia.LeasedLine.WinForm.DataSynchronise
                            new SQLiteParameter(){ParameterName="p_ID", Value= i.p_ID},
                            new SQLiteParameter(){ParameterName="p_Type", Value= i.p_Type},
                            new SQLiteParameter(){ParameterName="p_Content", Value= string.IsNullOrEmpty(i.p_Content)?"":i.p_Content},
-                           new SQLiteParameter(){ParameterName="corporationID", Value= i.corporationID}
+                           new SQLiteParameter(){ParameterName="corporationID", Value= AppContext.User.CorporationID}
                         };
                 itemlist.Add(item);
             }
@@ -305,7 +304,7 @@ namespace TaldaNia.LeasedLine.WinForm.DataSynchronise
                            new SQLiteParameter(){ParameterName="ps_Type", Value= i.ps_Type},
                            new SQLiteParameter(){ParameterName="ps_Value", Value= i.ps_Value},
                            new SQLiteParameter(){ParameterName="ps_Name", Value= i.ps_Name},
-                           new SQLiteParameter(){ParameterName="corporationID", Value= i.corporationID},
+                           new SQLiteParameter(){ParameterName="corporationID", Value= AppContext.User.CorporationID},
                            new SQLiteParameter(){ParameterName="ps_SysDefault", Value= i.ps_IsDefaultPara}
                         };
                 itemlist.Add(item);
