@@ -39,9 +39,9 @@ namespace TaldaNia.LeasedLine.WinForm.DataSynchronise
                     bi.bi_tel = branchInfo.Tel;
                     bi.bi_ParentID = branchInfo.ParentId;
                     bi.bi_ParentName = branchInfo.ParentName;
-                    // ScopeType is read through .Value, so a single branch with no scope makes the
-                    // whole call throw instead of skipping that branch.
-                    bi.bi_Scope = (int)branchInfo.ScopeType.Value;
+                    // ScopeType is only copied when set; a branch with no scope keeps the default.
+                    if (branchInfo.ScopeType.HasValue)
+                        bi.bi_Scope = (int)branchInfo.ScopeType.Value;
                     bs.Add(bi);
                 }
                 return bs;
