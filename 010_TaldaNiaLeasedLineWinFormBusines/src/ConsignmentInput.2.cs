@@ -130,7 +130,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             if (CurOperationModel == OperationMode.查看)
             {
                 SetReadOnly();
-                SetButtonEnable(AddPermissions, EditPermissions, false, false, InvalidPermissions);
+                SetButtonEnable(AddPermissions, btnEdit.Enabled, false, false, btnInvalid.Enabled);
             }
             else if (CurOperationModel == OperationMode.修改)
             {
