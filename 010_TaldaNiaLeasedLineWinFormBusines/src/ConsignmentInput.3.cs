@@ -487,7 +487,6 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage {
             string code = ele.Id.TrimEnd('0');
             if (code.Length == 1 || code.Length == 3) {
                 code += "0";
-                ele.Id = ele.Id + "0";
             }
             if (code.Length == 2) {
                 change(ele.Id, htmlEnt.receiverCity, htmlEnt.receiverAreacode, htmlEnt.rCity, 2, 2);
@@ -547,7 +546,6 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage {
             string code = ele.Id.TrimEnd('0');
             if (code.Length == 1 || code.Length == 3) {
                 code += "0";
-                ele.Id = ele.Id + "0";
             }
 
             if (code.Length == 2) {
