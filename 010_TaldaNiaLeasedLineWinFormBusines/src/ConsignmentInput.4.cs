@@ -127,7 +127,8 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 
             // The comparison is by parsed Guid, so two spellings of the same id still count as the
             // same branch.
-            if (Guid.Parse(cboParentbranchInfoIDStart.SelectedValue.ToString()) == Guid.Parse(cboParentBranchInfoIDEnd.SelectedValue.ToString()))
+            if (cboParentbranchInfoIDStart.SelectedValue != null && cboParentBranchInfoIDEnd.SelectedValue != null
+                && Guid.Parse(cboParentbranchInfoIDStart.SelectedValue.ToString()) == Guid.Parse(cboParentBranchInfoIDEnd.SelectedValue.ToString()))
             {
                 MessageBox.Show("起始网点与目的网点不能相同", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
