@@ -33,7 +33,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             billInfo.CorpSN = "手工单号";
             billInfo.Time = Convert.ToDateTime(dtpTime.Value);
             billInfo.Carrier = HtmlHelp.getValue(htmlEnt.userName, "value").Trim();
-            // Edit mode copies identity, owner and status fields and the end station from the
+            // Edit mode copies identity, owner and status fields and the start and end stations from the
             // loaded bill. The station combo boxes are not read in this mode.
             if (opModel == OperationMode.修改)
             {
@@ -48,6 +48,8 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 billInfo.UserID = consignmentbill4D.UserID;
 
                 //始发站和目的站在读取数据时一并进行了赋值
+                billInfo.ParentBranchInfoIDStart = consignmentbill4D.ParentBranchInfoIDStart;
+                billInfo.ParentBranchInfoNameStart = consignmentbill4D.ParentBranchInfoNameStart;
                 billInfo.ParentBranchInfoIDEnd = consignmentbill4D.ParentBranchInfoIDEnd;
                 billInfo.ParentBranchInfoNameEnd = consignmentbill4D.ParentBranchInfoNameEnd;
 
@@ -289,7 +291,13 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                             SendType = Ent.Exchange.ExchangeSendType.NetAndCenter,
                             ToAddress = new string[] { Ent.Exchange.CenterAddress.TraceAddress }
                         };
-                        exBussinessBll.AddConsignmentFlowRateLogBack(para, sn, AppContext.GetGZActionType(Ent.Exchange.ActionTypeSet.UploadToCenter));
+                        try
+                        {
+                            exBussinessBll.AddConsignmentFlowRateLogBack(para, sn, AppContext.GetGZActionType(Ent.Exchange.ActionTypeSet.UploadToCenter));
+                        }
+                        catch (Exception)
+                        {
+                        }
                     }
                 }
             }
@@ -451,6 +459,12 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         /// <param name="e">结果</param>
         private void wdBGetConsignmentInfo_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null)
+            {
+                LoggingService.Error(e.Error);
+                MessageLanguage.ShowNetworkError();
+                return;
+            }
             // Result is null when the lookup found nothing, which leaves consignmentbill4D null.
             this.consignmentbill4D = e.Result as ConsignmentBill4D;
             m_LatesUsedArealist = areaService.GetLatesUseArea();
@@ -467,6 +481,10 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 
             // From here the form shows the freshly loaded bill read-only. IsModifyCostInformation
             // is cleared so a later edit does not carry over the flag passed to Set.
+            if (consignmentbill4D == null)
+            {
+                return;
+            }
             ConsignMentID = consignmentbill4D.ID;
             //状态改为true
             SaveChaged = true;
