@@ -456,13 +456,17 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 {
                     e.Result = "exchange_consignmentbill_notForBackListUpload3";
                 }
-                // The message is shown by calling the completion handler directly with Cancelled
+                // The message is shown by calling the completion handler on the UI thread with Cancelled
                 // false. Setting e.Cancel then marks the worker's own completion as cancelled, and
                 // for a cancelled run that handler only re-enables the button.
                 if (e.Result != null)
                 {
                     e.Cancel = true;
-                    upload_RunWorkerCompleted(null, new RunWorkerCompletedEventArgs(e.Result, null, false));
+                    object checkResult = e.Result;
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        upload_RunWorkerCompleted(null, new RunWorkerCompletedEventArgs(checkResult, null, false));
+                    });
                     return;
                 }
                 // DownLoadFrom holds a comma-separated address list, and every entry becomes a
