@@ -275,7 +275,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             {
                 string inputStr = htmlEnt.ShipperContactName.getValue("value");
                     m_strShipperDefaluteContactTable = createClientDefaultContactTable(
-                        ShipperList.Where(x => (x.LinkMan.Contains(inputStr) && !String.IsNullOrEmpty(x.LinkMan))).Take(30).ToList(), true);
+                        ShipperList.Where(x => (!String.IsNullOrEmpty(x.LinkMan) && x.LinkMan.Contains(inputStr))).Take(30).ToList(), true);
                 htmlDoc.InvokeScript("showTabContent", new object[2]{htmlEnt.ShipperContactName.Id, m_strShipperDefaluteContactTable});
                 htmlDoc.InvokeScript("show", new object[1] {htmlEnt.ShipperContactName.Id});
             }
@@ -292,7 +292,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             {
                 string inputStr = htmlEnt.ReceiverContactName.getValue("value");
                     m_strReceiverDefaluteContactTable = createClientDefaultContactTable(
-                        ReceiverList.Where(x => x.LinkMan.Contains(inputStr) && !String.IsNullOrEmpty(x.LinkMan)).Take(30).ToList(), false);
+                        ReceiverList.Where(x => !String.IsNullOrEmpty(x.LinkMan) && x.LinkMan.Contains(inputStr)).Take(30).ToList(), false);
                 htmlDoc.InvokeScript("showTabContent", new object[2]{htmlEnt.ReceiverContactName.Id, m_strReceiverDefaluteContactTable});
                 htmlDoc.InvokeScript("show", new object[1] { htmlEnt.ReceiverContactName.Id });
             }
@@ -363,8 +363,8 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 }
 
                 var BranchLists = ciExp.branchInfoList;
-                this.ParentStartBranchList = BranchLists.Where(x => x.DelFlag != DelFlags.作废).ToList();
                 if (BranchLists == null) BranchLists = new List<BranchInfo>();
+                this.ParentStartBranchList = BranchLists.Where(x => x.DelFlag != DelFlags.作废).ToList();
                 BranchLists = BranchLists.Where(x => x.DelFlag != DelFlags.作废).ToList();
                 // "[转运]" with an empty ID is offered only as an end branch. The start list is
                 // taken before this entry is added.
