@@ -156,9 +156,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             {
                 //当前托运单为查看状态
                 SetReadOnly();
-                // This runs after SetReadOnly, so its values replace the edit and invalid states
-                // SetReadOnly chose from the user's branch and the cancel flag.
-                SetButtonEnable(AddPermissions, EditPermissions, false, false, InvalidPermissions);
+                // This runs after SetReadOnly and keeps the edit and invalid states SetReadOnly
+                // chose from the user's branch and the cancel flag.
+                SetButtonEnable(AddPermissions, btnEdit.Enabled, false, false, btnInvalid.Enabled);
             }
             else if (CurOperationModel == OperationMode.修改)
             {
