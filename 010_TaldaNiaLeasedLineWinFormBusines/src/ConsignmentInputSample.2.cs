@@ -142,7 +142,6 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             htmlEnt.DeliveryRemark.KeyUp += new HtmlElementEventHandler(SetselectTabUpDown);
             htmlEnt.UnitTypeOne.KeyUp += new HtmlElementEventHandler(SetselectTabUpDown);
             htmlEnt.UnitTypeTwo.KeyUp += new HtmlElementEventHandler(SetselectTabUpDown);
-            htmlEnt.DeliveryRemark.KeyUp += new HtmlElementEventHandler(SetselectTabUpDown);
             htmlEnt.NameOne.GotFocus += new HtmlElementEventHandler(NameOne_Focus);
             htmlEnt.NameOne.LostFocus += new HtmlElementEventHandler(NameOne_Blur);
             htmlEnt.NameTwo.GotFocus += new HtmlElementEventHandler(NameTwo_Focus);
@@ -233,7 +232,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 string term = HtmlHelp.getValue(htmlEnt.ShipperContactName, "value");
                 // Contact suggestions match on the contact name only and show at most 30 rows.
                 m_strShipperDefaluteContactTable = createClientDefaultContactTable(ShipperList.
-                              Where(x => x.LinkMan.Contains(term) && !string.IsNullOrEmpty(x.LinkMan)).Take(30).ToList(), true);
+                              Where(x => !string.IsNullOrEmpty(x.LinkMan) && x.LinkMan.Contains(term)).Take(30).ToList(), true);
                 htmlDoc.InvokeScript("showTabContent", new object[] { htmlEnt.ShipperContactName.Id, m_strShipperDefaluteContactTable });
                 htmlDoc.InvokeScript("show", new object[] { htmlEnt.ShipperContactName.Id });
             }
@@ -249,7 +248,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             {
                 string term = HtmlHelp.getValue(htmlEnt.ReceiverContactName, "value");
                 m_strReceiverDefaluteContactTable = createClientDefaultContactTable(ReceiverList.
-                                                Where(x => x.LinkMan.Contains(term) && !string.IsNullOrEmpty(x.LinkMan)).Take(30).ToList(), false);
+                                                Where(x => !string.IsNullOrEmpty(x.LinkMan) && x.LinkMan.Contains(term)).Take(30).ToList(), false);
                 htmlDoc.InvokeScript("showTabContent", new object[] { htmlEnt.ReceiverContactName.Id, m_strReceiverDefaluteContactTable });
                 htmlDoc.InvokeScript("show", new object[] { htmlEnt.ReceiverContactName.Id });
             }
@@ -313,11 +312,11 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 }
                 //发站
                 var branchInfoListTemp = consignmentExp.branchInfoList;
+                if (branchInfoListTemp == null)
+                    branchInfoListTemp = new List<BranchInfo>();
                 // Soft-deleted branches are left out of the departure choices.
                 ParentStartBranchList = branchInfoListTemp.Where(x => x.DelFlag != DelFlags.软删除).ToList();
                 //到站
-                if (branchInfoListTemp == null)
-                    branchInfoListTemp = new List<BranchInfo>();
                 branchInfoListTemp = branchInfoListTemp.ToList();
                 // ToList on the line above makes a new list, so this "[转运]" entry with an empty ID
                 // appears in the arrival list only. The departure list does not get it.
