@@ -46,6 +46,8 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 consignmentbill.RealName = consignmentbill4D.RealName;
                 consignmentbill.UserName = consignmentbill4D.UserName;
                 consignmentbill.UserID = consignmentbill4D.UserID;
+                consignmentbill.ParentBranchInfoIDStart = consignmentbill4D.ParentBranchInfoIDStart;
+                consignmentbill.ParentBranchInfoNameStart = consignmentbill4D.ParentBranchInfoNameStart;
                 consignmentbill.ParentBranchInfoIDEnd = consignmentbill4D.ParentBranchInfoIDEnd;
                 consignmentbill.ParentBranchInfoNameEnd = consignmentbill4D.ParentBranchInfoNameEnd;
                 // In edit mode the loaded note must hold at least two goods, or this indexing
@@ -242,8 +244,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 
 
         /// <summary>
-        /// Any exception from the branch-name update, the save or the exchange notification is
-        /// caught and turned into Cancel. The completed handler then shows it as a network error.
+        /// Any exception from the branch-name update or the save is caught and turned into
+        /// Cancel. The completed handler then shows it as a network error. A failed exchange
+        /// notification does not discard the saved result.
         /// </summary>
         private void wdBWSaveConsignmentInfo_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -279,7 +282,13 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                             Ent.Exchange.CenterAddress.TraceAddress
                             }
                         };
-                        exBussinessBll.AddConsignmentFlowRateLogBack(exchangeArag, id, AppContext.GetGZActionType(ActionTypeSet.UploadToCenter));
+                        try
+                        {
+                            exBussinessBll.AddConsignmentFlowRateLogBack(exchangeArag, id, AppContext.GetGZActionType(ActionTypeSet.UploadToCenter));
+                        }
+                        catch (Exception)
+                        {
+                        }
                     }
 
                 }
@@ -445,6 +454,16 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         }
         private void wdBGetConsignmentInfo_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null)
+            {
+                MessageLanguage.ShowNetworkError();
+                return;
+            }
+            if (!(e.Result is ConsignmentBill4D))
+            {
+                MessageBox.Show("托运单不存在", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             this.consignmentbill4D = (e.Result as ConsignmentBill4D);
             this.m_LatesUsedArealist = this.areaService.GetLatesUseArea();
             if (this.m_LatesUsedArealist != null)
