@@ -278,9 +278,10 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                     e.Cancel = true;
                     // Cancelling makes the worker's own completion skip the message, because that
                     // handler checks Cancelled first and only re-enables the button. The message
-                    // is therefore reported here by calling the handler directly with Cancelled
-                    // false.
-                    upload_RunWorkerCompleted(null, new RunWorkerCompletedEventArgs(e.Result, null, false));
+                    // is therefore reported here by posting the handler to the UI thread with
+                    // Cancelled false.
+                    object refusal = e.Result;
+                    this.BeginInvoke(new Action(() => upload_RunWorkerCompleted(null, new RunWorkerCompletedEventArgs(refusal, null, false))));
                     return;
                 }
 
@@ -307,7 +308,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 
         private void upload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (!e.Cancelled)
+            if (!e.Cancelled && e.Error == null)
             {
                 var msg = e.Result as string;
 
