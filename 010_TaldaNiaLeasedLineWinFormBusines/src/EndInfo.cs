@@ -1370,7 +1370,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                     htmlEndInfo.txtJincangRemark.Enabled = false;
                 }
             }
-            if (!mm_consignmengBill4D.DeliveryFeeChargeOff.HasValue && htmlEndInfo.txtZhongzhuanFee != null) htmlEndInfo.txtZhongzhuanFee.Enabled = true;
+            if (mm_EditMoney && !mm_consignmengBill4D.DeliveryFeeChargeOff.HasValue && htmlEndInfo.txtZhongzhuanFee != null) htmlEndInfo.txtZhongzhuanFee.Enabled = true;
             // Write-off and confirmation cells stay off while editing. They come back when the
             // page is rebound after a save or a Cancel.
             htmlEndInfo.tdDeliveryTime.Enabled = false;
@@ -2015,18 +2015,25 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         private void wdBackgroundWorker3_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             ConsignmengBill4DAndBool parame = e.Argument as ConsignmengBill4DAndBool;
-            IConsignmentBillsChargeOffBll proxy = WCFServiceProxies.Build<IConsignmentBillsChargeOffBll>();
-            Int32 i = 0;
-            if (parame.flag == "运输单到站确认")
+            try
             {
-                // IsConfig tells confirmation from cancellation, and dateTime is sent either way.
-                i = proxy.SetTransportReTime2(parame.cbill4D.SN, parame.cbill4D.CorporationID, parame.IsConfig, parame.dateTime);
-                e.Result = new ConsignmengBill4DAndBool { flag = "运输单到站确认", result = i, dateTime = parame.dateTime };
+                IConsignmentBillsChargeOffBll proxy = WCFServiceProxies.Build<IConsignmentBillsChargeOffBll>();
+                Int32 i = 0;
+                if (parame.flag == "运输单到站确认")
+                {
+                    // IsConfig tells confirmation from cancellation, and dateTime is sent either way.
+                    i = proxy.SetTransportReTime2(parame.cbill4D.SN, parame.cbill4D.CorporationID, parame.IsConfig, parame.dateTime);
+                    e.Result = new ConsignmengBill4DAndBool { flag = "运输单到站确认", result = i, dateTime = parame.dateTime };
+                }
+                else
+                {
+                    i = proxy.SetTransportTakeTime2(parame.cbill4D.SN, parame.cbill4D.CorporationID, parame.IsConfig, parame.dateTime);
+                    e.Result = new ConsignmengBill4DAndBool { flag = "运输单返回确认", result = i, dateTime = parame.dateTime };
+                }
             }
-            else
+            catch
             {
-                i = proxy.SetTransportTakeTime2(parame.cbill4D.SN, parame.cbill4D.CorporationID, parame.IsConfig, parame.dateTime);
-                e.Result = new ConsignmengBill4DAndBool { flag = "运输单返回确认", result = i, dateTime = parame.dateTime };
+                e.Result = new ConsignmengBill4DAndBool { flag = parame == null ? "" : parame.flag, result = 0 };
             }
         }
         private void wdBackgroundWorker3_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -2945,35 +2952,45 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         /// </summary>
         private void wdBackgroundWorker6_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            IConsignmentBill proxy = WCFServiceProxies.Build<IConsignmentBill>();
-            // The result is ConfirmComplete's code alone. The state upload that follows a 1 does
-            // not change it, and that upload's return is not looked at.
-            int i = proxy.ConfirmComplete(mm_consignmengBill4D.SN, mm_consignmengBill4D.CorporationID);
-            IBussinessBll proxyB = WCFServiceProxies.Build<IBussinessBll>();
-            e.Result = i;
-            if ((int)e.Result == 1)
+            try
             {
-                // A confirmed arrival is pushed through the exchange with both upload action
-                // types. The flow log below is added only when an exchange code is configured, and
-                // it goes only to CenterAddress.TraceAddress.
-                proxyB.UploadConsignmentState(new ExchangeArag()
+                IConsignmentBill proxy = WCFServiceProxies.Build<IConsignmentBill>();
+                // The result is ConfirmComplete's code alone. The state upload that follows a 1 does
+                // not change it, and that upload's return is not looked at.
+                int i = proxy.ConfirmComplete(mm_consignmengBill4D.SN, mm_consignmengBill4D.CorporationID);
+                IBussinessBll proxyB = WCFServiceProxies.Build<IBussinessBll>();
+                e.Result = i;
+                if ((int)e.Result == 1)
                 {
-                    ExchangeCode = AppContext.ExchangeCode,
-                    SendType = ExchangeSendType.通信接口リェソLesson
-                }, new string[] { _consignmentSN }, new List<GZActionType>()
-                {
-                    AppContext.GetGZActionType(ActionTypeSet.UploadStateToCenter), AppContext.GetGZActionType(ActionTypeSet.UploadStateTo)
-                }, true, false);
-
-                // 状态同步时同步dataadapter
-                if (!string.IsNullOrEmpty(AppContext.ExchangeCode))
-                {
-                    proxyB.AddConsignmentStateFlowRateLogBack(new ExchangeArag()
+                    // A confirmed arrival is pushed through the exchange with both upload action
+                    // types. The flow log below is added only when an exchange code is configured, and
+                    // it goes only to CenterAddress.TraceAddress.
+                    proxyB.UploadConsignmentState(new ExchangeArag()
                     {
                         ExchangeCode = AppContext.ExchangeCode,
-                        SendType = ExchangeSendType.通信接口リェソLesson,
-                        ToAddress = new string[] { CenterAddress.TraceAddress }
-                    }, new string[] { _consignmentSN }, AppContext.GetGZActionType(ActionTypeSet.UploadStateToCenter));
+                        SendType = ExchangeSendType.通信接口リェソLesson
+                    }, new string[] { _consignmentSN }, new List<GZActionType>()
+                    {
+                        AppContext.GetGZActionType(ActionTypeSet.UploadStateToCenter), AppContext.GetGZActionType(ActionTypeSet.UploadStateTo)
+                    }, true, false);
+
+                    // 状态同步时同步dataadapter
+                    if (!string.IsNullOrEmpty(AppContext.ExchangeCode))
+                    {
+                        proxyB.AddConsignmentStateFlowRateLogBack(new ExchangeArag()
+                        {
+                            ExchangeCode = AppContext.ExchangeCode,
+                            SendType = ExchangeSendType.通信接口リェソLesson,
+                            ToAddress = new string[] { CenterAddress.TraceAddress }
+                        }, new string[] { _consignmentSN }, AppContext.GetGZActionType(ActionTypeSet.UploadStateToCenter));
+                    }
+                }
+            }
+            catch
+            {
+                if (e.Result == null)
+                {
+                    e.Result = 0;
                 }
             }
         }
