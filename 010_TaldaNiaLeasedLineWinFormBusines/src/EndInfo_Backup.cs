@@ -166,6 +166,11 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         /// </summary>
         void tdTransportReTime_Click(object sender, HtmlElementEventArgs e)
         {
+            if (wdBackgroundWorker3.IsBusy)
+            {
+                MessageLanguage.ShowWorkerIsBusy();
+                return;
+            }
             if (HtmlHelp.getValue(htmlEndInfo.tdTransportReTime, "value") == "确认")
             {
                 // The flag text must match the comparison in wdBackgroundWorker3_DoWork, which
@@ -180,6 +185,11 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 
         void tdTransportTakeTime_Click(object sender, HtmlElementEventArgs e)
         {
+            if (wdBackgroundWorker3.IsBusy)
+            {
+                MessageLanguage.ShowWorkerIsBusy();
+                return;
+            }
             if (HtmlHelp.getValue(htmlEndInfo.tdTransportTakeTime, "value") == "确认")
             {
                 wdBackgroundWorker3.RunWorkerAsync(new ConsignmengBill4DAndBool() { cbill4D = mm_consignmengBill4D, IsConfig = true, flag = "运输单返回确认" });
@@ -931,29 +941,36 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         private void wdBackgroundWorker3_DoWork(object sender, DoWorkEventArgs e)
         {
             ConsignmengBill4DAndBool consignmengBill4DAndBool = e.Argument as ConsignmengBill4DAndBool;
-            IConsignmentBillsChargeOffBll consignmentBillsChargeOffBll = WCFServiceProxies.Build<IConsignmentBillsChargeOffBll>();
-            IStowageBll stowageBll = WCFServiceProxies.Build<IStowageBll>();
-            StowageBill stowageBill = stowageBll.GetLastStowageBill(consignmengBill4DAndBool.cbill4D.ID, consignmengBill4DAndBool.cbill4D.CorporationID);
-            #region
-            if (stowageBill != null)
+            try
             {
-                if (stowageBill.ArriveTime == null)
+                IConsignmentBillsChargeOffBll consignmentBillsChargeOffBll = WCFServiceProxies.Build<IConsignmentBillsChargeOffBll>();
+                IStowageBll stowageBll = WCFServiceProxies.Build<IStowageBll>();
+                StowageBill stowageBill = stowageBll.GetLastStowageBill(consignmengBill4DAndBool.cbill4D.ID, consignmengBill4DAndBool.cbill4D.CorporationID);
+                #region
+                if (stowageBill != null)
                 {
-                    e.Result = new ConsignmengBill4DAndBool() { result = -100 };
-                    return;
+                    if (stowageBill.ArriveTime == null)
+                    {
+                        e.Result = new ConsignmengBill4DAndBool() { result = -100 };
+                        return;
+                    }
+                }
+                #endregion
+                int result = 0;
+                if (consignmengBill4DAndBool.flag == "运输单到站确认")
+                {
+                    result = consignmentBillsChargeOffBll.SetTransportReTime(consignmengBill4DAndBool.cbill4D.SN, consignmengBill4DAndBool.cbill4D.CorporationID, consignmengBill4DAndBool.IsConfig);
+                    e.Result = new ConsignmengBill4DAndBool() { flag = "运输单到站确认", result = result };
+                }
+                else
+                {
+                    result = consignmentBillsChargeOffBll.SetTransportTakeTime(consignmengBill4DAndBool.cbill4D.SN, consignmengBill4DAndBool.cbill4D.CorporationID, consignmengBill4DAndBool.IsConfig);
+                    e.Result = new ConsignmengBill4DAndBool() { flag = "运输单返回确认", result = result };
                 }
             }
-            #endregion
-            int result = 0;
-            if (consignmengBill4DAndBool.flag == "运输单到站确认")
+            catch
             {
-                result = consignmentBillsChargeOffBll.SetTransportReTime(consignmengBill4DAndBool.cbill4D.SN, consignmengBill4DAndBool.cbill4D.CorporationID, consignmengBill4DAndBool.IsConfig);
-                e.Result = new ConsignmengBill4DAndBool() { flag = "运输单到站确认", result = result };
-            }
-            else
-            {
-                result = consignmentBillsChargeOffBll.SetTransportTakeTime(consignmengBill4DAndBool.cbill4D.SN, consignmengBill4DAndBool.cbill4D.CorporationID, consignmengBill4DAndBool.IsConfig);
-                e.Result = new ConsignmengBill4DAndBool() { flag = "运输单返回确认", result = result };
+                e.Result = new ConsignmengBill4DAndBool() { flag = consignmengBill4DAndBool.flag, result = 0 };
             }
         }
 
@@ -1176,6 +1193,11 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 txtWayCode.Focus();
                 return;
             }
+            if (wdBackgroundWorker5.IsBusy)
+            {
+                MessageLanguage.ShowWorkerIsBusy();
+                return;
+            }
             _consignmentSN = txtWayCode.Text;
             wdBackgroundWorker5.RunWorkerAsync(txtWayCode.Text);
         }
@@ -1303,9 +1325,16 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         /// </summary>
         private void wdBackgroundWorker6_DoWork(object sender, DoWorkEventArgs e)
         {
-            IConsignmentBill bll = WCFServiceProxies.Build<IConsignmentBill>();
-            int result = bll.ConfirmComplete(mm_consignmengBill4D.SN, mm_consignmengBill4D.CorporationID);
-            e.Result = result;
+            try
+            {
+                IConsignmentBill bll = WCFServiceProxies.Build<IConsignmentBill>();
+                int result = bll.ConfirmComplete(mm_consignmengBill4D.SN, mm_consignmengBill4D.CorporationID);
+                e.Result = result;
+            }
+            catch
+            {
+                e.Result = 0;
+            }
         }
 
         private void wdBackgroundWorker6_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
