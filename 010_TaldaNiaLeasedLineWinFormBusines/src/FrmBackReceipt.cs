@@ -103,6 +103,11 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         /// </summary>
         private BackReceiptOperatingEnum opType = BackReceiptOperatingEnum.回单列表;
 
+        /// <summary>
+        /// 后台查询启动时的操作类型
+        /// </summary>
+        private BackReceiptOperatingEnum workerOpType = BackReceiptOperatingEnum.回单列表;
+
 
 
         #endregion
@@ -273,6 +278,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             if (!wdbwNoPaymentReceipt.IsBusy)
             {
                 //多线程查找
+                workerOpType = opType;
                 wdbwNoPaymentReceipt.RunWorkerAsync(selgd);
             }
             else
@@ -299,10 +305,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 ServerSearchArgs sel = (ServerSearchArgs)e.Argument;
 
                 TaldaNia.LeasedLine.IBll.IReceiptBll ReceiptBllwcf = this.ReceiptBllwcf;
-                // RunWorkerCompleted switches on opType again. opType must not change between
-                // starting the worker and its completion, or the result is read as the wrong list
-                // type.
-                switch (opType)
+                // RunWorkerCompleted switches on workerOpType again, which is captured when the
+                // worker starts, so the result is read as the list type fetched here.
+                switch (workerOpType)
                 {
                     case BackReceiptOperatingEnum.未收款回单:
                         // The unpaid and summary tabs read their own date pickers here. The
@@ -347,7 +352,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 return;
             }
 
-            switch (opType)
+            switch (workerOpType)
             {
                 case BackReceiptOperatingEnum.未收款回单:
                     #region 未收款回单
@@ -477,29 +482,29 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             //表单上托运方目的网点赋值
             if (this.tab.SelectedTab == this.tabBackReceipt)
             {
-                // Both tabs' combos bind the same list instances. Which set is bound depends on
+                // Both tabs' combos bind copies of the same lists. Which set is bound depends on
                 // the tab selected when this runs.
-                this.cboWayName.DataSource = shipperInfoList;
+                this.cboWayName.DataSource = shipperInfoList.ToList();
                 this.cboWayName.DisplayMember = "Name";
                 this.cboWayName.ValueMember = "ID";
-                this.cboReceiving.DataSource = receiverInfoList;
+                this.cboReceiving.DataSource = receiverInfoList.ToList();
                 this.cboReceiving.DisplayMember = "Name";
                 this.cboReceiving.ValueMember = "ID";
                 
-                this.cboParentEndStation.DataSource = endparentbranchInfoList;
+                this.cboParentEndStation.DataSource = endparentbranchInfoList.ToList();
                 this.cboParentEndStation.DisplayMember = "Name";
                 this.cboParentEndStation.ValueMember = "ID";
             }
             else
             {
-                this.NocboWayName.DataSource = shipperInfoList;
+                this.NocboWayName.DataSource = shipperInfoList.ToList();
                 this.NocboWayName.DisplayMember = "Name";
                 this.NocboWayName.ValueMember = "ID";
-                this.NocboReceiving.DataSource = receiverInfoList;
+                this.NocboReceiving.DataSource = receiverInfoList.ToList();
                 this.NocboReceiving.DisplayMember = "Name";
                 this.NocboReceiving.ValueMember = "ID";
                 
-                this.NocboParentEndStation.DataSource = endparentbranchInfoList;
+                this.NocboParentEndStation.DataSource = endparentbranchInfoList.ToList();
                 this.NocboParentEndStation.DisplayMember = "Name";
                 this.cboParentEndStation.ValueMember = "ID";
             }
