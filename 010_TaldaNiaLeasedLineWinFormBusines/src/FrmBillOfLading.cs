@@ -477,6 +477,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             else
             {
                 //联系人
+                DeliveryID = 0;
                 HtmlHelp.setValue(ht.All["txtName"], "", "value");
                 //电话
                 HtmlHelp.setValue(ht.All["txtPhone"], "", "value");
@@ -600,7 +601,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                             Consignmentnote = Consignment.SN,
                             BranchID = Consignment.BranchInfoID ?? Guid.Empty,
                             DelFlag = DelFlags.Exist,
-                            Status = Delivery.ThelibraryStatus.YIChuKu,
+                            Status = Delivery.ThelibraryStatus.WeiChuKu,
                             Time = this.dtpTime.Value,
                             Thelibrary = "",
                             Deliverytime = null
