@@ -51,6 +51,11 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         private ConsignmentBillViewObject CurConsignmentBill4D;
 
         /// <summary>
+        /// The object that was current when the running GetBySN lookup started.
+        /// </summary>
+        private ConsignmentBillViewObject lookupTarget;
+
+        /// <summary>
         /// 当前绑定的表格控件
         /// </summary>
         public WD_DataGridView CurDataBindGridview;
@@ -508,6 +513,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             // dropped after the busy message.
             if (!wdBackgroundWorker1.IsBusy)
             {
+                this.lookupTarget = this.CurConsignmentBill4D;
                 this.wdBackgroundWorker1.RunWorkerAsync(sn);
             }
             else
@@ -540,6 +546,10 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             }
 
             ConsignmentBill4D consignment = e.Result as ConsignmentBill4D;
+            if (consignment == null || !object.ReferenceEquals(this.CurConsignmentBill4D, this.lookupTarget))
+            {
+                return;
+            }
             // Only these fields are copied. The rest keep the values of the object created before
             // the lookup.
             this.CurConsignmentBill4D.SN = consignment.SN;
