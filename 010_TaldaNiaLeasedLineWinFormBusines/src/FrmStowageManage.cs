@@ -124,6 +124,10 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 formStowageOutBound.FormBorderStyle = FormBorderStyle.None;
                 formStowageOutBound.Dock = DockStyle.Fill;
                 formStowageOutBound.Show();
+                for (int i = tabOutBound.Controls.Count - 1; i >= 0; i--)
+                {
+                    tabOutBound.Controls[i].Dispose();
+                }
                 tabOutBound.Controls.Clear();
                 tabOutBound.Controls.Add(formStowageOutBound);
             }
@@ -134,6 +138,10 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 fromStowageIncept.FormBorderStyle = FormBorderStyle.None;
                 fromStowageIncept.Dock = DockStyle.Fill;
                 fromStowageIncept.Show();
+                for (int i = tabIncept.Controls.Count - 1; i >= 0; i--)
+                {
+                    tabIncept.Controls[i].Dispose();
+                }
                 tabIncept.Controls.Clear();
                 tabIncept.Controls.Add(fromStowageIncept);
             }
@@ -144,6 +152,10 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 formStowageEnterbound.FormBorderStyle = FormBorderStyle.None;
                 formStowageEnterbound.Dock = DockStyle.Fill;
                 formStowageEnterbound.Show();
+                for (int i = tabEnterBound.Controls.Count - 1; i >= 0; i--)
+                {
+                    tabEnterBound.Controls[i].Dispose();
+                }
                 tabEnterBound.Controls.Clear();
                 tabEnterBound.Controls.Add(formStowageEnterbound);
             }
@@ -532,12 +544,12 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             string strStartBranchName = cboBeginPoint.Text.Trim();
             if (!string.IsNullOrEmpty(strStartBranchName))
             {
-                list = list.Where(d => d.StartBranchName.Equals(strStartBranchName)).ToList();
+                list = list.Where(d => strStartBranchName.Equals(d.StartBranchName)).ToList();
             }
             string strEndBranchName = cboArrivePoint.Text.Trim();
             if (!string.IsNullOrEmpty(strEndBranchName))
             {
-                list = list.Where(d => d.EndBranchName.Equals(strEndBranchName)).ToList();
+                list = list.Where(d => strEndBranchName.Equals(d.EndBranchName)).ToList();
             }
 
             wDdgvStowageList.DataSource = list.ToSortableBindingList();
@@ -606,7 +618,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             {
                 // A user with a parent branch may delete only manifests whose start branch is that
                 // branch.
-                if (AppContext.User.ParentBranchID != null)
+                if (AppContext.User.ParentBranchID != null && AppContext.User.ParentBranchID != Guid.Empty)
                 {
                     if (AppContext.User.ParentBranchID != Guid.Parse(wDdgvStowageList.Rows[editIndex].Cells["StartBranchID"].Value.ToString()))
                     {
