@@ -127,7 +127,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         /// <param name="e"></param>
         private void wdBackgroundWorkerMap_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
                 MessageLanguage.ShowNetworkError();
                 return;
