@@ -257,7 +257,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         }
         private void wdbwCheckConst_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
                 MessageLanguage.ShowNetworkError();
                 return;
