@@ -241,9 +241,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 
         private void wdbwCheckConst_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // The network-error message is shown only for a cancelled run. A null setting gets its
+            // The network-error message is shown for a cancelled or failed run. A null setting gets its
             // own message.
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
                 MessageLanguage.ShowNetworkError();
                 return;
