@@ -142,7 +142,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         /// <param name="e"></param>
         void wdbOpertions_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
                 MessageLanguage.ShowNetworkError();
             }
