@@ -124,9 +124,9 @@ namespace TaldaNia.  LeasedLine.WinForm.BusinessManage
         /// </summary>
         private void wdbRight_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Cancelled is treated as a network failure. In that case no result is read and the
-            // grid is not reloaded.
-            if (e.Cancelled)
+            // Cancelled, a worker error or a missing result is treated as a network failure. In
+            // that case no result is read and the grid is not reloaded.
+            if (e.Cancelled || e.Error != null || e.Result == null)
             {
                 MessageLanguage.ShowNetworkError();
                 return;
