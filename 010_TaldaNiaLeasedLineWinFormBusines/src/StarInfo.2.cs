@@ -274,8 +274,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 
 
         /// <summary>
-        /// Runs on the worker thread, but it reads button captions and time cells from the HTML
-        /// page and may show a confirm dialog. The caption at the moment of the run decides between
+        /// Starts on the worker thread, but runs its body on the UI thread, because it reads button
+        /// captions and time cells from the HTML page and may show a confirm dialog. The caption at
+        /// the moment of the run decides between
         /// confirming and cancelling.
         /// </summary>
         void wdbTimeAffirm_DoWork(object sender, DoWorkEventArgs e)
@@ -293,6 +294,8 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 // The result is 0 when nothing matched, or the count returned by the service. A
                 // null result means the user declined, and the completion handler then shows
                 // nothing.
+                this.Invoke((MethodInvoker)delegate
+                {
                 switch (condition.ElemntId)
                 {
                     case "btStartTime":
@@ -427,6 +430,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                         break;
                 }
                 e.Result = isaffirmtime;
+                });
             }
             catch
             {
@@ -527,10 +531,10 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             }
             if (HtmlHelp.getValue(htmlStarInfo.txtDrayageFee, "value").IsNumeric())
             {
-                // The fee must parse as an Int32. A decimal or an oversized value passes IsNumeric
-                // but can throw here. The button is enabled only for a positive fee when mm_off is
-                // loaded.
-                if (Convert.ToInt32(HtmlHelp.getValue(htmlStarInfo.txtDrayageFee, "value")) > 0 && mm_off != null)
+                // The fee is parsed as a double, so a decimal value is accepted. The button is
+                // enabled only for a positive fee when mm_off is loaded.
+                double fee;
+                if (double.TryParse(HtmlHelp.getValue(htmlStarInfo.txtDrayageFee, "value"), out fee) && fee > 0 && mm_off != null)
                 {
                     htmlStarInfo.btDrayageConfig.Enabled = true;
                 }
