@@ -21,7 +21,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
     {
         private void btVerification_Click(object sender, HtmlElementEventArgs e)
         {
-            if (AppContext.User.ParentBranchID != null && AppContext.User.ParentBranchID != mm_consignmengBill4D.ParentBranchInfoIDStart)
+            if (AppContext.User.ParentBranchID != null && mm_consignmengBill4D != null && AppContext.User.ParentBranchID != mm_consignmengBill4D.ParentBranchInfoIDStart)
             {
                 MessageLanguage.ShowError("WatbillChild_StarInfo_PBranchInfoIDStart");
                 return;
@@ -96,7 +96,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                     break;
                 case "btForwardingChargesTime":
                     //获取转运费
-                    tem = Convert.ToDecimal(HtmlHelp.getValue(htmlStarInfo.Freight, "value"));
+                    tem = Convert.ToDecimal(string.IsNullOrWhiteSpace(HtmlHelp.getValue(htmlStarInfo.Freight, "value")) ? "0" : HtmlHelp.getValue(htmlStarInfo.Freight, "value"));
                     if (HtmlHelp.getValue(htmlStarInfo.btForwardingChargesTime, "value") == WRITEOFF)
                     {
                         cancel = new FrmCostCancel("转运费", tem);
