@@ -437,6 +437,11 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         /// </summary>
         private void wdBackgroundWorker3_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null)
+            {
+                MessageLanguage.ShowError("FrmStarInfo_Frm_WLFMSJJZSB");
+                return;
+            }
             ConsignmengBill4DAndBool ex = e.Result as ConsignmengBill4DAndBool;
             if (ex.flag == "回单确认")
             {
