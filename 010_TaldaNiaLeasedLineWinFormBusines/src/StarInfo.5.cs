@@ -63,7 +63,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                     // visible only when the fee is above zero.
                     htmlStarInfo.SHShortTMoney.InnerText = HtmlHelp.getValue(htmlStarInfo.txtDrayageFee, "value");
 
-                    if (Convert.ToInt32(params1) > 0 && params1 != "")
+                    if (Convert.ToDecimal(params1) > 0 && params1 != "")
                     {
                         htmlStarInfo.dvSHShortTMoney.Style = "display:block;";
                     }
@@ -104,7 +104,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 htmlStarInfo.PhoneDestinationStation.SetAttribute("disabled", "disabled"); //到站网点联系电话 disabled
                 htmlStarInfo.tRemark.SetAttribute("disabled", "disabled");        //备注 disabled
                 htmlStarInfo.ckbPitchOn.SetAttribute("disabled", "disabled");     //是否甩货
-                int Freight = Convert.ToInt32(string.IsNullOrWhiteSpace(HtmlHelp.getValue(htmlStarInfo.Freight, "value")) ? "0" : HtmlHelp.getValue(htmlStarInfo.Freight, "value"));
+                decimal Freight = Convert.ToDecimal(string.IsNullOrWhiteSpace(HtmlHelp.getValue(htmlStarInfo.Freight, "value")) ? "0" : HtmlHelp.getValue(htmlStarInfo.Freight, "value"));
                 // The amount block only shows when the freight is above zero and the bill is cash
                 // on delivery; otherwise it is emptied and hidden so an earlier bill's figure does
                 // not linger.
