@@ -236,43 +236,43 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                     {
                         columnName="Freight",
                         columnDescription="转运费",
-                        rowValue=htmlStarInfo.Freight.InnerText
+                        rowValue=HtmlHelp.getValue(htmlStarInfo.Freight,"value")
                     },
                     new TaldaNia.LeasedLine.WinForm.Print.PrintEntity()
                     {
                         columnName="Code",
                         columnDescription="转运车辆",
-                        rowValue=htmlStarInfo.Code.InnerText
+                        rowValue=HtmlHelp.getValue(htmlStarInfo.Code,"value")
                     },
                     new TaldaNia.LeasedLine.WinForm.Print.PrintEntity()
                     {
                         columnName="tShipperName",
                         columnDescription="运输方",
-                        rowValue=htmlStarInfo.tShipperName.InnerText
+                        rowValue=HtmlHelp.getValue(htmlStarInfo.tShipperName,"value")
                     },
                     new TaldaNia.LeasedLine.WinForm.Print.PrintEntity()
                     {
                         columnName="DriverName",
                         columnDescription="驾驶员",
-                        rowValue=htmlStarInfo.DriverName.InnerText
+                        rowValue=HtmlHelp.getValue(htmlStarInfo.DriverName,"value")
                     },
                     new TaldaNia.LeasedLine.WinForm.Print.PrintEntity()
                     {
                         columnName="PhoneWithCar",
                         columnDescription="随车电话",
-                        rowValue=htmlStarInfo.PhoneWithCar.InnerText
+                        rowValue=HtmlHelp.getValue(htmlStarInfo.PhoneWithCar,"value")
                     },
                     new TaldaNia.LeasedLine.WinForm.Print.PrintEntity()
                     {
                         columnName="PhoneDestinationStation",
                         columnDescription="目的网点电话",
-                        rowValue=htmlStarInfo.PhoneDestinationStation.InnerText
+                        rowValue=HtmlHelp.getValue(htmlStarInfo.PhoneDestinationStation,"value")
                     },
                     new TaldaNia.LeasedLine.WinForm.Print.PrintEntity()
                     {
                         columnName="tRemark",
                         columnDescription="备注",
-                        rowValue=htmlStarInfo.tRemark.InnerText
+                        rowValue=HtmlHelp.getValue(htmlStarInfo.tRemark,"value")
                     },
                         new TaldaNia.LeasedLine.WinForm.Print.PrintEntity()
                     {
@@ -548,7 +548,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         /// </summary>
         private void selectCar_Blur(object sender, EventArgs e)
         {
-            if (!string.IsNullOrWhiteSpace(HtmlHelp.getValue(htmlStarInfo.selectCar, "value")))
+            if (mm_CarInfoList != null && !string.IsNullOrWhiteSpace(HtmlHelp.getValue(htmlStarInfo.selectCar, "value")))
             {
                 // The match is exact, case-sensitive string equality on CarCode; with duplicate
                 // codes, the first car in list order wins. The page value is read again for each
@@ -586,7 +586,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         /// </summary>
         private void Code_Blur(object sender, EventArgs e)
         {
-            if (!string.IsNullOrWhiteSpace(HtmlHelp.getValue(htmlStarInfo.Code, "value")))
+            if (mm_CarInfoList != null && !string.IsNullOrWhiteSpace(HtmlHelp.getValue(htmlStarInfo.Code, "value")))
             {
                 // Exact, case-sensitive match on CarCode; the first car in list order wins when
                 // codes repeat.
