@@ -198,10 +198,14 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Stowage
         private void btnStowageEnterBound_Click(object sender, EventArgs e)
         {
             int i = wDdgvStowageListEnterBound.RowCount;
+            if (wdBackgroundStowageEnterBoundSave.IsBusy)
+            {
+                return;
+            }
             guidList.Clear();
             for (int l = 0; l < i; l++)
             {
-                if ((Boolean)(wDdgvStowageListEnterBound.Rows[l].Cells["Check"].Value))
+                if (Convert.ToBoolean(wDdgvStowageListEnterBound.Rows[l].Cells["Check"].Value))
                 {
                     // The branch check runs only when the user has a parent branch name. One
                     // checked load arriving at another branch aborts the whole booking and sends
@@ -258,12 +262,12 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Stowage
             var strStartBranchName = this.cboBeginPoint.Text.Trim();//起运网点
             if (!string.IsNullOrEmpty(strStartBranchName))
             {
-                stowageBills = stowageBills.Where(c => c.StartBranchName.Equals(strStartBranchName)).ToList();
+                stowageBills = stowageBills.Where(c => string.Equals(c.StartBranchName, strStartBranchName)).ToList();
             }
             var strEndBranchName = this.cboArrivePoint.Text.Trim();//到达网点
             if (!string.IsNullOrEmpty(strEndBranchName))
             {
-                stowageBills = stowageBills.Where(c => c.EndBranchName.Equals(strEndBranchName)).ToList();
+                stowageBills = stowageBills.Where(c => string.Equals(c.EndBranchName, strEndBranchName)).ToList();
             }
             wDdgvStowageListEnterBound.u_CheckboxHeadNames = new List<string>() { "Check" };
             wDdgvStowageListEnterBound.u_SerialVisual = false;
