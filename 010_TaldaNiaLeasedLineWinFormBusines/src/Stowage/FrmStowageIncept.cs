@@ -89,12 +89,17 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Stowage
         private void btnStowageIncept_Click(object sender, EventArgs e)
         {
             // One out-of-branch row stops the whole receipt, and nothing is sent even if other
-            // ticked rows are valid. Each Check cell is cast straight to bool.
+            // ticked rows are valid. Each Check cell is converted to bool, and an empty cell counts
+            // as unticked.
             int count = wDdgvStowageListIncept.RowCount;
+            if (wdBackgroundStowageInceptSave.IsBusy)
+            {
+                return;
+            }
             guidList.Clear();
             for (int i = 0; i < count; i++)
             {
-                if ((bool)wDdgvStowageListIncept.Rows[i].Cells["Check"].Value)
+                if (Convert.ToBoolean(wDdgvStowageListIncept.Rows[i].Cells["Check"].Value))
                 {
                     // The branch check applies only when the user has a ParentBranchName. An empty
                     // or null name lets every ticked row through.
@@ -140,25 +145,25 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Stowage
             string strPlateNumber = wDtxtPlateNumber.Text.Trim();
             if (!string.IsNullOrEmpty(strPlateNumber))
             {
-                result = result.Where(o => o.PlateNumber.Equals(strPlateNumber)).ToList();
+                result = result.Where(o => o.PlateNumber == strPlateNumber).ToList();
             }
 
             string strDriverName = wDtxtDriver.Text.Trim();
             if (!string.IsNullOrEmpty(strDriverName))
             {
-                result = result.Where(o => o.DriverName.Equals(strDriverName)).ToList();
+                result = result.Where(o => o.DriverName == strDriverName).ToList();
             }
 
             string strStartBranchName = cboBeginPoint.Text.Trim();
             if (!string.IsNullOrEmpty(strStartBranchName))
             {
-                result = result.Where(o => o.StartBranchName.Equals(strStartBranchName)).ToList();
+                result = result.Where(o => o.StartBranchName == strStartBranchName).ToList();
             }
 
             string strEndBranchName = cboArrivePoint.Text.Trim();
             if (!string.IsNullOrEmpty(strEndBranchName))
             {
-                result = result.Where(o => o.EndBranchName.Equals(strEndBranchName)).ToList();
+                result = result.Where(o => o.EndBranchName == strEndBranchName).ToList();
             }
 
 
