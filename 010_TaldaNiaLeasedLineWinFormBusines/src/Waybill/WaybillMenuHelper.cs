@@ -79,9 +79,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill
             #region "传入最后一个的时候"
             if (index == listAll.Count - 1)
             {
-                // With 11 tabs this loop takes indexes 6 to 9, so tpGoodTrack itself is not in the
+                // With 11 tabs this loop takes indexes 7 to 10, so tpGoodTrack itself is in the
                 // result.
-                for (int i = listAll.Count - 1 - 4; i < listAll.Count-1; i++)
+                for (int i = listAll.Count - 4; i < listAll.Count; i++)
                 {
                     list.Add(listAll[i]);
                 }
@@ -91,9 +91,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill
             #region "传入倒数第二个的时候"
             if (index == listAll.Count - 2)
             {
-                // With 11 tabs this loop takes indexes 5 to 8, so the matched tab at index 9 is
-                // not in the result.
-                for (int i = listAll.Count - 2 - 4; i < listAll.Count-2; i++)
+                // With 11 tabs this loop takes indexes 6 to 9, so the matched tab at index 9 is
+                // in the result.
+                for (int i = listAll.Count - 2 - 3; i < listAll.Count-1; i++)
                 {
                     list.Add(listAll[i]);
                 }
