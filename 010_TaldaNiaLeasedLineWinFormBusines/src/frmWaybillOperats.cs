@@ -2058,11 +2058,11 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             // to load.
             if (areaCode.Length == 2)
             {
-                this.change(html.Id, this.htmlEnt.receiverCity, this.htmlEnt.receiverAreacode, this.htmlEnt.rCity, 2, 2);
+                this.change(areaCode.PadRight(6, '0'), this.htmlEnt.receiverCity, this.htmlEnt.receiverAreacode, this.htmlEnt.rCity, 2, 2);
             }
             else if (areaCode.Length == 4)
             {
-                this.change(html.Id, this.htmlEnt.receivercounty, this.htmlEnt.receiverAreacode, this.htmlEnt.rCounty, 3, 2);
+                this.change(areaCode.PadRight(6, '0'), this.htmlEnt.receivercounty, this.htmlEnt.receiverAreacode, this.htmlEnt.rCounty, 3, 2);
             }
         }
 
@@ -2138,11 +2138,11 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             // Province loads cities, city loads counties, and a county needs no further level.
             if (areaCode.Length == 2)
             {
-                this.change(html.Id, this.htmlEnt.shipperCity, this.htmlEnt.shipperAreacode, this.htmlEnt.sCity, 2, 1);
+                this.change(areaCode.PadRight(6, '0'), this.htmlEnt.shipperCity, this.htmlEnt.shipperAreacode, this.htmlEnt.sCity, 2, 1);
             }
             else if (areaCode.Length == 4)
             {
-                this.change(html.Id, this.htmlEnt.shipperCounty, this.htmlEnt.shipperAreacode, this.htmlEnt.sCounty, 3, 1);
+                this.change(areaCode.PadRight(6, '0'), this.htmlEnt.shipperCounty, this.htmlEnt.shipperAreacode, this.htmlEnt.sCounty, 3, 1);
             }
         }
 
