@@ -35,6 +35,10 @@ namespace TaldaNia.LeasedLine.WinForm.ExchangeManage
         private void tabControlList_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Each selection builds a new child form, so a tab keeps no state between visits.
+            for (int i = tabControlList.TabPages[tabControlList.SelectedIndex].Controls.Count - 1; i >= 0; i--)
+            {
+                tabControlList.TabPages[tabControlList.SelectedIndex].Controls[i].Dispose();
+            }
             tabControlList.TabPages[tabControlList.SelectedIndex].Controls.Clear();          
             // Case strings must match the designer's tab Name values; an unmatched name leaves the
             // page empty.
