@@ -98,13 +98,15 @@ namespace TaldaNia.LeasedLine.WinForm.ExchangeManage
 
                 var xml = iExchangeBll.ProxySendRequest(arg);
 
-                // Any early return here, or an empty code list, leaves e.Result null. The
+                // Any early return here leaves e.Result null; an empty code list gives an empty list. The
                 // completion handler reports null as a network error.
                 if (xml == null) return;
 
                 UniversalExchangeCodes result = XmlSerializer.Deserialize<UniversalExchangeCodes>(xml);
 
                 if (result == null) return;
+
+                e.Result = new List<ExchangeCorpEntity>();
 
                 if (result._Body.LogisticsExchangeCode != null)
                 {
