@@ -713,7 +713,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             // message, not queued.
             if (!wdbwVerifications.IsBusy)
             {
-                wdbwVerifications.RunWorkerAsync(list);
+                wdbwVerifications.RunWorkerAsync(new KeyValuePair<VerificationTypes, List<VerificationCondition>>(clientSearchArag.VerificationTypes, list));
             }
             else
             {
@@ -728,13 +728,14 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
         /// <param name="e"></param>
         private void wdbwVerifications_DoWork(object sender, DoWorkEventArgs e)
         {
-            List<VerificationCondition> list = e.Argument as List<VerificationCondition>;
+            KeyValuePair<VerificationTypes, List<VerificationCondition>> arg = (KeyValuePair<VerificationTypes, List<VerificationCondition>>)e.Argument;
+            List<VerificationCondition> list = arg.Value;
             try
             {
-                // The payment kind is read from clientSearchArag when the worker runs; it is not
-                // carried in the list. It must still be the kind the list was built for, because
-                // it picks which charge-off call receives the rows.
-                switch (clientSearchArag.VerificationTypes)  //运费核销类型
+                // The payment kind is passed in with the list when the worker starts, so it is
+                // the kind the list was built for. It picks which charge-off call receives the
+                // rows.
+                switch (arg.Key)  //运费核销类型
                 {
                     case VerificationTypes.收现付:
                         e.Result = consignmentBillsChargeOffBll.CashPayChargeOff(list);
