@@ -129,6 +129,20 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             }
         }
 
+        /// <summary>
+        /// Disposes the forms embedded on earlier visits, which the tab change has already taken
+        /// off their page, and returns null so that the event is left with no subscriber.
+        /// </summary>
+        private static OnChangedSelectBranch DisposeSubscribers(OnChangedSelectBranch subscribers)
+        {
+            foreach (Delegate handler in subscribers.GetInvocationList())
+            {
+                Form oldForm = handler.Target as Form;
+                if (oldForm != null) oldForm.Dispose();
+            }
+            return null;
+        }
+
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
             // No page is left when permissions removed every tab, and SelectedTab would then be
@@ -142,7 +156,10 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             // Drops the form embedded on the previous visit, so each visit shows a freshly created
             // one.
             tabFinancialManagement.TabPages[tabFinancialManagement.SelectedIndex].Controls.Clear();
-            ChangeSelect();
+            if (listBranchInfo != null)
+            {
+                ChangeSelect();
+            }
             // Pages are matched by Name, so a page renamed in the designer falls through to
             // default without any error.
             switch (tabFinancialManagement.SelectedTab.Name)
@@ -155,7 +172,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
                     FrmExpenditureManagementList frmExpenditureManagementList = new FrmExpenditureManagementList();
                     if (onExpenditureManagementList != null)
                     {
-                        onExpenditureManagementList -= new OnChangedSelectBranch(frmExpenditureManagementList.SetSelectBranchExpenditure);
+                        onExpenditureManagementList = DisposeSubscribers(onExpenditureManagementList);
                     }
                     onExpenditureManagementList += new OnChangedSelectBranch(frmExpenditureManagementList.SetSelectBranchExpenditure);
                     frmExpenditureManagementList.TopLevel = false;
@@ -176,7 +193,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
                     FrmIncomeManagementList frmIncomeManagementList = new FrmIncomeManagementList();
                     if (onIncomeManagementListChangedSelectBranch != null)
                     {
-                        onIncomeManagementListChangedSelectBranch -= new OnChangedSelectBranch(frmIncomeManagementList.SetSelectBranchIncome);
+                        onIncomeManagementListChangedSelectBranch = DisposeSubscribers(onIncomeManagementListChangedSelectBranch);
                     }
                     onIncomeManagementListChangedSelectBranch += new OnChangedSelectBranch(frmIncomeManagementList.SetSelectBranchIncome);
                     frmIncomeManagementList.TopLevel = false;
@@ -198,7 +215,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
                     FrmOtherJieZhi frmOtherJieZhi = new FrmOtherJieZhi();
                     if (onOtherJieZhiChangedSelectBranch != null)
                     {
-                        onOtherJieZhiChangedSelectBranch -= new OnChangedSelectBranch(frmOtherJieZhi.SetSelectBranchOtherJieZhi);
+                        onOtherJieZhiChangedSelectBranch = DisposeSubscribers(onOtherJieZhiChangedSelectBranch);
                     }
                     onOtherJieZhiChangedSelectBranch += new OnChangedSelectBranch(frmOtherJieZhi.SetSelectBranchOtherJieZhi);
                     frmOtherJieZhi.TopLevel = false;
@@ -226,7 +243,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                     if (onAcceptFreightChangedSelectBranch != null)
                     {
-                        onAcceptFreightChangedSelectBranch -= new OnChangedSelectBranch(frmAcceptFreight.SetSelectBranch);
+                        onAcceptFreightChangedSelectBranch = DisposeSubscribers(onAcceptFreightChangedSelectBranch);
                     }
                     onAcceptFreightChangedSelectBranch += new OnChangedSelectBranch(frmAcceptFreight.SetSelectBranch);
                     frmAcceptFreight.TopLevel = false;
@@ -248,7 +265,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
                     FrmTransportationCancelAfterVerification frmTransportationCancelAfterVerification = new FrmTransportationCancelAfterVerification();
                     if (onTransportationCancelAfterVerificationChangedSelectBranch != null)
                     {
-                        onTransportationCancelAfterVerificationChangedSelectBranch -= new OnChangedSelectBranch(frmTransportationCancelAfterVerification.SetSelectBranch);
+                        onTransportationCancelAfterVerificationChangedSelectBranch = DisposeSubscribers(onTransportationCancelAfterVerificationChangedSelectBranch);
                     }
                     onTransportationCancelAfterVerificationChangedSelectBranch += new OnChangedSelectBranch(frmTransportationCancelAfterVerification.SetSelectBranch);
                     frmTransportationCancelAfterVerification.TopLevel = false;
@@ -288,7 +305,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                     if (onAcceptFreightChangedSelectBranch != null)
                     {
-                        onAcceptFreightChangedSelectBranch -= new OnChangedSelectBranch(frmAcceptFreight.SetSelectBranch);
+                        onAcceptFreightChangedSelectBranch = DisposeSubscribers(onAcceptFreightChangedSelectBranch);
                     }
                     onAcceptFreightChangedSelectBranch += new OnChangedSelectBranch(frmAcceptFreight.SetSelectBranch);
                     frmAcceptFreight.TopLevel = false;
@@ -307,7 +324,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                     if (onPayShortBargeFeeChangedSelectBranch != null)
                     {
-                        onPayShortBargeFeeChangedSelectBranch -= new OnChangedSelectBranch(frmPayShortBargeFee.SetSelectBranch);
+                        onPayShortBargeFeeChangedSelectBranch = DisposeSubscribers(onPayShortBargeFeeChangedSelectBranch);
                     }
                     onPayShortBargeFeeChangedSelectBranch += new OnChangedSelectBranch(frmPayShortBargeFee.SetSelectBranch);
                     frmPayShortBargeFee.TopLevel = false;
@@ -325,7 +342,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                     if (onPayRebatesChangedSelectBranch != null)
                     {
-                        onPayRebatesChangedSelectBranch -= new OnChangedSelectBranch(frmPayRebates.SetSelectBranch);
+                        onPayRebatesChangedSelectBranch = DisposeSubscribers(onPayRebatesChangedSelectBranch);
                     }
                     onPayRebatesChangedSelectBranch += new OnChangedSelectBranch(frmPayRebates.SetSelectBranch);
                     frmPayRebates.TopLevel = false;
@@ -341,7 +358,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                     if (onPayReliveryFeeChangedSelectBranch != null)
                     {
-                        onPayReliveryFeeChangedSelectBranch -= new OnChangedSelectBranch(frmPayReliveryFee.SetSelectBranch);
+                        onPayReliveryFeeChangedSelectBranch = DisposeSubscribers(onPayReliveryFeeChangedSelectBranch);
                     }
                     onPayReliveryFeeChangedSelectBranch += new OnChangedSelectBranch(frmPayReliveryFee.SetSelectBranch);
                     frmPayReliveryFee.TopLevel = false;
@@ -357,7 +374,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                     if (onActingMatFeeChangedSelectBranch != null)
                     {
-                        onActingMatFeeChangedSelectBranch -= new OnChangedSelectBranch(frmActingMatFee.SetSelectBranch);
+                        onActingMatFeeChangedSelectBranch = DisposeSubscribers(onActingMatFeeChangedSelectBranch);
                     }
                     onActingMatFeeChangedSelectBranch += new OnChangedSelectBranch(frmActingMatFee.SetSelectBranch);
                     frmActingMatFee.TopLevel = false;
@@ -373,7 +390,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                     if (onCollectionOnDeliveryChangedSelectBranch != null)
                     {
-                        onCollectionOnDeliveryChangedSelectBranch -= new OnChangedSelectBranch(frmCollectionOnDelivery.SetSelectBranch);
+                        onCollectionOnDeliveryChangedSelectBranch = DisposeSubscribers(onCollectionOnDeliveryChangedSelectBranch);
                     }
                     onCollectionOnDeliveryChangedSelectBranch += new OnChangedSelectBranch(frmCollectionOnDelivery.SetSelectBranch);
                     frmCollectionOnDelivery.TopLevel = false;
@@ -389,7 +406,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                     if (onIntoWarehouseFeesChangedSelectBranch != null)
                     {
-                        onIntoWarehouseFeesChangedSelectBranch -= new OnChangedSelectBranch(frmIntoWarehouseFees.SetSelectBranch);
+                        onIntoWarehouseFeesChangedSelectBranch = DisposeSubscribers(onIntoWarehouseFeesChangedSelectBranch);
                     }
                     onIntoWarehouseFeesChangedSelectBranch += new OnChangedSelectBranch(frmIntoWarehouseFees.SetSelectBranch);
                     frmIntoWarehouseFees.TopLevel = false;
