@@ -50,7 +50,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
         {
             AsynchronousProcess(AsyncFlag.OnLoadRecharge);
             // The balance is fetched on the UI thread right after the background load starts. It
-            // is not covered by the DoWork catch, so a failing call is not caught here.
+            // is not covered by the DoWork catch, so GetUserCount handles a failing call itself.
             GetUserCount();
         }
 
@@ -394,8 +394,21 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
         /// </summary>
         public void GetUserCount()
         {
-            // Same N2 format as the grids, for example a balance of 1234.5 shows as "1,234.50".
-            txtCurrentBalance.Text = (string.Format("{0:N2}", usercountproxies.GetUserAccountByCorporationID(WinForm.Business.AppContext.User.CorporationID).Balance));
+            try
+            {
+                var account = usercountproxies.GetUserAccountByCorporationID(WinForm.Business.AppContext.User.CorporationID);
+                if (account == null)
+                {
+                    MessageLanguage.ShowNetworkError();
+                    return;
+                }
+                // Same N2 format as the grids, for example a balance of 1234.5 shows as "1,234.50".
+                txtCurrentBalance.Text = (string.Format("{0:N2}", account.Balance));
+            }
+            catch (Exception)
+            {
+                MessageLanguage.ShowNetworkError();
+            }
         }
 
         private void dgvAccountRechargingRecord_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
