@@ -346,6 +346,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             // Rebuilds the station list for the new parent and turns events back on, so later
             // station picks reach the report.
             RefreshCboStationName(true);
+            cboStationName_SelectedIndexChanged(cboStationName, EventArgs.Empty);
         }
         #endregion
 
