@@ -72,6 +72,11 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
         private void wdBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null)
+            {
+                MessageLanguage.ShowNetworkError();
+                return;
+            }
             if (e.Result == null)
             {
                 MessageLanguage.ShowWorkerIsBusy();
