@@ -61,6 +61,10 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
         /// 托运查询参数实例
         /// </summary>
         ClientSearchArag clientSearchArag = new ClientSearchArag();
+        /// <summary>
+        /// 提交核销时的核销类型
+        /// </summary>
+        VerificationTypes submittedVerificationTypes;
         public FrmPayRebates()
         {
             InitializeComponent();
@@ -491,6 +495,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
                 {
                     // The list is sent only if no verification is still running. Otherwise it is
                     // discarded and the user must submit again.
+                    this.submittedVerificationTypes = this.clientSearchArag.VerificationTypes;
                     this.wdbwVerifications.RunWorkerAsync(listVerificationCondition);
                 }
                 else
@@ -506,9 +511,9 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             List<VerificationCondition> listVerificationCondition = e.Argument as List<VerificationCondition>;
             try
             {
-                // VerificationTypes is read when the worker runs, not when the list was built. The
-                // service method therefore follows whichever type button is active at that moment.
-                switch (this.clientSearchArag.VerificationTypes)
+                // VerificationTypes is the one captured when the list was built. The service method
+                // therefore follows the type button that was active at submission.
+                switch (this.submittedVerificationTypes)
                 {
                     case VerificationTypes.付现付:
                         e.Result = this.consignmentBillsChargeOffBll.KickbackCashPaymentChargeOff(listVerificationCondition);
