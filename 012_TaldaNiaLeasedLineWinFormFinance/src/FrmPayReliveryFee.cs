@@ -491,8 +491,8 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
                             vc.Unreconciliated = CostConfirmStates.Confirmed;
                             break;
                         case CostConfirmStates.UnConfirmed:
-                            vc.CobranchInfoID = dgvPayReliveryFee["BranchInfoIDEnd", dr.Index].Value == null ? new Guid() : (Guid)dgvPayReliveryFee["ParentBranchInfoIDEnd", dr.Index].Value;
-                            vc.CobranchInfoName = dgvPayReliveryFee["BranchInfoNameEnd", dr.Index].Value == null ? null : (string)dgvPayReliveryFee["ParentBranchInfoNameEnd", dr.Index].Value;
+                            vc.CobranchInfoID = dgvPayReliveryFee["BranchInfoIDEnd", dr.Index].Value == null ? new Guid() : (Guid)dgvPayReliveryFee["BranchInfoIDEnd", dr.Index].Value;
+                            vc.CobranchInfoName = dgvPayReliveryFee["BranchInfoNameEnd", dr.Index].Value == null ? null : (string)dgvPayReliveryFee["BranchInfoNameEnd", dr.Index].Value;
                             vc.ParentCobranchInfoID = dgvPayReliveryFee["ParentBranchInfoIDEnd", dr.Index].Value == null ? new Guid() : (Guid)dgvPayReliveryFee["ParentBranchInfoIDEnd", dr.Index].Value;
                             vc.ParentCobranchInfoName = dgvPayReliveryFee["ParentBranchInfoNameEnd", dr.Index].Value == null ? null : (string)dgvPayReliveryFee["ParentBranchInfoNameEnd", dr.Index].Value;
                             vc.Unreconciliated = CostConfirmStates.UnConfirmed;
