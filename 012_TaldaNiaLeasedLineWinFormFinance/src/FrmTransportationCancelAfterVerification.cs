@@ -149,6 +149,8 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             else
             {
                 txtWebsite.Text = null;
+                clientSearchArag.ClientParentBranchInfoID = Guid.Empty;
+                ClientSearch();
             }
         }
 
