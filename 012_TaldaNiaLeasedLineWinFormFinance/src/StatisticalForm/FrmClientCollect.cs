@@ -66,6 +66,11 @@ namespace TaldaNia.LeasedLine.WinForm.Finance.StatisticalForm
 
         private void wdBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null)
+            {
+                MessageLanguage.ShowNetworkError();
+                return;
+            }
             if (e.Result == null)
             {
                 MessageLanguage.ShowWorkerIsBusy();
