@@ -175,6 +175,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance.StatisticalForm
         {
             ComboBox parentCbo = GetComboBoxByStation(curForm);
 
+            parentCbo.Items.Clear();
             foreach (object obj in curComboBox.Items)
             {
                 parentCbo.Items.Add(obj);
