@@ -51,7 +51,7 @@ namespace TaldaNia.LeasedLine.WinForm.Help
 
             Form form = null;
 
-            foreach (var item in formContainer.Keys)
+            foreach (var item in new List<string>(formContainer.Keys))
             {
                 if (item == formName)
                 {
