@@ -273,15 +273,23 @@ namespace TaldaNia.LeasedLine.WinForm.Help
                     // fetched from the service one module at a time, before the background save
                     // starts.
                     IList<RoleRight> roleRight = new List<RoleRight>();
-                    IList<ModuleInfos> mList = RightMetawcfService.GetModuleInfos();
-                    IList<RightMeta> pList;
-                    foreach (ModuleInfos item in mList)
+                    try
                     {
-                        pList = WCFServiceProxies.Build<IRightMetaBll>().GetRightMetasByModuleID(item.ID);
-                        foreach (RightMeta item2 in pList)
+                        IList<ModuleInfos> mList = RightMetawcfService.GetModuleInfos();
+                        IList<RightMeta> pList;
+                        foreach (ModuleInfos item in mList)
                         {
-                            roleRight.Add(new RoleRight() { RightID = item2.ID });
+                            pList = WCFServiceProxies.Build<IRightMetaBll>().GetRightMetasByModuleID(item.ID);
+                            foreach (RightMeta item2 in pList)
+                            {
+                                roleRight.Add(new RoleRight() { RightID = item2.ID });
+                            }
                         }
+                    }
+                    catch (Exception)
+                    {
+                        MessageLanguage.ShowNetworkError();
+                        return;
                     }
 
                     role.RoleRights = roleRight;
