@@ -43,9 +43,6 @@ namespace TaldaNia.LeasedLine.WinForm.OtherTools
             {
                 cboCountry.SelectedIndex = 0;
             }
-            // The DoWork handlers read and rebind the combo boxes on a worker thread. This turns
-            // off the check that would otherwise throw for that cross-thread access.
-            Control.CheckForIllegalCrossThreadCalls = false;
             if (!this.wdBackgroundWorker1.IsBusy)
             {
                 this.wdBackgroundWorker1.RunWorkerAsync();
@@ -153,8 +150,11 @@ namespace TaldaNia.LeasedLine.WinForm.OtherTools
             {
                 return;
             }
-            combox.DisplayMember = "Name";
-            combox.ValueMember = "Code";
+            combox.Invoke(new MethodInvoker(() =>
+            {
+                combox.DisplayMember = "Name";
+                combox.ValueMember = "Code";
+            }));
             List<RegionInfo> regionList = new List<RegionInfo>();
             // Below level 1, an empty parent code binds only the placeholder and skips the service
             // call.
@@ -171,7 +171,7 @@ namespace TaldaNia.LeasedLine.WinForm.OtherTools
             });
             // Setting DataSource raises SelectedValueChanged, which starts the next level's
             // worker. Binding provinces therefore cascades into cities and then districts.
-            combox.DataSource = regionList;
+            combox.Invoke(new MethodInvoker(() => combox.DataSource = regionList));
         }
 
         private List<RegionInfo> GetRegion(string regionCode, int level)
@@ -237,19 +237,19 @@ namespace TaldaNia.LeasedLine.WinForm.OtherTools
         /// </summary>
         private void wdBackgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
         {
-            BindRegion(cboCity, cboProvince.SelectedValue.ToString(), 2);
+            BindRegion(cboCity, (string)cboProvince.Invoke(new Func<string>(() => cboProvince.SelectedValue.ToString())), 2);
         }
 
         private void wdBackgroundWorker3_DoWork(object sender, DoWorkEventArgs e)
         {
-            BindRegion(cboCountry, cboCity.SelectedValue.ToString(), 3);
+            BindRegion(cboCountry, (string)cboCity.Invoke(new Func<string>(() => cboCity.SelectedValue.ToString())), 3);
         }
 
         private void wdBackgroundWorker4_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
-                e.Result = GetRegion(cboCountry.SelectedValue.ToString(), 4);
+                e.Result = GetRegion((string)cboCountry.Invoke(new Func<string>(() => cboCountry.SelectedValue.ToString())), 4);
             }
             catch (Exception)
             {
