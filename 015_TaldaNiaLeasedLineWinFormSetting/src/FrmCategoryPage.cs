@@ -35,7 +35,10 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
                 logionCategoryPage = Regex.Replace(logionCategoryPage, "token=(\\w*)", "token=" + AppContext.ExchangePassWord, RegexOptions.IgnoreCase);
             }
             this.m_uri = new Uri(logionCategoryPage);
-            this.webBrowser1.Document.Window.Error += new HtmlElementErrorEventHandler(this.Window_Error);
+            if (this.webBrowser1.Document != null)
+            {
+                this.webBrowser1.Document.Window.Error += new HtmlElementErrorEventHandler(this.Window_Error);
+            }
             if (!this.wdBackgroundWorker1.IsBusy)
             {
                 this.wdBackgroundWorker1.RunWorkerAsync();
@@ -92,7 +95,9 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
 
         private void wdBackgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.webBrowser1.Url = this.m_uri;
+            this.Invoke((MethodInvoker) delegate {
+                this.webBrowser1.Url = this.m_uri;
+            });
             this.autoEvent.WaitOne();
         }
 
@@ -102,6 +107,11 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
 
         private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
+            if (this.webBrowser1.Document != null)
+            {
+                this.webBrowser1.Document.Window.Error -= new HtmlElementErrorEventHandler(this.Window_Error);
+                this.webBrowser1.Document.Window.Error += new HtmlElementErrorEventHandler(this.Window_Error);
+            }
             if ((e.Url != null) && (e.Url.AbsoluteUri != "about:blank"))
             {
                 this.autoEvent.Set();
