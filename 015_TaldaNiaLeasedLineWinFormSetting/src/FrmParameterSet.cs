@@ -253,12 +253,12 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
                 // keep exactly this order and count. A shorter list throws here; the catch sets
                 // Result to null, and the user sees a network error.
                 ret = paraSet.AddParaSet(paraSetlist[0]);
-                ret += paraSet.AddParaSet(paraSetlist[1]);
-                ret += paraSet.AddParaSet(paraSetlist[2]);
-                ret += paraSet.AddParaSet(paraSetlist[3]);
-                ret += paraSet.AddParaSet(paraSetlist[4]);
-                ret += paraSet.AddParaSet(paraSetlist[5]);
-                ret += paraSet.AddParaSet(paraSetlist[6]);
+                ret = Math.Min(ret, paraSet.AddParaSet(paraSetlist[1]));
+                ret = Math.Min(ret, paraSet.AddParaSet(paraSetlist[2]));
+                ret = Math.Min(ret, paraSet.AddParaSet(paraSetlist[3]));
+                ret = Math.Min(ret, paraSet.AddParaSet(paraSetlist[4]));
+                ret = Math.Min(ret, paraSet.AddParaSet(paraSetlist[5]));
+                ret = Math.Min(ret, paraSet.AddParaSet(paraSetlist[6]));
                 // m_StowagePringIndexType was set on the UI thread in SaveData before
                 // RunWorkerAsync, so this worker reads the value chosen at save time.
                 paraSet.AddPrintPageChoose(new PrintPageChoose
@@ -290,10 +290,9 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
             else
             {
                 int ret = Convert.ToInt32(e.Result);
-                // ret is the sum of the seven AddParaSet results, and AddPrintPageChoose is not
-                // counted. Success is reported once the sum reaches 5. For example, if each call
-                // returns 1, ret is 7.
-                if (ret >= 5)
+                // ret is the smallest of the seven AddParaSet results, and AddPrintPageChoose is not
+                // counted. Success is reported only when every call returned a positive value.
+                if (ret > 0)
                 {
                     MessageLanguage.ShowSuccess("Setting_FrmParameterSet_SavaTrue");
                     // The form closes only after a confirmed save, so on failure the user can
