@@ -294,6 +294,7 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
             if (e.Result == null)
             {
                 // No message is shown, and flow keeps its current values.
+                copyToTemp();
                 return;
             }
 
@@ -587,7 +588,7 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
                         str = " 网点待收货 ";
                         str2.Append("网点收货确认，");
                         //启始站确认
-                        picQiShiZhanButton.Image = Resources.img_A_09;
+                        this.Invoke((MethodInvoker)delegate { picQiShiZhanButton.Image = Resources.img_A_09; });
                         // The blocked step is switched back on in flow and on its button, so the
                         // form shows it as on and a later save keeps it on.
                         flow["StationConfirm"] = true;
@@ -603,7 +604,7 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
                         str = " 托运单确认收货或到站 ";
                         str2.Append("托运单入库，");
                         //托运单入库
-                        picTuoYunRuKuButton.Image = Resources.tuoyun1;
+                        this.Invoke((MethodInvoker)delegate { picTuoYunRuKuButton.Image = Resources.tuoyun1; });
                         flow["ConsignmentStorage"] = true;
 
                         nothing = false;
@@ -619,7 +620,7 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
                         str = " 配载单" + TaldaNia.LeasedLine.Ent.EnumHelp.GetDescription(StowageBillStates.AlreadyOut) + " ";
                         str2.Append("配载单出库，");
                         //配单出库
-                        picPeiDanButton.Image = Resources.peidan1;
+                        this.Invoke((MethodInvoker)delegate { picPeiDanButton.Image = Resources.peidan1; });
                         flow["StowageLibrary"] = true;
                         nothing = false;
                     }
@@ -633,7 +634,7 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
                         str = " 配载单" + TaldaNia.LeasedLine.Ent.EnumHelp.GetDescription(StowageBillStates.AlreadyStorage) + " ";
                         str2.Append("配载入库，");
                         //配载入库
-                        picPeiZaiRuKuButton.Image = Resources.peiru1;
+                        this.Invoke((MethodInvoker)delegate { picPeiZaiRuKuButton.Image = Resources.peiru1; });
                         flow["StowageStorage"] = true;
                         nothing = false;
                     }
@@ -658,7 +659,7 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
                             str = " 中转单" + TaldaNia.LeasedLine.Ent.EnumHelp.GetDescription(Sendgoods.ThelibraryStatus.DeliveryLibrary) + " ";
                             str2.Append("派送出库，");
                             //派送出库
-                            picPaiSongChuKuButton.Image = Resources.img_A_05;
+                            this.Invoke((MethodInvoker)delegate { picPaiSongChuKuButton.Image = Resources.img_A_05; });
                             flow["TransitLibrary"] = true;
                             flow["DeliveryLibrary"] = true;
                             flow["MentionedLibrary"] = true;
@@ -682,7 +683,7 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
                                 str = " 送货单" + TaldaNia.LeasedLine.Ent.EnumHelp.GetDescription(Sendgoods.ThelibraryStatus.DeliveryLibrary) + " ";
                                 str2.Append("派送出库，");
                                 //派送出库
-                                picPaiSongChuKuButton.Image = Resources.img_A_05;
+                                this.Invoke((MethodInvoker)delegate { picPaiSongChuKuButton.Image = Resources.img_A_05; });
                                 flow["TransitLibrary"] = true;
                                 flow["DeliveryLibrary"] = true;
                                 flow["MentionedLibrary"] = true;
@@ -706,7 +707,7 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
                                 str = " 自提单" + TaldaNia.LeasedLine.Ent.EnumHelp.GetDescription(Sendgoods.ThelibraryStatus.DeliveryLibrary) + " ";
                                 str2.Append("派送出库，");
                                 //派送出库
-                                picPaiSongChuKuButton.Image = Resources.img_A_05;
+                                this.Invoke((MethodInvoker)delegate { picPaiSongChuKuButton.Image = Resources.img_A_05; });
                                 flow["TransitLibrary"] = true;
                                 flow["DeliveryLibrary"] = true;
                                 flow["MentionedLibrary"] = true;
@@ -720,11 +721,17 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
             catch (Exception ex)
             {
                 LoggingService.Error("判断流程时发生异常，异常原因：" + ex.Message, ex);
+                e.Result = -100;
             }
         }
 
         private void bgWorkerCanDo_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Result != null)
+            {
+                MessageLanguage.ShowNetworkError();
+                return;
+            }
             // When any step was blocked, saveProcess is not called, and the steps switched back on
             // stay on in flow.
             if (!nothing)
