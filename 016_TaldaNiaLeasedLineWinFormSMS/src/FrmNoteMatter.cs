@@ -344,7 +344,21 @@ namespace TaldaNia.LeasedLine.WinForm.SMS
                 return;
             }
             MessageLanguage.ShowSuccess("SMS_FrmNoteMatter_DeleteTrue");
-            DataViewBind(KeyId);
+            if (KeyId == 0)
+            {
+                DataViewBind(-1);
+            }
+            else if (KeyId == -2)
+            {
+                if (!wdBackgroundWorkerSearch.IsBusy)
+                {
+                    wdBackgroundWorkerSearch.RunWorkerAsync(PublicFunction.FilterKeyWord(txtMatter.Text.Trim()));
+                }
+            }
+            else
+            {
+                DataViewBind(KeyId);
+            }
         }
 
         private void wD_dgvMatter_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
