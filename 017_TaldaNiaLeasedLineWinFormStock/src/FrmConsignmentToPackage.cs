@@ -901,6 +901,8 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
 
         private void dgv2_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
             string columnName = dgv2.Columns[e.ColumnIndex].Name;
             if (columnName == "Print")
             {
@@ -989,6 +991,8 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
 
         private void dgv1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0)
+                return;
             string columnName = dgv1.Columns[e.ColumnIndex].Name;
         }
 
