@@ -204,7 +204,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
         {
             // A null Result shows a generic error and skips the follow-up step for either
             // operation.
-            if (e.Result == null)
+            if (e.Cancelled || e.Error != null || e.Result == null)
             {
                 MessageBox.Show("发生异常！", "提示");
                 return;
@@ -315,14 +315,14 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
                     dr["运输合同号"] = stowagebill.No;
                     dr["物流公司名称"] = AppContext.User.CorporationName;
                     dr["托运单号"] = packages[i].ConsignmentBillSN;
-                    // Branch, date, vehicle and driver are read from the grid's selected row,
-                    // while the contract number comes from the checked bill.
-                    dr["起运网点"] = dgvstowagerelease.SelectedRows[0].Cells["StartBranchName"].Value.ToString();
-                    dr["到达网点"] = dgvstowagerelease.SelectedRows[0].Cells["EndBranchName"].Value.ToString();
-                    dr["配载日期"] = dgvstowagerelease.SelectedRows[0].Cells["StartTime"].Value.ToString();
-                    dr["车牌号"] = dgvstowagerelease.SelectedRows[0].Cells["PlateNumber"].Value.ToString();
-                    dr["驾驶员"] = dgvstowagerelease.SelectedRows[0].Cells["DriverName"].Value.ToString();
-                    dr["随车电话"] = dgvstowagerelease.SelectedRows[0].Cells["CarPhone"].Value.ToString();
+                    // Branch, date, vehicle and driver are read from the checked bill, as is the
+                    // contract number.
+                    dr["起运网点"] = Convert.ToString(stowagebill.StartBranchName);
+                    dr["到达网点"] = Convert.ToString(stowagebill.EndBranchName);
+                    dr["配载日期"] = Convert.ToString(stowagebill.StartTime);
+                    dr["车牌号"] = Convert.ToString(stowagebill.PlateNumber);
+                    dr["驾驶员"] = Convert.ToString(stowagebill.DriverName);
+                    dr["随车电话"] = Convert.ToString(stowagebill.CarPhone);
                     dr["货名"] = packages[i].Name;
                     dr["包条码"] = packages[i].SN;
                     dr["件数"] = packages[i].Amount;
