@@ -169,7 +169,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
         {
             // A null result is shown as a network error and returns early, so neither the
             // drop-down binding nor the reload runs.
-            if (e.Result == null)
+            if (e.Cancelled || e.Error != null || e.Result == null)
             {
                 MessageLanguage.ShowNetworkError();
                 return;
@@ -586,7 +586,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
                 {
                     printpackagemodel print = new printpackagemodel();
                     print.companyname = AppContext.User.CorporationName;
-                    print.ordernumber = this.gdv_transit.SelectedRows[0].Cells["TransitID"].Value.ToString();
+                    print.ordernumber = Convert.ToString(source.First().TransitID);
                     print.Name = packages[i].Name;
                     print.Code = packages[i].SN;
                     IList<PackageGood> goods = iconsignmentbll.GetPackagesGoodsByPackageID(packages[i].ID);
