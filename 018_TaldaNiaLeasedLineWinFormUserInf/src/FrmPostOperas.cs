@@ -77,17 +77,25 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                 rolem.RealName = AppContext.User.EmployeeName;
                 // A new post is granted every right of every module, one lookup per module.
                 IList<RoleRight> rolerights = new List<RoleRight>();
-                IList<ModuleInfos> MOduleInfoList = RightMetawcfService.GetModuleInfos();
-                foreach (ModuleInfos item in MOduleInfoList)
+                try
                 {
-                    IList<RightMeta> actionlist = WCFServiceProxies.Build<IRightMetaBll>().GetRightMetasByModuleID(item.ID);
-                    foreach (RightMeta act in actionlist)
+                    IList<ModuleInfos> MOduleInfoList = RightMetawcfService.GetModuleInfos();
+                    foreach (ModuleInfos item in MOduleInfoList)
                     {
-                        rolerights.Add (  new RoleRight()
+                        IList<RightMeta> actionlist = WCFServiceProxies.Build<IRightMetaBll>().GetRightMetasByModuleID(item.ID);
+                        foreach (RightMeta act in actionlist)
                         {
-                            RightID = act.ID    
-                        });
+                            rolerights.Add (  new RoleRight()
+                            {
+                                RightID = act.ID    
+                            });
+                        }
                     }
+                }
+                catch (Exception)
+                {
+                    MessageLanguage.ShowNetworkError();
+                    return;
                 }
 
                 rolem.RoleRights = rolerights;
@@ -151,7 +159,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
 
         private void wdBackgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null || !(e.Result is Role))
             {
                 MessageBox.Show("操作出现异常！", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -191,6 +199,12 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
             // The service reports 1 for success, which closes the dialog with OK, -2 for a
             // duplicate post name and 0 for failure; the dialog stays open on both errors, and any
             // other value shows nothing.
+            if (e.Cancelled || e.Error != null)
+            {
+                MessageBox.Show("操作异常！", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             int result = (int)e.Result;
 
             if (result == 1)
