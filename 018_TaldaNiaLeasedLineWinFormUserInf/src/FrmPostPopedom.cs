@@ -68,7 +68,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
 
         private void wdBackgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
                 MessageBox.Show("操作出现异常！", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -180,7 +180,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
 
         private void wdBackgroundWorker3_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
                 MessageBox.Show("操作出现异常！", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -581,6 +581,14 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
             if (cboPostName.SelectedValue != null && cboPostName.SelectedValue.ToString() == cboguidstr.ToString())
             {
 
+                return;
+            }
+            if (wdBackgroundWorker2.IsBusy)
+            {
+                MessageBox.Show("操作繁忙！", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                cboPostName.SelectedIndexChanged -= cboPostName_SelectedIndexChanged;
+                cboPostName.SelectedValue = cboguidstr;
+                cboPostName.SelectedIndexChanged += cboPostName_SelectedIndexChanged;
                 return;
             }
             List<Guid>  guidlist = new List<Guid>();
