@@ -487,6 +487,14 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                 return;
             }
             chkAll.Checked = false;
+            if (wdBackgroundWorker3.IsBusy)
+            {
+                MessageBox.Show("操作繁忙！", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                cboUserName.SelectedIndexChanged -= new EventHandler(cboUserName_SelectedIndexChanged);
+                cboUserName.SelectedValue = cboguidstr;
+                cboUserName.SelectedIndexChanged += new EventHandler(cboUserName_SelectedIndexChanged);
+                return;
+            }
             List<Guid> list = new List<Guid>();
             // Except catches removed rights and the count catches added ones. For example, loaded
             // {A,B} and now {A,C}: both counts are 2, but Except gives {B}, so it counts as
@@ -548,7 +556,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
 
         private void wdBackgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
                 MessageBox.Show("操作出现异常！", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -595,7 +603,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
 
         private void wdBackgroundWorker2_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
                 MessageBox.Show("操作出现异常！", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -637,7 +645,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
 
         private void wdBackgroundWorker3_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
                 MessageBox.Show("操作出现异常！", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
