@@ -391,7 +391,6 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             if (tempId.Length == 1 || tempId.Length == 3)
             {
                 tempId = tempId + "0";
-                tempElement.Id = tempElement.Id + "0";
             }
 
             if (tempId.Length == 2)
@@ -469,7 +468,6 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             if (tempId.Length == 1 || tempId.Length == 3)
             {
                 tempId = tempId + "0";
-                tempElement.Id = tempElement.Id + "0";
             }
 
             if (tempId.Length == 2)
