@@ -266,7 +266,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage.Stowage
             {
                 // The filter compares trimmed branch names with the combo text, the same key used
                 // to build the combo items.
-                a = listStowageBillContract.Where(g => g.StartBranchName.Trim() == cboBeginPoint.Text.Trim()) .ToList();
+                a = listStowageBillContract.Where(g => (g.StartBranchName ?? "").Trim() == cboBeginPoint.Text.Trim()) .ToList();
                 // Printing follows the current branch filter, not the full loaded list.
                 listStowageBillContractSelected = a;
                 wDdgvStowageCollect.DataSource = a.ToSortableBindingList<StowageBillStatistics>();
