@@ -126,6 +126,8 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                         this.TargetTextBox.Focus();
                     break;
                 case "退格":
+                    if (this.TargetTextBox == null)
+                        return;
                     int selectionStart = this.TargetTextBox.SelectionStart;
                     // With a selection, backspace removes it; otherwise the character before the
                     // caret, if any.
@@ -138,7 +140,8 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
                     }
                     break;
                 default:
-                    this.TargetTextBox.SelectedText = button.Text;
+                    if (this.TargetTextBox != null)
+                        this.TargetTextBox.SelectedText = button.Text;
                     break;
             }
         }
