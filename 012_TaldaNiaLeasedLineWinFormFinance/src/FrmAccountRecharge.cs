@@ -123,7 +123,14 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             this.txtRechargeAccount.Text = AppContext.User.CorporationAccount;
             // N2 shows two decimals with grouping, e.g. 1234.5 becomes "1,234.50" under a culture
             // that uses comma groups.
-            this.txtMoney.Text = string.Format("{0:N2}", this.usercountproxies.GetUserAccountByCorporationID(AppContext.User.CorporationID).Balance);
+            try
+            {
+                this.txtMoney.Text = string.Format("{0:N2}", this.usercountproxies.GetUserAccountByCorporationID(AppContext.User.CorporationID).Balance);
+            }
+            catch (Exception)
+            {
+                MessageLanguage.ShowNetworkError();
+            }
         }
 
         /// <summary>
