@@ -152,6 +152,29 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
+        public void A_vehicle_edited_without_choosing_its_carrier_again_keeps_its_carrier()
+        {
+            Assert.Equal(DialogResult.OK, Save(Priv.Open("TrafficCapacity", "FrmTransportOperas"), "txtName", "编辑车辆运输方"));
+            ClientInfo carrier = Client(ClientTypes.Transport, "编辑车辆运输方");
+            Form vehicle = Priv.Open("TrafficCapacity", "VehicleOperas");
+            Priv.Field<TextBox>(vehicle, "txtTransportationNumber").Text = "粤B00002";
+            Priv.Call(vehicle, "txtTransportationName_SelectDataEvent", null, new SelectDataEventArgs(new Dictionary<string, string> { { "Name", "编辑车辆运输方" }, { "ID", carrier.ID.ToString() } }));
+            var add = new DoWorkEventArgs(null);
+            Priv.Call(vehicle, "wdBackgroundWorker1_DoWork", null, add);
+            Assert.Equal(1, add.Result);
+
+            var cars = WCFServiceProxies.Build<ICarinfosBll>();
+            CarInfo car = cars.GetCarInfosByCorporationID(ServerFixture.Corporation).Single(c => c.CarCode == "粤B00002");
+            Form edit = Create("TrafficCapacity", "VehicleOperas", car.ID);     // the carrier is not chosen again
+            Priv.Field<TextBox>(edit, "txtDriverName").Text = "卫六";
+            var set = new DoWorkEventArgs(null);
+            Priv.Call(edit, "wdBackgroundWorker2_DoWork", null, set);
+            Assert.Equal(1, set.Result);
+            Assert.Equal(carrier.ID, cars.GetCarInfoByID(car.ID).ShipperID);
+            WCFServiceProxies.Build<IClientInfoBll>().SetClientInfoDelFlagByID(carrier.ID);
+        }
+
+        [Fact]
         public void The_dialogs_refuse_an_empty_required_field()
         {
             foreach (Form dialog in new[] { Priv.Open("BasicInfo", "FrmConsignorEdit"), Priv.Open("BasicInfo", "FrmSiteEdit"),

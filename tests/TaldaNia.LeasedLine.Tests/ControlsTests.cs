@@ -84,5 +84,21 @@ namespace TaldaNia.LeasedLine.Tests
             Priv.Call(list, "delete", list, EventArgs.Empty);
             Assert.Equal(1, deleted);
         }
+
+        [Fact]
+        public void WDBackgroundWorker_without_ShowControl_runs_its_work_and_completion()
+        {
+            var worker = new WDBackgroundWorker();      // ShowShadeLayer left at its default true, no ShowControl
+            bool started = false, completed = false;
+            object result = null;
+            worker.StartAction = () => started = true;
+            worker.DoWork += (s, e) => e.Result = 42;
+            worker.CompleteAction = () => completed = true;
+            worker.RunWorkerCompleted += (s, e) => result = e.Result;
+            worker.Run();
+            Assert.True(Priv.Until(() => completed && result != null));
+            Assert.True(started);
+            Assert.Equal(42, result);
+        }
     }
 }

@@ -102,6 +102,38 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
+        public void A_station_picked_under_a_parent_does_not_outlive_a_change_of_the_parent()
+        {
+            Type saved = Priv.PluginType("Finance", "StatisticalForm.ParentComboBox");
+            try
+            {
+                using (var dialogs = new Dialogs())
+                {
+                    Form menu = Priv.Open("Finance", "FrmMenu");
+                    var tabs = Priv.Field<TabControl>(menu, "tabMain");
+                    var parent = Priv.Field<ComboBox>(menu, "cboParentStationName");
+                    var station = Priv.Field<ComboBox>(menu, "cboStationName");
+                    tabs.SelectedTab = tabs.TabPages["tabPay"];
+                    parent.SelectedIndex = 1;                                   // 广州总部
+                    Assert.Equal(2, station.Items.Count);                      // 【全部】, 白云站
+                    station.SelectedIndex = 1;                                  // 白云站
+                    parent.SelectedIndex = 0;                                   // 【全部】: no station under it
+                    Assert.Equal(1, station.Items.Count);
+                    tabs.SelectedTab = tabs.TabPages["tabCarCost"];
+                    tabs.SelectedTab = tabs.TabPages["tabPay"];                 // the pay tab's filters are put back
+                    Assert.Equal(0, parent.SelectedIndex);
+                    Assert.Equal(0, station.SelectedIndex);
+                    menu.Close();
+                }
+            }
+            finally
+            {
+                saved.GetProperty("cboPayIndex").SetValue(null, 0);
+                saved.GetProperty("cboParentPayIndex").SetValue(null, 0);
+            }
+        }
+
+        [Fact]
         public void The_write_off_refuses_a_fee_that_no_longer_matches_the_bill()
         {
             var state = WCFServiceProxies.Build<IConsignmentBillsChargeOffBll>().CashPayChargeOff(new List<VerificationCondition>

@@ -130,6 +130,20 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
+        public void A_guide_step_whose_kept_form_was_closed_is_shown_as_a_new_form()
+        {
+            Form loader = Priv.Open("Help", "FrmGuideLoader");
+            Priv.Call(loader, "setPanelForm", "FrmSetupGuideFinish");
+            Form finish = Step(loader);
+            Priv.Call(loader, "setPanelForm", "FrmSetupGuideWelcome");
+            finish.Dispose();
+            Priv.Call(loader, "setPanelForm", "FrmSetupGuideFinish");
+            Assert.Equal("FrmSetupGuideFinish", Step(loader).Name);
+            Assert.False(Step(loader).IsDisposed);
+            loader.Dispose();
+        }
+
+        [Fact]
         public void The_post_site_and_password_dialogs_show_their_save_and_close_buttons_inside_themselves()
         {
             foreach (var args in new[] { new object[] { "FrmSetupGuideStep3Operas", null, Guid.Empty, null }, new object[] { "FrmSetupGuideStep4_5Operas", Guid.Empty, null }, new object[] { "FrmSetupGuideStep5ResetPassword", GuideAdmin } })

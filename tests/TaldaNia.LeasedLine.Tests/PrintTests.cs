@@ -84,6 +84,17 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
+        public void A_checkbox_set_not_to_print_stays_so_after_save_and_reload()
+        {
+            var designer = new Designer { Size = new Size(600, 400) };
+            designer.Items.Add(new DrawCheckBox(50, 60, 80, 20) { TextValue = "已付", ToPrint = false });
+
+            var loaded = new Designer();
+            Assert.True(InOutPut.OpenFile(loaded, InOutPut.SaveFile(designer)));
+            Assert.False(Assert.IsType<DrawCheckBox>(Assert.Single(loaded.Items)).ToPrint);
+        }
+
+        [Fact]
         public void On_the_canvas_a_tool_adds_an_item_which_is_then_selected_and_moved()
         {
             var designer = new Designer { Size = new Size(600, 400), IsDesign = true, Tool = new ToolText() };

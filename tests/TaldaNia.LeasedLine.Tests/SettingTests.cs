@@ -173,6 +173,38 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
+        public void A_template_deleted_from_the_search_results_leaves_the_other_results_listed()
+        {
+            var sms = WCFServiceProxies.Build<ISendSMSBll>();
+            sms.AddSMStemplates(new SMStemplates { CascadeID = 1, Content = "冷链专线甲", EnterpriseID = ServerFixture.Corporation, Status = 5 });
+            sms.AddSMStemplates(new SMStemplates { CascadeID = 1, Content = "冷链专线乙", EnterpriseID = ServerFixture.Corporation, Status = 5 });
+            try
+            {
+                using (var dialogs = new Dialogs())
+                {
+                    Form form = Priv.Idle(Priv.Open("SMS", "FrmNoteMatter"), "wdBackgroundS", "wdBackgroundSel");
+                    var grid = Priv.Field<DataGridView>(form, "wD_dgvMatter");
+                    Priv.Field<TextBox>(form, "txtMatter").Text = "冷链专线";
+                    Priv.Call(form, "btnLookUp_Click", null, EventArgs.Empty);
+                    Assert.True(Priv.Until(() => grid.Rows.Count == 2));
+                    string kept = (string)grid.Rows[1].Cells["Content"].Value;
+                    grid.ClearSelection();
+                    grid.Rows[0].Selected = true;
+                    Priv.Call(form, "btnDelete_Click", null, EventArgs.Empty);       // answered 是
+                    Assert.True(Priv.Until(() => dialogs.Shown.Contains("短信模板删除成功！")));
+                    // the search is run again: the other match stays listed
+                    Assert.True(Priv.Until(() => grid.Rows.Count == 1 && (string)grid.Rows[0].Cells["Content"].Value == kept));
+                    form.Close();
+                }
+            }
+            finally
+            {
+                foreach (SMStemplates left in sms.GetSMStemplatesByContent("冷链专线", 5, ServerFixture.Corporation))
+                    sms.SetSMStemplatesDelFlagByID(10, left.ID);
+            }
+        }
+
+        [Fact]
         public void A_new_template_stays_open_while_its_content_is_empty_and_closes_once_saved()
         {
             var sms = WCFServiceProxies.Build<ISendSMSBll>();

@@ -246,6 +246,30 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
+        public void A_drayage_fee_with_cents_is_saved_and_the_screen_locks()
+        {
+            var chargeOff = WCFServiceProxies.Build<IConsignmentBillsChargeOffBll>();
+            using (var dialogs = new Dialogs())
+            using (var screen = new Screen(DrayageSN))
+            {
+                screen.Press("btnEdit");
+                screen["ckbPitchOn"].SetAttribute("checked", "checked");
+                screen["txtDrayageFee"].SetAttribute("value", "50.5");
+                // leaving the box: a fee with cents is a number, not a crash
+                Priv.Call(screen.Control, "txtDrayageFee_onblur", screen["txtDrayageFee"], EventArgs.Empty);
+                screen["txtSHSHORTDreTime"].SetAttribute("value", "2022-06-06");
+                screen.Press("btnSave");
+                screen.Idle("wdBackgroundWorker4");
+                Assert.Equal(new[] { "保存成功！" }, dialogs.Shown);
+                Assert.Equal(50.5m, chargeOff.Get(DrayageSN, Guid.Empty, ServerFixture.Corporation, StartBranch).Drayage);
+                Assert.Equal("50.5", screen["SHShortTMoney"].InnerText);
+                Assert.Equal("display:block;", screen["dvSHShortTMoney"].Style);
+                Assert.True(Priv.Field<Button>(screen.Control, "btnEdit").Enabled);
+                Assert.False(Priv.Field<Button>(screen.Control, "btnSave").Enabled);
+            }
+        }
+
+        [Fact]
         public void A_receipt_is_confirmed_returned_then_taken_and_both_are_undone_in_order()
         {
             using (var dialogs = new Dialogs())
