@@ -341,9 +341,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         {
             // The close event is raised only when a handler is attached. Without one the button
             // does nothing.
-            if (ky != null)
+            if (OnClose != null)
             {
-                ky(this, new System.EventArgs());
+                OnClose(this, new System.EventArgs());
             }
         }
 

@@ -545,15 +545,5 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         }
 
         #endregion
-
-        /// <summary>
-        /// 关闭通知：即 OnClose 事件当前挂接的委托（未挂接时为 null）
-        /// </summary>
-        private CloseEventHander ky { get { return OnClose; } }
-
-        /// <summary>
-        /// 保存后通知：即 OnSaveDataAfter 事件当前挂接的委托（未挂接时为 null）
-        /// </summary>
-        private SaveDataEventHander kz { get { return OnSaveDataAfter; } }
     }
 }

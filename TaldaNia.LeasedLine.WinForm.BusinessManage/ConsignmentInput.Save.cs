@@ -494,9 +494,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             this.BackIsNeedRefurbish = true;
             SetReadOnly();
             SetButtonEnable(AddPermissions, EditPermissions, false, false, InvalidPermissions);
-            if (kz != null)
+            if (OnSaveDataAfter != null)
             {
-                kz(consignmentbill4D.SN, OperationMode.查看, string.Empty);
+                OnSaveDataAfter(consignmentbill4D.SN, OperationMode.查看, string.Empty);
             }
         }
         #endregion

@@ -161,8 +161,8 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         /// </summary>
         private void btnExit_Click(object sender, System.EventArgs e)
         {
-            if (cv != null)
-                cv(this, new EventArgs());
+            if (OnClose != null)
+                OnClose(this, new EventArgs());
         } 
         /// <summary>
         /// 查找

@@ -495,9 +495,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             this.BackIsNeedRefurbish = true;
             this.SetReadOnly();
             this.SetButtonEnable(AddPermissions, EditPermissions, false, false, InvalidPermissions);
-            if (cw != null)
+            if (OnSaveDataAfter != null)
             {
-                cw.Invoke(consignmentbill4D.SN, OperationMode.查看, string.Empty);
+                OnSaveDataAfter.Invoke(consignmentbill4D.SN, OperationMode.查看, string.Empty);
             }
         }
 

@@ -275,11 +275,6 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         /// </summary>
         public bool BackIsNeedRefurbish = false;
 
-#region 加载页面所需
-       CloseEventHander cv { get { return OnClose; } }
-       SaveDataEventHander cw { get { return OnSaveDataAfter; } }
-#endregion
-
         #region 修改运单
         /// <summary>
         /// These start as null, and each one stays null until it is assigned, so code that reads
