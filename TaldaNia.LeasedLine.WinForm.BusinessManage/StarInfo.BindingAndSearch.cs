@@ -158,9 +158,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            if (kc != null)
+            if (closeHandler != null)
             {
-                kc.Invoke(this, new EventArgs());
+                closeHandler.Invoke(this, new EventArgs());
             }
         }
 
@@ -361,7 +361,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 {
                     MessageLanguage.ShowWorkerIsBusy();
                 }
-                kb(txtWayCode.Text, OperationMode.查看, txtWayCode.Text);
+                saveDataAfterHandler(txtWayCode.Text, OperationMode.查看, txtWayCode.Text);
                 lblWayCode.Text = IsSN;
                 strSN = IsSN;
             }

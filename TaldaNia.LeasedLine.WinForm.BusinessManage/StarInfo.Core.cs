@@ -22,25 +22,25 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         /// </summary>
         public delegate void SearchDataEventHander(string sn, OperationMode model, string searchSn);
 
-        CloseEventHander kc = null;
-        SearchDataEventHander kb = null;
+        CloseEventHander closeHandler = null;
+        SearchDataEventHander saveDataAfterHandler = null;
 
         /// <summary>
-        /// 关闭事件（btnClose_Click 通过 kc 触发）
+        /// 关闭事件（btnClose_Click 通过 closeHandler 触发）
         /// </summary>
         public event CloseEventHander OnClose
         {
-            add { kc += value; }
-            remove { kc -= value; }
+            add { closeHandler += value; }
+            remove { closeHandler -= value; }
         }
 
         /// <summary>
-        /// 查找托运单后（wdBackgroundWorker5_RunWorkerCompleted 通过 kb 触发）
+        /// 查找托运单后（wdBackgroundWorker5_RunWorkerCompleted 通过 saveDataAfterHandler 触发）
         /// </summary>
         public event SearchDataEventHander OnSaveDataAfter
         {
-            add { kb += value; }
-            remove { kb -= value; }
+            add { saveDataAfterHandler += value; }
+            remove { saveDataAfterHandler -= value; }
         }
         #endregion
 
