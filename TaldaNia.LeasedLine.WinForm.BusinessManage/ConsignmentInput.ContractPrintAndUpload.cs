@@ -405,9 +405,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         }
 
         /// <summary>
-        /// Despite the name, true enables the upload button and false disables it.
+        /// True enables the upload button and false disables it.
         /// </summary>
-        private void setDisabled(bool enabled)
+        private void SetUploadEnabled(bool enabled)
         {
             UploadBackListBtn.Enabled = enabled;
         }
@@ -416,7 +416,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         {
             // The button stays disabled until the upload's completion handler re-enables it. A
             // click while the worker is busy only shows a wait warning.
-            setDisabled(false);
+            SetUploadEnabled(false);
             if (!upload.IsBusy)
             {
                 upload.Run();
@@ -511,7 +511,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                     MessageLanguage.ShowWarning(result, this);
                 }
             }
-            setDisabled(true);
+            SetUploadEnabled(true);
         }
 
         private void rdbSample_CheckedChanged(object sender, EventArgs e)

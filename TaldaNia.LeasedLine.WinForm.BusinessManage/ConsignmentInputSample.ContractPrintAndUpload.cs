@@ -236,7 +236,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        private void setDisabled(bool enabled)
+        private void SetUploadEnabled(bool enabled)
         {
             this.UploadBackListBtn.Enabled = enabled;
         }
@@ -244,7 +244,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         {
             // The button stays disabled until upload_RunWorkerCompleted re-enables it, so a second
             // click cannot start a parallel upload.
-            setDisabled(false);
+            SetUploadEnabled(false);
             if (!upload.IsBusy)
             {
                 upload.Run();
@@ -319,7 +319,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 else
                     MessageLanguage.ShowWarning(msg, this);
             }
-            setDisabled(true);
+            SetUploadEnabled(true);
         }
         private void rdbSample_CheckedChanged(object sender, EventArgs e)
         {

@@ -581,12 +581,12 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             HtmlHelp.setValue(htmlEnt.DeliveryRemark, viewEntity.DeliveryRemark == null ? string.Empty : viewEntity.DeliveryRemark, "value");
 
             //紧急托运
-            string urgentDisabled = (viewEntity.Urgent == ConsignmentBillUrgents.Yes) ? "checked" : "";
+            string urgentChecked = (viewEntity.Urgent == ConsignmentBillUrgents.Yes) ? "checked" : "";
             // Only a Yes is written. A No leaves the checkbox in whatever state the page already
             // has.
-            if (urgentDisabled.Equals("checked"))
+            if (urgentChecked.Equals("checked"))
             {
-                HtmlHelp.setValue(htmlEnt.Urgent, "checked", urgentDisabled);
+                HtmlHelp.setValue(htmlEnt.Urgent, "checked", urgentChecked);
             }
 
             //回单条数
