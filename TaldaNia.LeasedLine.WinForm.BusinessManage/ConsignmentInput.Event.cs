@@ -416,17 +416,17 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 {
                     consignmentbill4D = searchConsignmentbill4D;
                     CurOperationModel = OperationMode.查看;
-                    txtSN.Text = ((ConsignmentBill) consignmentbill4D).SN;
+                    txtSN.Text = consignmentbill4D.SN;
                     if (OnSaveDataAfter != null)
                     {
-                        OnSaveDataAfter(((ConsignmentBill)consignmentbill4D).SN, Business.OperationMode.查看, txtSN.Text.Trim());
+                        OnSaveDataAfter(consignmentbill4D.SN, Business.OperationMode.查看, txtSN.Text.Trim());
                     }
                 }
                 // CurSN follows the loaded bill, so later actions use its number rather than the
                 // constructor argument.
                 if (consignmentbill4D != null)
                 {
-                    CurSN = ((ConsignmentBill) consignmentbill4D).SN;
+                    CurSN = consignmentbill4D.SN;
                 }
 
 
@@ -434,8 +434,8 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 
                 UploadBackListBtn.Enabled = (!(AppContext.ExchangeCode).IsNullOrEmpty() &&
                     consignmentbill4D != null
-                    && !StringExtensions.IsNullOrEmpty(((ConsignmentBill)consignmentbill4D).DownLoadFrom)
-                    && ((ConsignmentBill)consignmentbill4D).ReceiptMailCount > 0);
+                    && !StringExtensions.IsNullOrEmpty(consignmentbill4D.DownLoadFrom)
+                    && consignmentbill4D.ReceiptMailCount > 0);
               
                 // Runs on the UI thread after the worker has finished.
                 dtGoodsName = commoninfoService.GetCommonInfoByType(1, AppContext.User.CorporationID);

@@ -853,7 +853,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 
             // Each columnName becomes the key handed to printTable.CreateTable, so renaming one
             // changes what the print layouts receive.
-            return printTable.CreateTable((List<PrintEntity>)printInfo);
+            return printTable.CreateTable(printInfo);
         }
 
         #endregion

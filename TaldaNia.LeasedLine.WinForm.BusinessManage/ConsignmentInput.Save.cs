@@ -436,8 +436,8 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 return;
             }
             e.Result = ex.consignmentbill4D;
-            ParentStartBranchList = ex.branchInfoList as System.Collections.Generic.IList<BranchInfo>;
-            var branchInfoList = ex.branchInfoList as System.Collections.Generic.IList<BranchInfo>;
+            ParentStartBranchList = ex.branchInfoList;
+            var branchInfoList = ex.branchInfoList;
             if (branchInfoList == null) branchInfoList = new System.Collections.Generic.List<BranchInfo>().ToList();
             // ToList makes a copy, so the added transfer entry does not appear in
             // ParentStartBranchList, which still holds the original list.

@@ -1483,11 +1483,11 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             var p = sumresult;//得到过滤后的数据
             UnCollectedReceipt enty = new UnCollectedReceipt();
             SortableBindingList<UnCollectedReceipt> a = new SortableBindingList<UnCollectedReceipt>(p);
-            if (((System.Collections.ObjectModel.Collection<TaldaNia.LeasedLine.Ent.UnCollectedReceipt>)a).Count > 0)
+            if (a.Count > 0)
             {
-                for (int i = 0; i < ((System.Collections.ObjectModel.Collection<TaldaNia.LeasedLine.Ent.UnCollectedReceipt>)a).Count; i++)
+                for (int i = 0; i < a.Count; i++)
                 {
-                    enty = ((System.Collections.ObjectModel.Collection<TaldaNia.LeasedLine.Ent.UnCollectedReceipt>)a)[i];
+                    enty = a[i];
                     DataRow dr = dt.NewRow();
                     dr["Shipper"] = enty.Shipper;
                     dr["Contacter"] = enty.Contacter;

@@ -930,7 +930,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                         MessageLanguage.ShowWorkerIsBusy();
                         return;
                     }
-                    startInfo = new StarInfo(this.CurConsignmentBill4D.SN, (IList<ConsignmentBill4D>)this.ConsignmentBill4Dlist, this.SearchSn);//第2个参数。
+                    startInfo = new StarInfo(this.CurConsignmentBill4D.SN, this.ConsignmentBill4Dlist, this.SearchSn);//第2个参数。
                     startInfo.OnClose += new StarInfo.CloseEventHander(uc_OnClose);
                     startInfo.OnSaveDataAfter += new StarInfo.SearchDataEventHander(uc_OnSaveDataAfter);
                     this.ChangeMenu(startInfo);

@@ -70,9 +70,8 @@ namespace TaldaNia.  LeasedLine.WinForm.BusinessManage
                             Urgent = CurOptionConsignmentBill.Urgent,
                             DelFlag = CurOptionConsignmentBill.DelFlag
                         };
-                        // The result is cast to int so that both branches leave the same type in
-                        // e.Result.
-                        e.Result =(int)transferinfoBillManage.ComleteTimeAffirm(t, ndisp, true);
+                        // Both branches leave an int in e.Result.
+                        e.Result = transferinfoBillManage.ComleteTimeAffirm(t, ndisp, true);
                     }
                     else
                     {

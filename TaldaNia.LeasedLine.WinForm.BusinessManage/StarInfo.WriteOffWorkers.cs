@@ -570,7 +570,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                     IDAL.ITransferInfosBll dall = WCFServiceProxies.Build<IDAL.ITransferInfosBll>();
                     // Add creates a new transfer record. tifresutl keeps the add result, so a
                     // later save in this session knows a record already exists.
-                    if ((int)Operating == (int)OperatingEnum.Add)
+                    if (Operating == OperatingEnum.Add)
 
                     {
                         resutlit = dall.AddTransferInfo(GetTranferinfo());
