@@ -101,8 +101,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage {
                 isNotShow = true
             });
 
-            string html = HtmlDataGridViewShow.showTable(data, tableList, 320, 300, true);
-            return html;
+            return HtmlDataGridViewShow.showTable(data, tableList, 320, 300, true);
         }
 
         /// <summary>
@@ -139,8 +138,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage {
                 tdId = flag ? htmlEnt.ShipperContactTel.Id : htmlEnt.ReceiverContactTel.Id
             });
 
-            string html = HtmlDataGridViewShow.showTable(data, tableList, 320, 300, true);
-            return html;
+            return HtmlDataGridViewShow.showTable(data, tableList, 320, 300, true);
         }
 
         //加载表数据

@@ -40,8 +40,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 
             arr.Add(new tableEnt { HeadName = "ID", HeadText = "ID", tdId = flag ? htmlEnt.shipperContactID.Id : htmlEnt.receiverContactID.Id, isNotShow = true });
             arr.Add(new tableEnt { HeadName = "HelpCode", HeadText = "助记码", tdId = "HelpCode", isSeachMark = true, isNotShow = true });
-            string tempStr = HtmlDataGridViewShow.showTable(dt, arr, 320, 300, true);
-            return tempStr;
+            return HtmlDataGridViewShow.showTable(dt, arr, 320, 300, true);
         }
 
         /// <summary>
@@ -59,8 +58,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             arr.Add(new tableEnt { HeadName = "LinkMan", HeadText = "联系人", tdId = flag ? htmlEnt.ShipperContactName.Id : htmlEnt.ReceiverContactName.Id });
             arr.Add(new tableEnt { HeadName = "Mobile", HeadText = "手机号码", tdId = flag ? htmlEnt.ShipperContactMobile.Id : htmlEnt.ReceiverContactMobile.Id });
 
-            string tempStr = HtmlDataGridViewShow.showTable(dt, arr, 320, 300, true);
-            return tempStr;
+            return HtmlDataGridViewShow.showTable(dt, arr, 320, 300, true);
         }
 
         /// <summary>

@@ -380,8 +380,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             model.Add(new PrintEntity() { columnName = "allCollectionGewei", columnDescription = "代收货款个位", rowValue = allCareOfCharges_gewei });
             // Each PrintEntity becomes one column of the table handed to the print dialog, keyed
             // by columnName.
-            DataTable table = printTable.CreateTable(model);
-            return table;
+            return printTable.CreateTable(model);
         }
         #endregion
     }

@@ -1328,8 +1328,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             try
             {
                 IConsignmentBill bll = WCFServiceProxies.Build<IConsignmentBill>();
-                int result = bll.ConfirmComplete(mm_consignmengBill4D.SN, mm_consignmengBill4D.CorporationID);
-                e.Result = result;
+                e.Result = bll.ConfirmComplete(mm_consignmengBill4D.SN, mm_consignmengBill4D.CorporationID);
             }
             catch
             {

@@ -763,8 +763,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
 
             // dt is built only by GetConsignment. Until the page has loaded once, it can be null
             // or have no row.
-            System.Data.DataTable _dt = dt;
-            new FrmPrintDialog(_dt, TypeCodeEnum.TiHuoDan) {Owner = this}.Show();
+            new FrmPrintDialog(dt, TypeCodeEnum.TiHuoDan) {Owner = this}.Show();
         }
 
         public delegate void CloseEventHander(object sender, EventArgs e);

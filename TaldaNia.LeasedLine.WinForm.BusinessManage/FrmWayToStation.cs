@@ -96,8 +96,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                     e.Result = -6;
                     return;
                 }
-                var result = conBillManage.SendArrival(shipmentArgs.commissionContext, shipmentArgs.inceptContext, shipmentArgs.startBranchInfoGuid, shipmentArgs.startBranchInfoContext, ConsignBill4DEntity.ID);
-                e.Result = result;
+                e.Result = conBillManage.SendArrival(shipmentArgs.commissionContext, shipmentArgs.inceptContext, shipmentArgs.startBranchInfoGuid, shipmentArgs.startBranchInfoContext, ConsignBill4DEntity.ID);
             }
             catch (Exception)
             {

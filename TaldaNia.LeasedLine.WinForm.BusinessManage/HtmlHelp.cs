@@ -32,8 +32,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
         {
             if (htmlDoc == null) return "";
             // GetElementById may return null; getValue then yields empty text instead of throwing.
-            string result = (htmlDoc.GetElementById(id)).getValue();
-            return result;
+            return htmlDoc.GetElementById(id).getValue();
         }
         // 触发方法
         public static void click(this HtmlElement htmlElement, string methodName, params object[] parameter)
