@@ -356,7 +356,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                     htmlEnt.SetGoodsInfoDisable(true);
                 }
             }
-            else if (consignmentbill4D.Stowaged != 0 || ExitsStowageNumber > 0)
+            else if (consignmentbill4D.Stowaged != ConsignmentBillStowageds.NotStowaged || ExitsStowageNumber > 0)
             {
                 htmlEnt.SetGoodsInfoDisable(true);
             }

@@ -157,7 +157,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             {
                 ID = (string.IsNullOrEmpty(text3) ? Guid.NewGuid() : Guid.Parse(text3)),
                 Areacode = HtmlHelp.getValue(htmlEnt.receiverAreacode, "value").Trim(),
-                ClientType = 5,
+                ClientType = (int)ClientTypes.Receiver,
                 HelpCode = SpellsHelpers.GetSpells(text2),
                 Tel = HtmlHelp.getValue(htmlEnt.ReceiverContactTel, "value").Trim(),
                 Name = text2,
@@ -184,7 +184,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             {
                 ID = (string.IsNullOrEmpty(text6) ? Guid.NewGuid() : Guid.Parse(text6)),
                 Areacode = HtmlHelp.getValue(htmlEnt.shipperAreacode, "value").Trim(),
-                ClientType = 10,
+                ClientType = (int)ClientTypes.Shipper,
                 HelpCode = SpellsHelpers.GetSpells(text5),
                 Tel = HtmlHelp.getValue(htmlEnt.ShipperContactTel, "value").Trim(),
                 Name = text5,

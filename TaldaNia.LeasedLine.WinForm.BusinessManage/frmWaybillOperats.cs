@@ -1192,7 +1192,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 {
                     Address = viewEntity.ShipperContactAddress,
                     Areacode = viewEntity.ShipperContactArea,
-                    ClientType = 10,
+                    ClientType = (int)ClientTypes.Sender,
                     Name = viewEntity.ShipperContactCorp,
                     CorporationID = AppContext.LocalUsers.u_CorporationID,
                     HelpCode = SpellsHelpers.GetSpells(viewEntity.ShipperContactCorp),
@@ -1222,7 +1222,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                 {
                     Address = viewEntity.ReceiverContactAddress,
                     Areacode = viewEntity.ReceiverContactArea,
-                    ClientType = 5,
+                    ClientType = (int)ClientTypes.Recipient,
                     Name = viewEntity.ReceiverContactCorp,
                     CorporationID = AppContext.LocalUsers.u_CorporationID,
                     HelpCode = SpellsHelpers.GetSpells(viewEntity.ReceiverContactCorp),
