@@ -2968,7 +2968,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                     proxyB.UploadConsignmentState(new ExchangeArag()
                     {
                         ExchangeCode = AppContext.ExchangeCode,
-                        SendType = ExchangeSendType.通信接口リェソLesson
+                        SendType = ExchangeSendType.通信接口
                     }, new string[] { _consignmentSN }, new List<GZActionType>()
                     {
                         AppContext.GetGZActionType(ActionTypeSet.UploadStateToCenter), AppContext.GetGZActionType(ActionTypeSet.UploadStateTo)
@@ -2980,7 +2980,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                         proxyB.AddConsignmentStateFlowRateLogBack(new ExchangeArag()
                         {
                             ExchangeCode = AppContext.ExchangeCode,
-                            SendType = ExchangeSendType.通信接口リェソLesson,
+                            SendType = ExchangeSendType.通信接口,
                             ToAddress = new string[] { CenterAddress.TraceAddress }
                         }, new string[] { _consignmentSN }, AppContext.GetGZActionType(ActionTypeSet.UploadStateToCenter));
                     }

@@ -71,7 +71,7 @@ namespace TaldaNia.LeasedLine.Ent.Exchange
     /// 通信接口（XML格式，运单上传）
     /// </summary>
     [EnumMember]
-    通信接口リェソLesson = Xml,
+    通信接口 = Xml,
     /// <summary>
     /// 按编号发送（XML格式，运单上传）
     /// </summary>
