@@ -783,81 +783,81 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
                     // decides the message. A ChargeState of 0 is a failure, and -1 to -4 each map
                     // to their own warning key. Only ChargeState 1 with FinanceState 1 reloads the
                     // list from the server.
-                    if (state.ChargeState == 0)
+                    if (state.ChargeState == (int)VerificationType.Error)
                     {
 
                         MessageLanguage.ShowError("Finance_Frm_VerificationFails");
 
                     }
-                    if (state.ChargeState == 1)
+                    if (state.ChargeState == (int)VerificationType.Right)
                     {
-                        if (state.FinanceState == 1)
+                        if (state.FinanceState == (int)VerificationType.Right)
                         {
                             MessageLanguage.ShowSuccess("Finance_Frm_VerificationSucesses");
                             // The reload uses the date range currently in the picker, which may
                             // differ from the range the list was loaded with.
                             btnRefurbish_Click(null, null);
                         }
-                        if (state.FinanceState == 0)
+                        if (state.FinanceState == (int)VerificationType.Error)
                         {
                             MessageLanguage.ShowError("Finance_Frm_VerificationFails");
                         }
-                        if (state.FinanceState == -1)
+                        if (state.FinanceState == (int)VerificationType.Warning)
                         {
                             MessageLanguage.ShowWarning("Finance_Frm_VerificationAdd");
                         }
                     }
-                    if (state.ChargeState == -1)
+                    if (state.ChargeState == (int)VerificationType.Warning)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_ConsignmentNoFinds");
                     }
-                    if (state.ChargeState == -2)
+                    if (state.ChargeState == (int)VerificationType.ChangePrice)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_ChangeFees");
                     }
-                    if (state.ChargeState == -3)
+                    if (state.ChargeState == (int)VerificationType.Verification)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_IsVerifications");
                     }
-                    if (state.ChargeState == -4)
+                    if (state.ChargeState == (int)VerificationType.Cancelled)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_VerificationCancelleds");
                     }
                     break;
                 case CostConfirmStates.已核销:
-                    if (state.ChargeState == 0)
+                    if (state.ChargeState == (int)VerificationType.Error)
                     {
                         MessageLanguage.ShowError("Finance_Frm_VerificationAntiFails");
                     }
-                    if (state.ChargeState == 1)
+                    if (state.ChargeState == (int)VerificationType.Right)
                     {
-                        if (state.FinanceState == 1)
+                        if (state.FinanceState == (int)VerificationType.Right)
                         {
                             MessageLanguage.ShowSuccess("Finance_Frm_VerificationAntiSucesses");
                             btnRefurbish_Click(null, null);
                         }
-                        if (state.FinanceState == 0)
+                        if (state.FinanceState == (int)VerificationType.Error)
                         {
                             MessageLanguage.ShowError("Finance_Frm_VerificationAntiFails");
                         }
-                        if (state.FinanceState == -1)
+                        if (state.FinanceState == (int)VerificationType.Warning)
                         {
                             MessageLanguage.ShowWarning("Finance_Frm_VerificationAntiAdd");
                         }
                     }
-                    if (state.ChargeState == -1)
+                    if (state.ChargeState == (int)VerificationType.Warning)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_ConsignmentNoFinds");
                     }
-                    if (state.ChargeState == -2)
+                    if (state.ChargeState == (int)VerificationType.ChangePrice)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_ChangeFees");
                     }
-                    if (state.ChargeState == -3)
+                    if (state.ChargeState == (int)VerificationType.Verification)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_IsVerificationAntis");
                     }
-                    if (state.ChargeState == -4)
+                    if (state.ChargeState == (int)VerificationType.Cancelled)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_VerificationAntiCancelleds");
                     }

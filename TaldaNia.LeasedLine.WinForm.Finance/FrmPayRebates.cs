@@ -547,77 +547,77 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             switch (this.clientSearchArag.CostConfirmStates)
             {
                 case CostConfirmStates.UnConfirmed:
-                    if (vstate.ChargeState == 0)
+                    if (vstate.ChargeState == (int)VerificationType.Error)
                     {
                         MessageLanguage.ShowError("Finance_Frm_VerificationFails");
                     }
-                    if (vstate.ChargeState == 1)
+                    if (vstate.ChargeState == (int)VerificationType.Right)
                     {
-                        if (vstate.FinanceState == 1)
+                        if (vstate.FinanceState == (int)VerificationType.Right)
                         {
                             MessageLanguage.ShowSuccess("Finance_Frm_VerificationSucesses");
                             btnRefurbish_Click(null, null);
                         }
-                        if (vstate.FinanceState == 0)
+                        if (vstate.FinanceState == (int)VerificationType.Error)
                         {
                             MessageLanguage.ShowError("Finance_Frm_VerificationFails");
                         }
-                        if (vstate.FinanceState == -1)
+                        if (vstate.FinanceState == (int)VerificationType.Warning)
                         {
                             MessageLanguage.ShowWarning("Finance_Frm_VerificationAdd");
                         }
                     }
-                    if (vstate.ChargeState == -1)
+                    if (vstate.ChargeState == (int)VerificationType.Warning)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_ConsignmentNoFinds");
                     }
-                    if (vstate.ChargeState == -2)
+                    if (vstate.ChargeState == (int)VerificationType.ChangePrice)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_ChangeFees");
                     }
-                    if (vstate.ChargeState == -3)
+                    if (vstate.ChargeState == (int)VerificationType.Verification)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_IsVerifications");
                     }
-                    if (vstate.ChargeState == -4)
+                    if (vstate.ChargeState == (int)VerificationType.Cancelled)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_VerificationCancelleds");
                     }
                     break;
                 case CostConfirmStates.Confirmed:
-                    if (vstate.ChargeState == 0)
+                    if (vstate.ChargeState == (int)VerificationType.Error)
                     {
                         MessageLanguage.ShowError("Finance_Frm_VerificationAntiFails");
                     }
-                    if (vstate.ChargeState == 1)
+                    if (vstate.ChargeState == (int)VerificationType.Right)
                     {
-                        if (vstate.FinanceState == 1)
+                        if (vstate.FinanceState == (int)VerificationType.Right)
                         {
                             MessageLanguage.ShowSuccess("Finance_Frm_VerificationAntiSucesses");
                             btnRefurbish_Click(null, null);
                         }
-                        if (vstate.FinanceState == 0)
+                        if (vstate.FinanceState == (int)VerificationType.Error)
                         {
                             MessageLanguage.ShowError("Finance_Frm_VerificationAntiFails");
                         }
-                        if (vstate.FinanceState == -1)
+                        if (vstate.FinanceState == (int)VerificationType.Warning)
                         {
                             MessageLanguage.ShowWarning("Finance_Frm_VerificationAntiAdd");
                         }
                     }
-                    if (vstate.ChargeState == -1)
+                    if (vstate.ChargeState == (int)VerificationType.Warning)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_ConsignmentNoFinds");
                     }
-                    if (vstate.ChargeState == -2)
+                    if (vstate.ChargeState == (int)VerificationType.ChangePrice)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_ChangeFees");
                     }
-                    if (vstate.ChargeState == -3)
+                    if (vstate.ChargeState == (int)VerificationType.Verification)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_IsVerificationAntis");
                     }
-                    if (vstate.ChargeState == -4)
+                    if (vstate.ChargeState == (int)VerificationType.Cancelled)
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_VerificationAntiCancelleds");
                     }

@@ -404,81 +404,81 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             switch (this.clientSearchArag.CostConfirmStates) //控制判断核销的还是反核销的
             {
                 case CostConfirmStates.Confirmed: //核销
-                    if (vs.ChargeState == 0)//表示：核销失败
+                    if (vs.ChargeState == (int)VerificationType.Error)//表示：核销失败
                     {
                         MessageLanguage.ShowError("Finance_Frm_VerificationFails");
                     }
-                    if (vs.ChargeState == 1) //核销成功
+                    if (vs.ChargeState == (int)VerificationType.Right) //核销成功
                     {
-                        if (vs.FinanceState == 1)
+                        if (vs.FinanceState == (int)VerificationType.Right)
                         {
                             MessageLanguage.ShowSuccess("Finance_Frm_VerificationSucesses");
                             btnRefurbish_Click(null, null);
                         }
 
-                        if (vs.FinanceState == 0)
+                        if (vs.FinanceState == (int)VerificationType.Error)
                         {
                             MessageLanguage.ShowError("Finance_Frm_VerificationFails");
                         }
 
-                        if (vs.FinanceState == -1)
+                        if (vs.FinanceState == (int)VerificationType.Warning)
                         {
                             MessageLanguage.ShowWarning("Finance_Frm_VerificationAdd");
                         }
                     }
-                    if (vs.ChargeState == -1)//没有找到信息
+                    if (vs.ChargeState == (int)VerificationType.Warning)//没有找到信息
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_ConsignmentNoFinds");
                     }
-                    if (vs.ChargeState == -2)//修改了费用
+                    if (vs.ChargeState == (int)VerificationType.ChangePrice)//修改了费用
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_ChangeFees");
                     }
-                    if (vs.ChargeState == -3)//已核销
+                    if (vs.ChargeState == (int)VerificationType.Verification)//已核销
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_IsVerifications");
                     }
-                    if (vs.ChargeState == -4)//运单取消审核
+                    if (vs.ChargeState == (int)VerificationType.Cancelled)//运单取消审核
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_VerificationCancelleds");
                     }
                     break;
                 case CostConfirmStates.UnConfirmed: //反核销
-                    if (vs.ChargeState == 0)//表示：反核销失败
+                    if (vs.ChargeState == (int)VerificationType.Error)//表示：反核销失败
                     {
                         MessageLanguage.ShowError("Finance_Frm_VerificationAntiFails");
                     }
-                    if (vs.ChargeState == 1) //反核销成功
+                    if (vs.ChargeState == (int)VerificationType.Right) //反核销成功
                     {
-                        if (vs.FinanceState == 1)
+                        if (vs.FinanceState == (int)VerificationType.Right)
                         {
                             MessageLanguage.ShowSuccess("Finance_Frm_VerificationAntiSucesses");
                             btnRefurbish_Click(null, null);
                         }
 
-                        if (vs.FinanceState == 0)
+                        if (vs.FinanceState == (int)VerificationType.Error)
                         {
                             MessageLanguage.ShowError("Finance_Frm_VerificationAntiFails");
                         }
 
-                        if (vs.FinanceState == -1)
+                        if (vs.FinanceState == (int)VerificationType.Warning)
                         {
                             MessageLanguage.ShowWarning("Finance_Frm_VerificationAntiAdd");
                         }
                     }
-                    if (vs.ChargeState == -1)//没有找到信息
+                    if (vs.ChargeState == (int)VerificationType.Warning)//没有找到信息
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_ConsignmentNoFinds");
                     }
-                    if (vs.ChargeState == -2)//修改了费用
+                    if (vs.ChargeState == (int)VerificationType.ChangePrice)//修改了费用
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_ChangeFees");
                     }
-                    if (vs.ChargeState == -3)//已反核销
+                    if (vs.ChargeState == (int)VerificationType.Verification)//已反核销
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_IsVerificationAntis");
                     }
-                    if (vs.ChargeState == -4)//运单取消审核
+                    if (vs.ChargeState == (int)VerificationType.Cancelled)//运单取消审核
                     {
                         MessageLanguage.ShowWarning("Finance_Frm_VerificationAntiCancelleds");
                     }

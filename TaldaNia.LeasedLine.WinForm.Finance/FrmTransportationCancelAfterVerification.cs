@@ -484,47 +484,47 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             {               
                 // ChargeState 0 and 1 lead to failure or to a FinanceState check. The values -1 to
                 // -4 each show their own warning. Any other value shows nothing.
-                if (temp.ChargeState == 0)
+                if (temp.ChargeState == (int)VerificationType.Error)
                 {
                     MessageLanguage.ShowError("Stowage_Frm_VerificationFails");
                 }
 
 
-                if (temp.ChargeState == 1)
+                if (temp.ChargeState == (int)VerificationType.Right)
                 {
 
                     // Only ChargeState 1 with FinanceState 1 counts as success and reloads the
                     // list. The reload takes the range currently in the date picker.
-                    if (temp.FinanceState == 1)
+                    if (temp.FinanceState == (int)VerificationType.Right)
                     {
                         MessageLanguage.ShowSuccess("Stowage_Frm_VerificationSucesses");
                         btnRefurbish_Click(null, null);
                     }
 
-                    if (temp.FinanceState == 0)
+                    if (temp.FinanceState == (int)VerificationType.Error)
                     {
                         MessageLanguage.ShowError("Stowage_Frm_VerificationFails");
                     }
 
-                    if (temp.FinanceState == -1)
+                    if (temp.FinanceState == (int)VerificationType.Warning)
                     {
                         MessageLanguage.ShowWarning("Stowage_Frm_VerificationAdd");
                     }
                 }
 
-                if (temp.ChargeState == -1)
+                if (temp.ChargeState == (int)VerificationType.Warning)
                 {
                     MessageLanguage.ShowWarning("Stowage_Frm_ConsignmentNoFinds");
                 }
-                if (temp.ChargeState == -2)
+                if (temp.ChargeState == (int)VerificationType.ChangePrice)
                 {
                     MessageLanguage.ShowWarning("Stowage_Frm_ChangeFees");
                 }
-                if (temp.ChargeState == -3)
+                if (temp.ChargeState == (int)VerificationType.Verification)
                 {
                     MessageLanguage.ShowWarning("Stowage_Frm_IsVerifications");
                 }
-                if (temp.ChargeState == -4)
+                if (temp.ChargeState == (int)VerificationType.Cancelled)
                 {
                     MessageLanguage.ShowWarning("Stowage_Frm_VerificationCancelleds");
                 }              
@@ -535,7 +535,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
             if (clientSearchArag.CostConfirmStates == CostConfirmStates.UnConfirm)
             {             
-                if (temp.ChargeState == 0)
+                if (temp.ChargeState == (int)VerificationType.Error)
                 {
                     MessageLanguage.ShowError("Stowage_Frm_VerificationAntiFails");
                 }
@@ -543,40 +543,40 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                 // Mirrors the confirm branch, with reversal message keys. The only reload again
                 // comes from ChargeState 1 with FinanceState 1.
-                if (temp.ChargeState == 1)
+                if (temp.ChargeState == (int)VerificationType.Right)
                 {
 
-                    if (temp.FinanceState == 1)
+                    if (temp.FinanceState == (int)VerificationType.Right)
                     {
                         MessageLanguage.ShowSuccess("Stowage_Frm_VerificationAntiSucesses");
                         btnRefurbish_Click(null, null);
                     }
 
-                    if (temp.FinanceState == 0)
+                    if (temp.FinanceState == (int)VerificationType.Error)
                     {
                         MessageLanguage.ShowError("Stowage_Frm_VerificationAntiFails");
                     }
 
-                    if (temp.FinanceState == -1)
+                    if (temp.FinanceState == (int)VerificationType.Warning)
                     {
                         MessageLanguage.ShowWarning("Stowage_Frm_VerificationAntiAdd");
                     }
                 }
 
-                if (temp.ChargeState == -1)
+                if (temp.ChargeState == (int)VerificationType.Warning)
                 {
                     MessageLanguage.ShowWarning("Stowage_Frm_ConsignmentNoFinds");
                 }
 
-                if (temp.ChargeState == -2)
+                if (temp.ChargeState == (int)VerificationType.ChangePrice)
                 {
                     MessageLanguage.ShowWarning("Stowage_Frm_ChangeFees");
                 }
-                if (temp.ChargeState == -3)
+                if (temp.ChargeState == (int)VerificationType.Verification)
                 {
                     MessageLanguage.ShowWarning("Stowage_Frm_IsVerificationAntis");
                 }
-                if (temp.ChargeState == -4)
+                if (temp.ChargeState == (int)VerificationType.Cancelled)
                 {
                     MessageLanguage.ShowWarning("Stowage_Frm_VerificationAntiCancelleds");
                 }
