@@ -167,7 +167,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                    new GridColumnsStyleModel
                 {
-                    CellTextAlignment = (DataGridViewContentAlignment)16,
+                    CellTextAlignment = DataGridViewContentAlignment.MiddleLeft,
                     NewName = "充值方式",
                     OldName = "RechargeMethod",
                     Order = 1,
@@ -178,7 +178,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                 new GridColumnsStyleModel
                 {
-                    CellTextAlignment =(DataGridViewContentAlignment)64,
+                    CellTextAlignment =DataGridViewContentAlignment.MiddleRight,
                     NewName = "充值金额(元)",
                     OldName = "Money",
                     Order = 2,
@@ -189,7 +189,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                 new GridColumnsStyleModel
                 {
-                    CellTextAlignment =(DataGridViewContentAlignment)32,
+                    CellTextAlignment =DataGridViewContentAlignment.MiddleCenter,
                     NewName = "充值日期",
                     OldName = "SuccessTime",
                     Order = 3,
@@ -201,7 +201,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                 new GridColumnsStyleModel
                 {
-                    CellTextAlignment =(DataGridViewContentAlignment)16,
+                    CellTextAlignment =DataGridViewContentAlignment.MiddleLeft,
                     NewName = "操作用户",
                     OldName = "UserName",
                     Order = 4,
@@ -212,7 +212,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                    new GridColumnsStyleModel
                 {
-                    CellTextAlignment = (DataGridViewContentAlignment)16,
+                    CellTextAlignment = DataGridViewContentAlignment.MiddleLeft,
                     NewName = "备注",
                     OldName = "Remark",
                     Order = 5,
@@ -238,7 +238,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                    new GridColumnsStyleModel
                 {
-                    CellTextAlignment = (DataGridViewContentAlignment)16,
+                    CellTextAlignment = DataGridViewContentAlignment.MiddleLeft,
                     NewName = "消费类型",
                     OldName = "ConsumeType",
                     Order = 1,
@@ -249,7 +249,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                 new GridColumnsStyleModel
                 {
-                    CellTextAlignment =(DataGridViewContentAlignment)64,
+                    CellTextAlignment =DataGridViewContentAlignment.MiddleRight,
                     NewName = "消费金额(元)",
                     OldName = "Money",
                     Order = 2,
@@ -260,7 +260,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                 new GridColumnsStyleModel
                 {
-                    CellTextAlignment =(DataGridViewContentAlignment)32,
+                    CellTextAlignment =DataGridViewContentAlignment.MiddleCenter,
                     NewName = "消费日期",
                     OldName = "AddTime",
                     Order = 3,
@@ -272,7 +272,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                 new GridColumnsStyleModel
                 {
-                    CellTextAlignment =(DataGridViewContentAlignment)16,
+                    CellTextAlignment =DataGridViewContentAlignment.MiddleLeft,
                     NewName = "操作用户",
                     OldName = "UserName",
                     Order = 4,
@@ -283,7 +283,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                    new GridColumnsStyleModel
                 {
-                    CellTextAlignment = (DataGridViewContentAlignment)16,
+                    CellTextAlignment = DataGridViewContentAlignment.MiddleLeft,
                     NewName = "备注",
                     OldName = "Remark",
                     Order = 5,
