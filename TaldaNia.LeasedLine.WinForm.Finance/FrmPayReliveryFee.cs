@@ -288,7 +288,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
                 }
                 // Both states keep only bills with a positive delivery fee. Settled means
                 // DeliveryFeeChargeOff has a value; unsettled means it is null.
-                switch ((CostConfirmStates)clientSearchArag.CostConfirmStates)
+                switch (clientSearchArag.CostConfirmStates)
                 {
                     //查询已核销的派送费
                     case CostConfirmStates.Confirmed:
@@ -477,7 +477,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
                     vc.BranchInfoName = dgvPayReliveryFee["BranchInfoNameEnd", dr.Index].Value == null ? null : (string)dgvPayReliveryFee["BranchInfoNameEnd", dr.Index].Value;
                     vc.ParentBranchInfoID = dgvPayReliveryFee["ParentBranchInfoIDEnd", dr.Index].Value == null ? new Guid() : (Guid)dgvPayReliveryFee["ParentBranchInfoIDEnd", dr.Index].Value;
                     vc.ParentBranchInfoName = dgvPayReliveryFee["ParentBranchInfoNameEnd", dr.Index].Value == null ? null : (string)dgvPayReliveryFee["ParentBranchInfoNameEnd", dr.Index].Value;
-                    switch ((CostConfirmStates)clientSearchArag.CostConfirmStates)
+                    switch (clientSearchArag.CostConfirmStates)
                     {
                         // Reversal sends the co-branch fields as null. Settling fills them from
                         // the row's destination columns.
