@@ -298,8 +298,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             // chosen year.
             DateTime beginDate = wD_DateTimeSeek.u_DateTimeBegin; //获取页面控件时间
             DateTime endDate = wD_DateTimeSeek.u_DateTimeEnd; //获取页面控件时间
-            IList<ReportAccount> accountList = LogicManager.ReportManage.GetAccount(beginDate, endDate);
-            curAccountList = accountList;
+            curAccountList = LogicManager.ReportManage.GetAccount(beginDate, endDate);
         }
         #endregion
         #region 加载结束

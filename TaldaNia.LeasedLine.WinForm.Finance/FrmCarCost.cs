@@ -343,8 +343,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
         {
             var dtpBeginTime = wD_DateTimeSeek.u_DateTimeBegin;
             var dtpEndTime = wD_DateTimeSeek.u_DateTimeEnd;
-            var myList = ReportManage.GetCarCost(dtpBeginTime, dtpEndTime);
-            curCarCostList = myList;
+            curCarCostList = ReportManage.GetCarCost(dtpBeginTime, dtpEndTime);
         }
         private void GetEnd()
         {

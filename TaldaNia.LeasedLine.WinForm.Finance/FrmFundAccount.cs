@@ -36,9 +36,8 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
         /// <param name="e"></param>
         private void btnImmediatelyFillingMoney_Click(object sender, EventArgs e)
         {
-            FrmAccountRecharge m = new FrmAccountRecharge();
             // ShowDialog blocks this form until the recharge dialog closes.
-            m.ShowDialog();
+            new FrmAccountRecharge().ShowDialog();
         }
 
         /// <summary>

@@ -45,8 +45,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
         {
             if (detectNet())
             {
-                FrmAdvancedQuery<IncomeManagementListModel> fe = new FrmAdvancedQuery<IncomeManagementListModel>(this.dgvIncomeManagementList);
-                fe.ShowDialog();
+                new FrmAdvancedQuery<IncomeManagementListModel>(this.dgvIncomeManagementList).ShowDialog();
             }
             else
             {
@@ -690,8 +689,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             try
             {
                 // Only unboxes the code already produced by cancel().
-                int result1 = (int)e.Argument;
-                e.Result = result1;
+                e.Result = (int)e.Argument;
             }
             catch (Exception)
             {
@@ -740,9 +738,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
             // Voiding only changes the status to 已作废, tagged CreateTypes.输入. The record stays in
             // the list the service returns for DelFlags.NoDelete.
-            int result = this.revenue.InvalidRevenue(new Guid(id), StatusEnum.已作废, CreateTypes.输入);
-
-            return result;
+            return this.revenue.InvalidRevenue(new Guid(id), StatusEnum.已作废, CreateTypes.输入);
         }
         #endregion
         #region 登录人和录入人相同的判断
@@ -806,13 +802,12 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             decimal zhichu = expenditure.GetExpenditureSumPayMoney(StatusEnum.启用, TaldaNia.LeasedLine.WinForm.Business.AppContext.User.CorporationID, DelFlags.NoDelete);//支出合计
             decimal shouru = revenue.GetRevenueSumRevenueMoney(StatusEnum.启用, TaldaNia.LeasedLine.WinForm.Business.AppContext.User.CorporationID, DelFlags.NoDelete);//收入合计
             decimal jieru = borrow.GetBorrowSumBorrowMoney(StatusEnum.启用, TaldaNia.LeasedLine.WinForm.Business.AppContext.User.CorporationID, DelFlags.NoDelete);//借入合计
-            money aaaa = new money()
+            return new money()
             {
                 z = zhichu,
                 s = shouru,
                 j = jieru
             };
-            return aaaa;
 
         }
 
@@ -821,8 +816,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             try
             {
                 // Only passes on the totals that getmoney() already fetched.
-                money mo = e.Argument as money;
-                e.Result = mo;
+                e.Result = e.Argument as money;
             }
             catch (Exception)
             {

@@ -51,8 +51,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
         private void btnHighClass_Click(object sender, EventArgs e)
         {
-            FrmAdvancedQuery<ConsignmentBillsChargeOffAndConsignmentBill> q = new FrmAdvancedQuery<ConsignmentBillsChargeOffAndConsignmentBill>(dgvPayShortBargeFee);
-            q.ShowDialog();
+            new FrmAdvancedQuery<ConsignmentBillsChargeOffAndConsignmentBill>(dgvPayShortBargeFee).ShowDialog();
         }
 
         private void cboIsOrNo_SelectedIndexChanged(object sender, EventArgs e)

@@ -149,8 +149,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
                 // reads it.
                 this.wD_DataGridView1.ClearAll();
                 this.wD_DataGridView1.DataSource = lstSource;
-                List<GridColumnsStyleModel> m_GridColumnsStyleList = TaldaNia.LeasedLine.WinForm.Finance.FrmAcceptFreight.SetViewColumn.SetColumns(this.m_clientArag);
-                this.wD_DataGridView1.u_GridColumnsStyleList = m_GridColumnsStyleList;
+                this.wD_DataGridView1.u_GridColumnsStyleList = TaldaNia.LeasedLine.WinForm.Finance.FrmAcceptFreight.SetViewColumn.SetColumns(this.m_clientArag);
                 bool success = ExcelHelper.ExportExcel(this.txtSaveFilePath.Text, string.Format("{1}-托运单核销信息{0}", System.DateTime.Now.ToString("yyyyMMdd"), cn), this.wD_DataGridView1);
                 // Stops at the first failed export, and the companies after it count as failed.
                 // For example, with 5 ticked and the third failing, 2 are reported as exported and

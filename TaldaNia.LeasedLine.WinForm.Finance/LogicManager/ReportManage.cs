@@ -81,8 +81,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance.LogicManager
         {
             // The income and payments report comes from the service's balance payments call; the
             // list is returned as received, with no local filtering.
-            IList<ReportIncomeAndPay> report = reportsManage.GetBalancePaymentsReport(srartTime, endTime, AppContext.User.CorporationID);
-            return report;
+            return reportsManage.GetBalancePaymentsReport(srartTime, endTime, AppContext.User.CorporationID);
         }
         /// <summary>
         /// 获取年度月度车辆利润统计
@@ -94,8 +93,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance.LogicManager
         {
             // Yearly and monthly grouping of vehicle profit is not done here; only the raw date
             // range is sent.
-            IList<ReportCarProfit> report = reportsManage.GetCarProfitReport(srartTime, endTime, AppContext.User.CorporationID);
-            return report;
+            return reportsManage.GetCarProfitReport(srartTime, endTime, AppContext.User.CorporationID);
         }
     }
 }

@@ -234,9 +234,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance.StatisticalForm
             // empty array and cbo[0] throws.
             cbo = curForm.ParentForm.Controls.Find(controlName, false);
 
-            var curCboStationName = cbo[0] as ComboBox;
-
-            return curCboStationName;
+            return cbo[0] as ComboBox;
         }
 
         /// <summary>

@@ -16,8 +16,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance.StatisticalForm
         {
             // Enum.Parse is case-sensitive here and accepts a member name or a numeric string; a
             // null key throws ArgumentNullException and an unknown name throws ArgumentException.
-            StatisticsMenuEnum enums = (StatisticsMenuEnum)Enum.Parse(typeof(StatisticsMenuEnum), key);
-            return  enums;
+            return (StatisticsMenuEnum)Enum.Parse(typeof(StatisticsMenuEnum), key);
         }
 
     }
