@@ -59,13 +59,13 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
         {
             if (detectNet())
             {
-                FrmNewFinancialIncome newgg = new FrmNewFinancialIncome();
+                FrmNewFinancialIncome frmNewFinancialIncome = new FrmNewFinancialIncome();
                 // Any completed save in the dialog reloads both the list and the totals.
-                newgg.onAfterDoPwd += () =>
+                frmNewFinancialIncome.onAfterDoPwd += () =>
                 {
                     this.btnRefurbish1_Click(this.btnRefurbish1, new EventArgs());
                 };
-                newgg.ShowDialog();
+                frmNewFinancialIncome.ShowDialog();
             }
             else
             {
@@ -830,63 +830,63 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             //支出 收入 
             money mo = (money)e.Result;
 
-            decimal ss = Math.Round(mo.z, 2, MidpointRounding.AwayFromZero);//支出合计
-            decimal dd = Math.Round(mo.s, 2, MidpointRounding.AwayFromZero);//收入合计
-            decimal kk = Math.Round(mo.j, 2, MidpointRounding.AwayFromZero);//借入合计
+            decimal totalSpending = Math.Round(mo.z, 2, MidpointRounding.AwayFromZero);//支出合计
+            decimal totalIncome = Math.Round(mo.s, 2, MidpointRounding.AwayFromZero);//收入合计
+            decimal totalBorrowed = Math.Round(mo.j, 2, MidpointRounding.AwayFromZero);//借入合计
             // Cash is income minus spending, rounded once on the unrounded sums. For example,
             // income 1000.005 and spending 300 give 700.01.
-            decimal xxxx = Math.Round(mo.s - mo.z, 2, MidpointRounding.AwayFromZero);//合计
+            decimal cashAmount = Math.Round(mo.s - mo.z, 2, MidpointRounding.AwayFromZero);//合计
             // Visible cash also takes off borrowing. For example, income 1000, spending 300 and
             // borrowing 200 give 500.00.
-            decimal zyss = Math.Round(mo.s - mo.z - mo.j, 2, MidpointRounding.AwayFromZero);//合计
+            decimal visibleCash = Math.Round(mo.s - mo.z - mo.j, 2, MidpointRounding.AwayFromZero);//合计
             // "###,###.00" prints no leading zero, so 0 formats as ".00" (3 characters) and 0.45
             // as ".45". Any text of 3 characters or fewer, meaning any non-negative amount below
             // 1, is shown as "0.00". 1234.5 shows as "1,234.50".
-            if (ss.ToString("###,###.00").Length <= 3)
+            if (totalSpending.ToString("###,###.00").Length <= 3)
             {
                 this.txtTotalSpending1.Text = "0.00";
             }
             else
             {
-                this.txtTotalSpending1.Text = ss.ToString("###,###.00");
+                this.txtTotalSpending1.Text = totalSpending.ToString("###,###.00");
             }
 
-            if (dd.ToString("###,###.00").Length <= 3)
+            if (totalIncome.ToString("###,###.00").Length <= 3)
             {
                 this.txtTotalIncome1.Text = "0.00";
             }
             else
             {
-                this.txtTotalIncome1.Text = dd.ToString("###,###.00");
+                this.txtTotalIncome1.Text = totalIncome.ToString("###,###.00");
             }
 
-            if (kk.ToString("###,###.00").Length <= 3)
+            if (totalBorrowed.ToString("###,###.00").Length <= 3)
             {
                 this.txtOtherJieZhi1.Text = "0.00";
             }
             else
             {
-                this.txtOtherJieZhi1.Text = kk.ToString("###,###.00");
+                this.txtOtherJieZhi1.Text = totalBorrowed.ToString("###,###.00");
             }
 
             //现金金额
-            if (xxxx.ToString("###,###.00").Length <= 3)
+            if (cashAmount.ToString("###,###.00").Length <= 3)
             {
                 this.txtCashAmount1.Text = "0.00";
             }
             else
             {
-                this.txtCashAmount1.Text = xxxx.ToString("###,###.00");
+                this.txtCashAmount1.Text = cashAmount.ToString("###,###.00");
             }
 
             //可见现金
-            if (zyss.ToString("###,###.00").Length <= 3)
+            if (visibleCash.ToString("###,###.00").Length <= 3)
             {
                 this.txtVisibleCash1.Text = "0.00";
             }
             else
             {
-                this.txtVisibleCash1.Text = zyss.ToString("###,###.00");
+                this.txtVisibleCash1.Text = visibleCash.ToString("###,###.00");
             }
         }
 
