@@ -16,7 +16,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 {
     public partial class FrmOnePeopleComeOut : FrmReportBase
     {
-        private IReportsBll paresetBll = WCFServiceProxies.Build<IReportsBll>();
+        private IReportsBll reportsBll = WCFServiceProxies.Build<IReportsBll>();
         IList<ConsignmentOnePeopleReport> m_onePeopleReportLst;
         DateTime m_beginTime;
         DateTime m_endTime;
@@ -95,7 +95,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             StringBuilder sbHtml = new StringBuilder();
             // Runs on the worker thread. Rows are limited to the current user's corporation and
             // user ID.
-            IList<ConsignmentOnePeopleReport> onePeopleReportLst = this.paresetBll.GetOnePeopleComeOutReport(AppContext.User.CorporationID, AppContext.User.ID, m_beginTime, m_endTime);
+            IList<ConsignmentOnePeopleReport> onePeopleReportLst = this.reportsBll.GetOnePeopleComeOutReport(AppContext.User.CorporationID, AppContext.User.ID, m_beginTime, m_endTime);
 
             //显示数据
             if (onePeopleReportLst != null)

@@ -16,7 +16,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance.StatisticalForm
             InitializeComponent();
         }
 
-        IReportsBll paresetBll = WCFServiceProxies.Build<IReportsBll>();
+        IReportsBll reportsBll = WCFServiceProxies.Build<IReportsBll>();
         IList<ClientCollect> m_clientCollectlst;
         DateTime m_beginTime;
         DateTime m_endTime;
@@ -88,7 +88,7 @@ namespace TaldaNia.LeasedLine.WinForm.Finance.StatisticalForm
         private object SetHtmlStr()             
         {
               StringBuilder sbStr = new StringBuilder();
-              IList<ClientCollect> clientCollectlst = paresetBll.GetClientCollect(AppContext.User.CorporationID, m_beginTime, m_endTime);
+              IList<ClientCollect> clientCollectlst = reportsBll.GetClientCollect(AppContext.User.CorporationID, m_beginTime, m_endTime);
               if (clientCollectlst != null)
               {
                   int j = 0;
