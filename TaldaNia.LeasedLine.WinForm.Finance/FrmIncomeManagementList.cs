@@ -304,10 +304,10 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
             IList<Revenue> list = revenue.GetRevenue(begin, end, AppContext.User.CorporationID, DelFlags.NoDelete);
 
             //网点信息
-            IList<BranchInfo> list2 = branchinfo.GetBranchInfosByCorporationIDAndScopeType(AppContext.User.CorporationID, Ent.ScopeTypes.网点);
+            IList<BranchInfo> outlets = branchinfo.GetBranchInfosByCorporationIDAndScopeType(AppContext.User.CorporationID, Ent.ScopeTypes.网点);
 
             //站点信息
-            IList<BranchInfo> list6 = branchinfo.GetBranchInfosByCorporationIDAndScopeType(AppContext.User.CorporationID, Ent.ScopeTypes.站点);
+            IList<BranchInfo> stations = branchinfo.GetBranchInfosByCorporationIDAndScopeType(AppContext.User.CorporationID, Ent.ScopeTypes.站点);
             //收入类别
             IList<RevenueType> type = revenuetype.GetRevenueTypesByCorporationID(AppContext.User.CorporationID);
             IList<Empolyee> employees = employee.GetEmployees(TaldaNia.LeasedLine.WinForm.Business.AppContext.User.CorporationID, DelFlags.NoDelete);
@@ -374,14 +374,14 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
                 // The registrar's real name follows UserID to a user, then that user's EmployeeID
                 // to an employee. RealName stays unset if either link is missing or EmployeeID is
                 // null.
-                foreach (var itemqq in user)
+                foreach (var registrar in user)
                 {
-                    if (item.UserID == itemqq.ID)
+                    if (item.UserID == registrar.ID)
                     {
-                        Guid? qq = itemqq.EmployeeID;
+                        Guid? employeeId = registrar.EmployeeID;
                         foreach (var e in employees)
                         {
-                            if (qq != null && qq == e.ID)
+                            if (employeeId != null && employeeId == e.ID)
                             {
                                 redata.RealName = e.Name;
                                 break;
@@ -392,19 +392,19 @@ namespace TaldaNia.LeasedLine.WinForm.Finance
 
                 // The record's own site name is kept unless the 站点 list has a branch with the same
                 // ID. If several match, the last one wins.
-                foreach (var item6 in list6)
+                foreach (var station in stations)
                 {
-                    if (item6.ID == item.RevenueSiteID)
+                    if (station.ID == item.RevenueSiteID)
                     {
-                        redata.RevenueSiteName = item6.Name;
+                        redata.RevenueSiteName = station.Name;
                     }
                 }
 
-                foreach (var item2 in list2)
+                foreach (var outlet in outlets)
                 {
-                    if (item2.ParentId == item.ParentRevenueSiteID)
+                    if (outlet.ParentId == item.ParentRevenueSiteID)
                     {
-                        redata.parentRevenueSiteName = item2.Name;
+                        redata.parentRevenueSiteName = outlet.Name;
                     }
                 }
                 relist.Add(redata);
