@@ -46,7 +46,7 @@ namespace TaldaNia.LeasedLine.WinForm.Launcher
         {
             localUsers = localUsrsHelp.GetUsersAllFromLocal() ?? new List<LocalUsrsHelp.Users>();
             // 每个公司一项
-            foreach (LocalUsrsHelp.Users user in localUsers.Distinct(new JuryComparer()))
+            foreach (LocalUsrsHelp.Users user in localUsers.Distinct(new UserCorporationComparer()))
             {
                 cboCorporation.Items.Add(user.u_ComPerPassport);
             }

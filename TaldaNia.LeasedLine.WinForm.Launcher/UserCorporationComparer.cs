@@ -8,7 +8,7 @@ namespace TaldaNia.LeasedLine.WinForm.Launcher
     /// Two users count as equal when their u_CorporationID values match, which makes Distinct keep
     /// one user per corporation.
     /// </summary>
-    public class JuryComparer : IEqualityComparer<Users>
+    public class UserCorporationComparer : IEqualityComparer<Users>
     {
         public bool Equals(Users x, Users y)
         {
