@@ -513,7 +513,7 @@ namespace TaldaNia.LeasedLine.WinForm.Business
                     // A row whose XML does not deserialize throws into the catch below. The method
                     // then returns false and no local rows are deleted.
                     ConsignmentBillViewObject conbill = XmlSerializer.Deserialize<ConsignmentBillViewObject>(cb_Content);
-                    ConsignmentBill o = GetcorporationIDFromConsignmentBillViewObject(conbill);
+                    ConsignmentBill o = GetConsignmentBillFromConsignmentBillViewObject(conbill);
 
                     if (ConsignmentBillBll.GetConsignmentInfoByID(o.ID) != null)
                     {
@@ -552,7 +552,7 @@ namespace TaldaNia.LeasedLine.WinForm.Business
         /// <summary>
         /// 从ConsignmentBillViewObject获取ConsignmentBill对象
         /// </summary>
-        private ConsignmentBill GetcorporationIDFromConsignmentBillViewObject(ConsignmentBillViewObject obj)
+        private ConsignmentBill GetConsignmentBillFromConsignmentBillViewObject(ConsignmentBillViewObject obj)
         {
             ConsignmentBill conbill = new ConsignmentBill();
             conbill.Receiver = new ClientInfo();
