@@ -123,34 +123,34 @@ namespace TaldaNia.LeasedLine.WinForm.Controls.WDComoboBox
                     g.FillRectangle(brush, rect);
                     if (baseColor.A > 80)
                     {
-                        System.Drawing.Rectangle rectangle3 = rect;
+                        System.Drawing.Rectangle highlightRect = rect;
                         if (mode == System.Drawing.Drawing2D.LinearGradientMode.Vertical)
                         {
-                            rectangle3.Height = (int) (rectangle3.Height * basePosition);
+                            highlightRect.Height = (int) (highlightRect.Height * basePosition);
                         }
                         else
                         {
-                            rectangle3.Width = (int) (rect.Width * basePosition);
+                            highlightRect.Width = (int) (rect.Width * basePosition);
                         }
                         using (System.Drawing.SolidBrush brush3 = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(0x80, 0xff, 0xff, 0xff)))
                         {
-                            g.FillRectangle(brush3, rectangle3);
+                            g.FillRectangle(brush3, highlightRect);
                         }
                     }
                     if (drawGlass)
                     {
-                        System.Drawing.RectangleF rectangleF4 = rect;
+                        System.Drawing.RectangleF glassRect = rect;
                         if (mode == System.Drawing.Drawing2D.LinearGradientMode.Vertical)
                         {
-                            rectangleF4.Y = rect.Y + (((float) rect.Height) * basePosition);
-                            rectangleF4.Height = (((float) (rect.Height - (rect.Height * basePosition))) * 2f);
+                            glassRect.Y = rect.Y + (((float) rect.Height) * basePosition);
+                            glassRect.Height = (((float) (rect.Height - (rect.Height * basePosition))) * 2f);
                         }
                         else
                         {
-                            rectangleF4.X = rect.X + (((float) rect.Width) * basePosition);
-                            rectangleF4.Width = (((float) (rect.Width - (rect.Width * basePosition))) * 2f);
+                            glassRect.X = rect.X + (((float) rect.Width) * basePosition);
+                            glassRect.Width = (((float) (rect.Width - (rect.Width * basePosition))) * 2f);
                         }
-                        ControlPaintEx.DrawGlass(g, rectangleF4, 200, 0);
+                        ControlPaintEx.DrawGlass(g, glassRect, 200, 0);
                     }
                     if (drawBorder)
                     {
@@ -174,41 +174,41 @@ namespace TaldaNia.LeasedLine.WinForm.Controls.WDComoboBox
         /// </summary>
         internal static System.Drawing.Color GetColor(System.Drawing.Color colorBase, int a, int r, int g, int b)
         {
-            int num = colorBase.A;
-            int num2 = colorBase.R;
-            int num3 = colorBase.G;
-            int num4 = colorBase.B;
-            if ((a + num) > 0xff)
+            int baseA = colorBase.A;
+            int baseR = colorBase.R;
+            int baseG = colorBase.G;
+            int baseB = colorBase.B;
+            if ((a + baseA) > 0xff)
             {
                 a = 0xff;
             }
             else
             {
-                a = Math.Max(0, a + num);
+                a = Math.Max(0, a + baseA);
             }
-            if ((r + num2) > 0xff)
+            if ((r + baseR) > 0xff)
             {
                 r = 0xff;
             }
             else
             {
-                r = Math.Max(0, r + num2);
+                r = Math.Max(0, r + baseR);
             }
-            if ((g + num3) > 0xff)
+            if ((g + baseG) > 0xff)
             {
                 g = 0xff;
             }
             else
             {
-                g = Math.Max(0, g + num3);
+                g = Math.Max(0, g + baseG);
             }
-            if ((b + num4) > 0xff)
+            if ((b + baseB) > 0xff)
             {
                 b = 0xff;
             }
             else
             {
-                b = Math.Max(0, b + num4);
+                b = Math.Max(0, b + baseB);
             }
             return System.Drawing.Color.FromArgb(a, r, g, b);
         }
