@@ -534,9 +534,8 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
             // the top-left.
             var point = new Point(dropDownRect.Left + dropDownRect.Width / 2, dropDownRect.Top + dropDownRect.Height / 2);
             Point[] points = null;
-            var point2 = direction;
 
-            switch (point2)
+            switch (direction)
             {
                 case ArrowDirection.Left:
                     {

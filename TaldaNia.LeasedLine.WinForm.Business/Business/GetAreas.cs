@@ -721,9 +721,7 @@ namespace TaldaNia.LeasedLine.WinForm.Business
         {
             public bool Equals(TaldaNia.LeasedLine.WinForm.Business.Eitity.AreaModel x, TaldaNia.LeasedLine.WinForm.Business.Eitity.AreaModel y)
             {
-                bool Equals = x.Name.Equals(y.Name);
-
-                return Equals;
+                return x.Name.Equals(y.Name);
             }
 
             public int GetHashCode(TaldaNia.LeasedLine.WinForm.Business.Eitity.AreaModel obj)

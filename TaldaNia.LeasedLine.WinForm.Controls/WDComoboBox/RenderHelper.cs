@@ -45,8 +45,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls.WDComoboBox
                 System.Drawing.Drawing2D.ColorBlend blend = new System.Drawing.Drawing2D.ColorBlend();
                 // Positions must rise from 0 to 1, so basePosition needs to stay between 0 and
                 // 0.95.
-                float[] numArray1 = new float[] { 0f, basePosition, basePosition + 0.05f, 1f };
-                blend.Positions = numArray1;
+                blend.Positions = new float[] { 0f, basePosition, basePosition + 0.05f, 1f };
                 blend.Colors = colorArray;
                 brush.InterpolationColors = blend;
                 if (style != RoundStyle.None)
