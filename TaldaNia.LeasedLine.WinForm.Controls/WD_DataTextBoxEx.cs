@@ -516,7 +516,7 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
             if (e.RowIndex >= 0)
             {
                 Dictionary<string, string> dict = new Dictionary<string, string>();
-                DataGridViewRow dr = (DataGridViewRow)m_showSelectData.Rows[e.RowIndex];
+                DataGridViewRow dr = m_showSelectData.Rows[e.RowIndex];
                 for (int i = 0; i < dr.Cells.Count; i++)
                 {
                     dict.Add(m_showSelectData.Columns[i].Name,
