@@ -151,7 +151,7 @@ namespace TaldaNia.LeasedLine.WinForm.Business
             {
                 // Type 1 marks the router servers here; on error an empty list is returned, never
                 // null.
-                return SqliteDB.GetDB("ServerInfo").ExecuteEntityList<ServerInfo>("ServerInfo", "ServerType = {0}".FormatWith(1), string.Empty);
+                return SqliteDB.GetDB("ServerInfo").ExecuteEntityList<ServerInfo>("ServerInfo", "ServerType = {0}".FormatWith((int)ServerType.Router服务), string.Empty);
             }
             catch (Exception ex)
             {
