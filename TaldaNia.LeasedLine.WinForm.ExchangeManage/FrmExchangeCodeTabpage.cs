@@ -45,37 +45,37 @@ namespace TaldaNia.LeasedLine.WinForm.ExchangeManage
             switch (tabControlList.SelectedTab.Name)
             {
                 case "tabPageExchangeCodeAcivation":
-                    FrmExchangeActivation frmFeatureLine = new FrmExchangeActivation();
-                    frmFeatureLine.TopLevel = false;
-                    frmFeatureLine.Visible = true;
-                    frmFeatureLine.Dock = DockStyle.Fill;
-                    tabControlList.TabPages["tabPageExchangeCodeAcivation"].Controls.Add(frmFeatureLine);
-                    frmFeatureLine.Show();
+                    FrmExchangeActivation frmActivation = new FrmExchangeActivation();
+                    frmActivation.TopLevel = false;
+                    frmActivation.Visible = true;
+                    frmActivation.Dock = DockStyle.Fill;
+                    tabControlList.TabPages["tabPageExchangeCodeAcivation"].Controls.Add(frmActivation);
+                    frmActivation.Show();
                     break;
                 case "tabPageExchangeCodeSearch":
-                    FrmExchangeCodeSearch frmLineManage = new FrmExchangeCodeSearch();
-                    frmLineManage.TopLevel = false;
-                    frmLineManage.Visible = true;
-                    frmLineManage.Dock = DockStyle.Fill;
-                    tabControlList.TabPages["tabPageExchangeCodeSearch"].Controls.Add(frmLineManage);
-                    frmLineManage.Show();
+                    FrmExchangeCodeSearch frmCodeSearch = new FrmExchangeCodeSearch();
+                    frmCodeSearch.TopLevel = false;
+                    frmCodeSearch.Visible = true;
+                    frmCodeSearch.Dock = DockStyle.Fill;
+                    tabControlList.TabPages["tabPageExchangeCodeSearch"].Controls.Add(frmCodeSearch);
+                    frmCodeSearch.Show();
                     break;
                 case "tabPageFirewalls":
-                    FrmFirewalls frmCollectingForwarding = new FrmFirewalls();
-                    frmCollectingForwarding.TopLevel = false;
-                    frmCollectingForwarding.Visible = true;
-                    frmCollectingForwarding.Dock = DockStyle.Fill;
-                    tabControlList.TabPages["tabPageFirewalls"].Controls.Add(frmCollectingForwarding);
-                    frmCollectingForwarding.Show();
+                    FrmFirewalls frmFirewalls = new FrmFirewalls();
+                    frmFirewalls.TopLevel = false;
+                    frmFirewalls.Visible = true;
+                    frmFirewalls.Dock = DockStyle.Fill;
+                    tabControlList.TabPages["tabPageFirewalls"].Controls.Add(frmFirewalls);
+                    frmFirewalls.Show();
                     break;
 
                 case "tabPageFriends":
-                    FrmFriends frmInvoiceQuire = new FrmFriends();
-                    frmInvoiceQuire.TopLevel = false;
-                    frmInvoiceQuire.Visible = true;
-                    frmInvoiceQuire.Dock = DockStyle.Fill;
-                    tabControlList.TabPages["tabPageFriends"].Controls.Add(frmInvoiceQuire);
-                    frmInvoiceQuire.Show();
+                    FrmFriends frmFriends = new FrmFriends();
+                    frmFriends.TopLevel = false;
+                    frmFriends.Visible = true;
+                    frmFriends.Dock = DockStyle.Fill;
+                    tabControlList.TabPages["tabPageFriends"].Controls.Add(frmFriends);
+                    frmFriends.Show();
                     break;
 
             }

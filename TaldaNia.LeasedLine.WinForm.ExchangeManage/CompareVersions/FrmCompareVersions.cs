@@ -159,10 +159,10 @@ namespace TaldaNia.LeasedLine.WinForm.ExchangeManage.CompareVersions
                 return;
             }
             // DoWork only ever stores a List here. Any other type leaves the grid as it was.
-            List<CompareVersionsEntity> userRightInfo = e.Result as List<CompareVersionsEntity>;
-            if (userRightInfo != null)
+            List<CompareVersionsEntity> versions = e.Result as List<CompareVersionsEntity>;
+            if (versions != null)
             {
-                BindData(userRightInfo);
+                BindData(versions);
             }
         }
 
