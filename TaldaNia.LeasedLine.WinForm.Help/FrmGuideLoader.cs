@@ -63,8 +63,8 @@ namespace TaldaNia.LeasedLine.WinForm.Help
                     }
 
                     Type t = form.GetType();
-                    MethodInfo _ns = t.GetMethod("refreshForm");
-                    _ns.Invoke(form, null);
+                    MethodInfo mi = t.GetMethod("refreshForm");
+                    mi.Invoke(form, null);
                 }
             }
 
@@ -154,8 +154,8 @@ namespace TaldaNia.LeasedLine.WinForm.Help
                 if (main != null)
                 {
                     Type t = main.GetType();
-                    MethodInfo _ns = t.GetMethod("setForceExit");
-                    _ns.Invoke(main, null);
+                    MethodInfo mi = t.GetMethod("setForceExit");
+                    mi.Invoke(main, null);
                     main.Invoke(new Action(() =>
                     {
                         MessageBox.Show("您已修改过流程设置，专线宝即将重启。");

@@ -79,7 +79,7 @@ namespace TaldaNia.LeasedLine.WinForm.Help
                 else
                 {
                     //先判断编号是否有重复
-                    if (!IsRepart())
+                    if (!IsNumberUnique())
                     {
                         MessageLanguage.ShowWarning("Help_FrmSetupGuideStep2Operas_DataExists");
                         return;
@@ -284,9 +284,9 @@ namespace TaldaNia.LeasedLine.WinForm.Help
         }
 
         /// <summary>
-        /// 判读是否重复
+        /// 判断员工编号是否未重复（重复时返回false）
         /// </summary>
-        public bool IsRepart()
+        public bool IsNumberUnique()
         {
             bool flag = true;
             if (empList != null)
