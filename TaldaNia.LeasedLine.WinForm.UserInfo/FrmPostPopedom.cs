@@ -17,9 +17,9 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
         IRightMetaBll RightMetawcfService = WCFServiceProxies.Build<IRightMetaBll>();
         List<Role> rolelist = new List<Role>();
         List<Guid> guid = new List<Guid>();
-        private Role userm = new Role();
-        Guid guidstr = Guid.Empty;
-        Guid cboguidstr = Guid.Empty;
+        private Role rolem = new Role();
+        Guid preselectedID = Guid.Empty;
+        Guid selectedID = Guid.Empty;
         Panel pl = new Panel();
         bool smbool;
         List<Guid> guidSave = new List<Guid>();
@@ -37,7 +37,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
             : this()
         {
             rolelist = listr;
-            guidstr = guids;
+            preselectedID = guids;
 
         }
 
@@ -88,9 +88,9 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
             cboPostName.SelectedIndexChanged += cboPostName_SelectedIndexChanged;
             if (rolelist != null && rolelist.Count > 0)
             {
-                if (guidstr != Guid.Empty)
+                if (preselectedID != Guid.Empty)
                 {
-                    cboPostName.SelectedValue = guidstr;
+                    cboPostName.SelectedValue = preselectedID;
                     // The handler is called directly because setting SelectedValue raises no event
                     // when that role is already selected. If an event was raised, this second call
                     // returns early.
@@ -160,7 +160,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                     CheckBox ch = pl.Controls[i] as CheckBox;
                     // Unmatched boxes run the click logic with a null EventArgs. That skips the
                     // "tick 查看" rule and only re-syncs parent boxes and chkAll.
-                    smImage_RightMeta(ch, null);
+                    RightMetaBox_Click(ch, null);
                 }
             }
             if (this.guidSave!=null)
@@ -219,8 +219,8 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                 // "RightMetaName" plus its module's ID. So siblings share one Name, and the last
                 // 36 characters of a Name (a Guid string) match the Tag of the parent box.
                 cbx.Name = "MetaName" + model.ID.ToString();
-                cbx.Click += new EventHandler(smImage_Meta);
-                cbx.CheckedChanged += new EventHandler(smImage_Meta2);
+                cbx.Click += new EventHandler(MetaBox_Click);
+                cbx.CheckedChanged += new EventHandler(MetaBox_CheckedChanged);
                 cbx.Location = new System.Drawing.Point(c_x, c_y);
                 Graphics g = this.CreateGraphics();
                 cbx.Width = (int)g.MeasureString(model.ModuleName, pl.Font).Width + 20;
@@ -229,13 +229,13 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
             }
         }
 
-        public void smImage_Meta(object sender, System.EventArgs e)
+        public void MetaBox_Click(object sender, System.EventArgs e)
         {
             CheckBox ch = sender as CheckBox;
             SetModuleInfosName(ch.Checked, ch.Name.Substring(ch.Name.Length - 36));
             SetchkAll();
         }
-        public void smImage_Meta2(object sender, System.EventArgs e)
+        public void MetaBox_CheckedChanged(object sender, System.EventArgs e)
         {
 
         }
@@ -253,8 +253,8 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                 cbx.Text = model.ModuleName;
                 cbx.Tag = model.ID;
                 cbx.Name = "ModuleInfosName" + ID.ToString();
-                cbx.Click += new EventHandler(smImage_ModuleInfos);
-                cbx.CheckedChanged += new EventHandler(smImage_ModuleInfos2);
+                cbx.Click += new EventHandler(ModuleInfosBox_Click);
+                cbx.CheckedChanged += new EventHandler(ModuleInfosBox_CheckedChanged);
                 cbx.Location = new System.Drawing.Point(c_x, c_y);
                 Graphics g = this.CreateGraphics();
                 // The child module width is fixed, so its operations start at a known offset from
@@ -268,16 +268,16 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                 GetRightMeta2(obj, model.ID);
             }
         }
-        public void smImage_ModuleInfos(object sender, System.EventArgs e)
+        public void ModuleInfosBox_Click(object sender, System.EventArgs e)
         {
             CheckBox ch = sender as CheckBox;
             SetRightMetaName(ch.Checked, ch.Tag.ToString());
             SetchkAll();
         }
 
-        public void smImage_ModuleInfos2(object sender, System.EventArgs e)
+        public void ModuleInfosBox_CheckedChanged(object sender, System.EventArgs e)
         {
-            smImage_(sender);
+            SyncParentBox(sender);
         }
         private int c_x { get; set; }
         private int c_y { get; set; }
@@ -300,7 +300,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                 cbx.Text = model.OperateName;
                 cbx.Tag = model.ID;
                 cbx.Name = "RightMetaName" + ID.ToString();
-                cbx.Click += new EventHandler(smImage_RightMeta);
+                cbx.Click += new EventHandler(RightMetaBox_Click);
                 cbx.CheckedChanged += new EventHandler(CheckedChanged_RightMeta);
                 cbx.Width = _width;
                 cbx.Location = new System.Drawing.Point(c_x, c_y);
@@ -366,7 +366,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                         {
                             (control as CheckBox).Checked = false;
                             // A null EventArgs re-syncs the parent boxes without ticking 查看 again.
-                            smImage_RightMeta(control, null);
+                            RightMetaBox_Click(control, null);
                             break;
                         }
                     }
@@ -378,7 +378,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                         if (control.Tag.ToString().ToUpper() == PermissionType.FrmConsignorInfobtnLinkMan.ToUpper())
                         {
                             (control as CheckBox).Checked = false;
-                            smImage_RightMeta(control, null);
+                            RightMetaBox_Click(control, null);
                             break;
                         }
                     }
@@ -391,7 +391,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                         if (control.Tag.ToString().ToUpper() == PermissionType.FrmReceivingInfobtnLinkMan.ToUpper())
                         {
                             (control as CheckBox).Checked = false;
-                            smImage_RightMeta(control, null);
+                            RightMetaBox_Click(control, null);
                             break;
                         }
                     }
@@ -404,7 +404,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
         /// operation. A user click that ticks any other operation also ticks 查看. A null EventArgs
         /// marks a call from code and skips that second rule.
         /// </summary>
-        public void smImage_RightMeta(object sender, System.EventArgs e)
+        public void RightMetaBox_Click(object sender, System.EventArgs e)
         {
             CheckBox ch = sender as CheckBox;
             foreach (Control c in pl.Controls)
@@ -437,7 +437,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                 }
 
             }
-            smImage_(sender);
+            SyncParentBox(sender);
             SetchkAll();
         }
 
@@ -512,7 +512,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
         /// A parent box is ticked only when every sibling sharing the sender's Name is ticked. The
         /// parent is found as the box whose Tag equals the last 36 characters of that Name.
         /// </summary>
-        public void smImage_(object sender)
+        public void SyncParentBox(object sender)
         {
             CheckBox ch = sender as CheckBox;
             bool bo = true;
@@ -558,14 +558,14 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                     // CompareguidSave, so leaving or switching roles raises no prompt.
                     guidSave.Add(Guid.Parse(ch.Tag.ToString()));
                     rr.RightID = Guid.Parse(ch.Tag.ToString());
-                    rr.RoleID = userm.ID;
+                    rr.RoleID = rolem.ID;
                     roleList.Add(rr);
                 }
             }
-            userm.RoleRights = roleList;
+            rolem.RoleRights = roleList;
             if (!wdBackgroundWorker3.IsBusy)
             {
-                wdBackgroundWorker3.RunWorkerAsync(userm);
+                wdBackgroundWorker3.RunWorkerAsync(rolem);
             }
             else
             {
@@ -578,7 +578,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
             chkAll.Checked = false;
             // Reselecting the current role does nothing. This also absorbs the second call made
             // after the load code sets SelectedValue.
-            if (cboPostName.SelectedValue != null && cboPostName.SelectedValue.ToString() == cboguidstr.ToString())
+            if (cboPostName.SelectedValue != null && cboPostName.SelectedValue.ToString() == selectedID.ToString())
             {
 
                 return;
@@ -587,7 +587,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
             {
                 MessageBox.Show("操作繁忙！", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 cboPostName.SelectedIndexChanged -= cboPostName_SelectedIndexChanged;
-                cboPostName.SelectedValue = cboguidstr;
+                cboPostName.SelectedValue = selectedID;
                 cboPostName.SelectedIndexChanged += cboPostName_SelectedIndexChanged;
                 return;
             }
@@ -602,7 +602,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                     // The handler is detached so that restoring the previous role does not raise
                     // this prompt again.
                     cboPostName.SelectedIndexChanged -= cboPostName_SelectedIndexChanged;
-                    cboPostName.SelectedValue = cboguidstr;
+                    cboPostName.SelectedValue = selectedID;
                     cboPostName.SelectedIndexChanged += cboPostName_SelectedIndexChanged;
                     return;
                 }
@@ -611,17 +611,17 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                 CompareguidSave = new List<Guid>();
                 guidSave = new List<Guid>();
             }
-            cboguidstr = Guid.Parse(cboPostName.SelectedValue.ToString());
+            selectedID = Guid.Parse(cboPostName.SelectedValue.ToString());
             // The role is matched by display name. With duplicate names, the first match is used.
             if (rolelist.Where(x => x.Name == cboPostName.Text).ToList() != null && rolelist.Where(x => x.Name == cboPostName.Text).ToList().Count > 0)
             {
-                this.userm = rolelist.Where(x => x.Name == cboPostName.Text).ToList()[0];
+                this.rolem = rolelist.Where(x => x.Name == cboPostName.Text).ToList()[0];
             }
             if (!wdBackgroundWorker2.IsBusy)
             {
-                if (userm != null && userm.ID != Guid.Empty)
+                if (rolem != null && rolem.ID != Guid.Empty)
                 {
-                    wdBackgroundWorker2.RunWorkerAsync(userm.ID.ToString());
+                    wdBackgroundWorker2.RunWorkerAsync(rolem.ID.ToString());
                 }
             }
             else

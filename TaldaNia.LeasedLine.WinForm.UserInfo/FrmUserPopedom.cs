@@ -20,11 +20,11 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
         List<User> uall = new List<User>();
         List<Guid> guid = new List<Guid>();
         User userm = new User();
-        Guid guidstr = Guid.Empty;
+        Guid preselectedID = Guid.Empty;
         /// <summary>
         /// 下拉列表选中项的ID
         /// </summary>
-        Guid cboguidstr = Guid.Empty;
+        Guid selectedID = Guid.Empty;
         Panel pl = new Panel();
         List<Guid> guidSave = new List<Guid>();
         List<Guid> CompareguidSave = new List<Guid>();
@@ -43,7 +43,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
             : this()
         {
             uall = ulist;
-            guidstr = guids;
+            preselectedID = guids;
         }
 
         #endregion
@@ -131,8 +131,8 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                 // CheckedChanged handlers push it up to parents and also fire on programmatic
                 // sets. Keeping them apart stops a parent that is recalculated from its children
                 // from re-setting those children.
-                chkMetaName.Click += new EventHandler(smImage_Meta);
-                chkMetaName.CheckedChanged += new EventHandler(smImage_Meta2);
+                chkMetaName.Click += new EventHandler(MetaBox_Click);
+                chkMetaName.CheckedChanged += new EventHandler(MetaBox_CheckedChanged);
                 chkMetaName.Location = new Point(c_x, c_y);
                 Graphics g = CreateGraphics();
                 chkMetaName.Width = (int)g.MeasureString(item.ModuleName, pl.Font).Width + 20;
@@ -147,14 +147,14 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public void smImage_Meta(object sender, EventArgs e)
+        public void MetaBox_Click(object sender, EventArgs e)
         {
             CheckBox chk = sender as CheckBox;
             SetModuleInfosName(chk.Checked, chk.Name.Substring(chk.Name.Length - 36));
             SetchkAll();
         }
 
-        public void smImage_Meta2(object sender, EventArgs e)
+        public void MetaBox_CheckedChanged(object sender, EventArgs e)
         {
         }
         /// <summary>
@@ -183,8 +183,8 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                     // of a Guid's default string) give the parent ID, and the Tag holds the item's
                     // own ID.
                     chkMetaName.Name = "ModuleInfosName" + ID.ToString();
-                    chkMetaName.Click += new EventHandler(smImage_ModuleInfos);
-                    chkMetaName.CheckedChanged += new EventHandler(smImage_ModuleInfos2);
+                    chkMetaName.Click += new EventHandler(ModuleInfosBox_Click);
+                    chkMetaName.CheckedChanged += new EventHandler(ModuleInfosBox_CheckedChanged);
                     chkMetaName.Location = new Point(c_x, c_y);
                     Graphics g = CreateGraphics();
 
@@ -203,16 +203,16 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public void smImage_ModuleInfos(object sender, EventArgs e)
+        public void ModuleInfosBox_Click(object sender, EventArgs e)
         {
             CheckBox chk = sender as CheckBox;
             SetRightMetaName(chk.Checked, chk.Tag.ToString());
             SetchkAll();
         }
 
-        public void smImage_ModuleInfos2(object sender, EventArgs e)
+        public void ModuleInfosBox_CheckedChanged(object sender, EventArgs e)
         {
-            smImage_(sender);
+            SyncParentBox(sender);
         }
 
         /// <summary>
@@ -233,10 +233,10 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                 chkRightMeta.Text = item.OperateName;
                 chkRightMeta.Tag = item.ID;
                 // Operation boxes are named after their module's ID in the same way. Siblings
-                // share one Name, and smImage_ can find the module box whose Tag matches the
+                // share one Name, and SyncParentBox can find the module box whose Tag matches the
                 // name's tail.
                 chkRightMeta.Name = "RightMetaName"+ID.ToString();
-                chkRightMeta.Click += new EventHandler(smImage_RightMeta);
+                chkRightMeta.Click += new EventHandler(RightMetaBox_Click);
                 chkRightMeta.CheckedChanged += new EventHandler(CheckedChanged_RightMeta);
                 chkRightMeta.Width = _width;
                 chkRightMeta.Location = new Point(c_x, c_y);
@@ -298,7 +298,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                             // Passing null refreshes the link-man box's module checkbox without
                             // forcing its 查看 back on. The break stops after the first matching
                             // box.
-                            smImage_RightMeta(item,null);
+                            RightMetaBox_Click(item,null);
                             break;
                         }
                     }
@@ -310,7 +310,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                         if ((item as Control).Tag.ToString().ToUpper() == PermissionType.FrmConsignorInfobtnLinkMan.ToUpper())
                         {
                             (item as CheckBox).Checked = false;
-                            smImage_RightMeta(item, null);
+                            RightMetaBox_Click(item, null);
                             break;
                         }
                     }
@@ -324,7 +324,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                         if ((item as Control).Tag.ToString().ToUpper() == PermissionType.FrmReceivingInfobtnLinkMan.ToUpper())
                         {
                             (item as CheckBox).Checked = false;
-                            smImage_RightMeta(item, null);
+                            RightMetaBox_Click(item, null);
                             break;
                         }
                     }
@@ -337,7 +337,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public void smImage_RightMeta(object sender, EventArgs e)
+        public void RightMetaBox_Click(object sender, EventArgs e)
         {
             CheckBox chk = sender as CheckBox;
             foreach (Control item in pl.Controls)
@@ -371,7 +371,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                     }
                 }
             }
-            smImage_(sender);
+            SyncParentBox(sender);
             SetchkAll();
         }
         private void chkAll_Click(object sender, EventArgs e)
@@ -448,7 +448,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
         /// 选项全部设置
         /// </summary>
         /// <param name="sender"></param>
-        public void smImage_(object sender)
+        public void SyncParentBox(object sender)
         {
             CheckBox chk = sender as CheckBox;
             bool bo = true;
@@ -482,7 +482,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
             chkAll.Checked = false;
             // Restoring the old selection below re-enters this handler with the old value; this
             // early return keeps that from reloading or prompting again.
-            if (cboUserName.SelectedValue != null && cboUserName.SelectedValue.ToString() == cboguidstr.ToString())
+            if (cboUserName.SelectedValue != null && cboUserName.SelectedValue.ToString() == selectedID.ToString())
             {
                 return;
             }
@@ -491,7 +491,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
             {
                 MessageBox.Show("操作繁忙！", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 cboUserName.SelectedIndexChanged -= new EventHandler(cboUserName_SelectedIndexChanged);
-                cboUserName.SelectedValue = cboguidstr;
+                cboUserName.SelectedValue = selectedID;
                 cboUserName.SelectedIndexChanged += new EventHandler(cboUserName_SelectedIndexChanged);
                 return;
             }
@@ -508,7 +508,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                     // The handler is detached while the old value is restored, so the restore
                     // raises no second prompt.
                     cboUserName.SelectedIndexChanged -= new EventHandler(cboUserName_SelectedIndexChanged);
-                    cboUserName.SelectedValue = cboguidstr;
+                    cboUserName.SelectedValue = selectedID;
                     cboUserName.SelectedIndexChanged += new EventHandler(cboUserName_SelectedIndexChanged);
 
                     return;
@@ -522,7 +522,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
             }
             // Recorded only once the switch goes ahead, so a declined switch keeps the previous ID
             // for the check above.
-            cboguidstr = Guid.Parse(cboUserName.SelectedValue.ToString());           
+            selectedID = Guid.Parse(cboUserName.SelectedValue.ToString());           
 
             if (uall.Where(x => x.U_UserName == cboUserName.Text).ToList() != null
                 && uall.Where(x => x.U_UserName == cboUserName.Text).ToList().Count > 0)
@@ -578,10 +578,10 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
 
                 if (uall != null && uall.Count > 0)
                 {
-                    if (guidstr != Guid.Empty)
+                    if (preselectedID != Guid.Empty)
                     {
-                        cboUserName.SelectedValue = guidstr;
-                        // If guidstr is already the selected item, setting SelectedValue raises no
+                        cboUserName.SelectedValue = preselectedID;
+                        // If preselectedID is already the selected item, setting SelectedValue raises no
                         // event, so the handler is called directly. When the event did fire, this
                         // call returns early because the ID is already recorded.
                         this.cboUserName_SelectedIndexChanged(null, null);
@@ -685,7 +685,7 @@ namespace TaldaNia.LeasedLine.WinForm.UserInfo
                             chk2 = pl.Controls[i] as CheckBox;
                             // Unmatched boxes are re-evaluated with a null EventArgs, so their
                             // parents follow their children without any 查看 box being ticked.
-                            smImage_RightMeta(chk2, null);
+                            RightMetaBox_Click(chk2, null);
                         }
                     }
 
