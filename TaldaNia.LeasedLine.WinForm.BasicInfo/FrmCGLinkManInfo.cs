@@ -43,9 +43,9 @@ namespace TaldaNia.LeasedLine.WinForm.BasicInfo
                 ICheckPermissions u = new CheckPermissions();  //验证修改权限
 
 
-                  bool IsBool = u.ValidatePermissionMenun(PermissionType.FrmCGLinkManInfobtnEdit);
+                  bool canEdit = u.ValidatePermissionMenun(PermissionType.FrmCGLinkManInfobtnEdit);
 
-                  if (IsBool)
+                  if (canEdit)
                   {
                       // MultiSelect is off and rows are selected whole, so clicking the checkbox
                       // selects its row and SelectedRows[0] is the clicked contact.

@@ -49,7 +49,7 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            RequiredValidator control = new RequiredValidator();
+            RequiredValidator validator1 = new RequiredValidator();
             RequiredValidator validator2 = new RequiredValidator();
             RequiredValidator validator3 = new RequiredValidator();
             CompareValidator validator4 = new CompareValidator();
@@ -136,9 +136,9 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
             this.label3.TabIndex = 8;
             this.label3.Text = "*";
             this.validationProvider1.ErrorNotifyType = ErrorNotifyType.ErrorProvider;
-            control.ControlToValidate = this.txtOldPwd;
-            control.ErrorMessage = "请输入旧密码！";
-            control.InitialValue = null;
+            validator1.ControlToValidate = this.txtOldPwd;
+            validator1.ErrorMessage = "请输入旧密码！";
+            validator1.InitialValue = null;
             validator2.ControlToValidate = this.txtNewPwd;
             validator2.ErrorMessage = "请输入新密码！";
             validator2.InitialValue = null;
@@ -153,7 +153,7 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
             validator5.ErrorMessage = "新密码必须长度为6-20位且不为特殊字符";
             validator5.ValidationExpression = @"^(\w|_|\s|-){6,20}$";
             validator5.ValidationRegxType = ValidationRegxType.Default;
-            this.validationProvider1.Validators.Add(control);
+            this.validationProvider1.Validators.Add(validator1);
             this.validationProvider1.Validators.Add(validator2);
             this.validationProvider1.Validators.Add(validator3);
             this.validationProvider1.Validators.Add(validator4);
