@@ -169,8 +169,8 @@ namespace TaldaNia.LeasedLine.WinForm.Help
             this.wdBackgroundWorker1.MessageTip = null;
             this.wdBackgroundWorker1.ShowControl = this.dgvWList;
             this.wdBackgroundWorker1.WaitingDate = 0;
-            ((System.ComponentModel.BackgroundWorker)this.wdBackgroundWorker1).DoWork += new System.ComponentModel.DoWorkEventHandler(this.doUpdateList_DoWork);
-            ((System.ComponentModel.BackgroundWorker)this.wdBackgroundWorker1).RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.wdBackgroundWorker1_RunWorkerCompleted);
+            this.wdBackgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.doUpdateList_DoWork);
+            this.wdBackgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.wdBackgroundWorker1_RunWorkerCompleted);
             // 
             // 向导步骤窗体
             // 

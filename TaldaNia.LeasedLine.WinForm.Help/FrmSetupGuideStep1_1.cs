@@ -186,8 +186,8 @@ namespace TaldaNia.LeasedLine.WinForm.Help
             this.bgWorkerGet.MessageTip = null;
             this.bgWorkerGet.ShowControl = this.pnlProcess;
             this.bgWorkerGet.WaitingDate = 0;
-            ((System.ComponentModel.BackgroundWorker)this.bgWorkerGet).DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgWorkerGet_DoWork);
-            ((System.ComponentModel.BackgroundWorker)this.bgWorkerGet).RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgWorkerGet_RunWorkerCompleted);
+            this.bgWorkerGet.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgWorkerGet_DoWork);
+            this.bgWorkerGet.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgWorkerGet_RunWorkerCompleted);
             // 
             // bgWorkerSet
             // 
@@ -197,8 +197,8 @@ namespace TaldaNia.LeasedLine.WinForm.Help
             this.bgWorkerSet.MessageTip = null;
             this.bgWorkerSet.ShowControl = this.pnlProcess;
             this.bgWorkerSet.WaitingDate = 0;
-            ((System.ComponentModel.BackgroundWorker)this.bgWorkerSet).DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgWorkerSet_DoWork);
-            ((System.ComponentModel.BackgroundWorker)this.bgWorkerSet).RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgWorkerSet_RunWorkerCompleted);
+            this.bgWorkerSet.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgWorkerSet_DoWork);
+            this.bgWorkerSet.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgWorkerSet_RunWorkerCompleted);
             // 
             // FrmSetupGuideStep1_1
             // 

@@ -223,7 +223,7 @@ namespace TaldaNia.LeasedLine.WinForm.Help
             // 
             // valResetPassword
             // 
-            this.valResetPassword.ErrorNotifyType = ((TaldaNia.LeasedLine.WinForm.Controls.Validation.ErrorNotifyType)(TaldaNia.LeasedLine.WinForm.Controls.Validation.ErrorNotifyType.Tip));
+            this.valResetPassword.ErrorNotifyType = TaldaNia.LeasedLine.WinForm.Controls.Validation.ErrorNotifyType.Tip;
             requiredValidator1.ControlToValidate = this.txtPassword1;
             requiredValidator1.ErrorMessage = "密码是由6—20个字符组成，请您重新设置！";
             requiredValidator1.InitialValue = null;

@@ -284,7 +284,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
                 MessageBox.Show("只能勾选一条配载单进行打印");
                 return;
             }
-            StowageBill stowagebill = (StowageBill)data.First();
+            StowageBill stowagebill = data.First();
             DataTable dt = new DataTable();
             dt.Columns.AddRange(new[]{
                     new DataColumn("运输合同号",typeof(string)),

@@ -264,7 +264,7 @@ namespace TaldaNia.LeasedLine.WinForm.TrafficCapacity
         {
             // The file name ends in an eight-digit yyyyMMdd stamp, so exports made on different
             // days get different names.
-            ExcelHelper.ExportExcel(string.Format("运输方管理{0}", DateTime.Now.ToString("yyyyMMdd")), (DataGridView)this.dgvList);
+            ExcelHelper.ExportExcel(string.Format("运输方管理{0}", DateTime.Now.ToString("yyyyMMdd")), this.dgvList);
         }
 
         /// <summary>
