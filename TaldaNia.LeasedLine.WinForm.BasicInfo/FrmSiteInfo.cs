@@ -72,8 +72,7 @@ namespace TaldaNia.LeasedLine.WinForm.BasicInfo
                 p.Add(new GridColumnsStyleModel { OldName = "AddTime", NewName = "登记日期", Order = 12, SortMode = true, CellTextAlignment = DataGridViewContentAlignment.MiddleCenter, FormatString = "{0:yyyy-MM-dd}" });
                 p.Add(new GridColumnsStyleModel { OldName = "Remark", NewName = "备注", Order = 13, CellTextAlignment = DataGridViewContentAlignment.MiddleLeft });
 
-                IList<GridColumnsStyleModel> columns = p as IList<GridColumnsStyleModel>;
-                this.wD_SiteInfo.u_GridColumnsStyleList = columns;
+                this.wD_SiteInfo.u_GridColumnsStyleList = p;
             }
         }
 

@@ -45,8 +45,7 @@ namespace TaldaNia.LeasedLine.WinForm.ExchangeManage
 
             // "Check" must match the OldName of the first column in SetColumns and the column name
             // the button handlers read to find ticked rows.
-            List<String> headerList = new List<String>() { "Check" };
-            wD_DataGridView.u_CheckboxHeadNames = headerList;
+            wD_DataGridView.u_CheckboxHeadNames = new List<String>() { "Check" };
             // Starts with the header checkbox cleared, so each rebind leaves no rows ticked.
             wD_DataGridView.u_CheckBoxHeadSelected = false;
         }

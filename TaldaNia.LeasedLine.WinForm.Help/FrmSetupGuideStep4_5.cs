@@ -319,8 +319,7 @@ namespace TaldaNia.LeasedLine.WinForm.Help
         {
             try
             {
-                IList<BranchInfo> result = wcf.GetBranchInfosByCorporationID(AppContext.User.CorporationID);
-                e.Result = result;
+                e.Result = wcf.GetBranchInfosByCorporationID(AppContext.User.CorporationID);
             }
             catch (Exception)
             {

@@ -53,8 +53,7 @@ namespace TaldaNia.LeasedLine.WinForm.OtherTools
         {
             if (this.cboEndProvince.SelectedValue != null)
             {
-                DataTable dt = areaServerice.GetCity(this.cboEndProvince.SelectedValue.ToString());
-                this.cboEndCity.DataSource = dt;
+                this.cboEndCity.DataSource = areaServerice.GetCity(this.cboEndProvince.SelectedValue.ToString());
                 this.cboEndCity.DisplayMember = "a_AreaName";
                 this.cboEndCity.ValueMember = "a_AreaCode";          
             }
@@ -64,8 +63,7 @@ namespace TaldaNia.LeasedLine.WinForm.OtherTools
         {
             if (this.cboStartProvince.SelectedValue != null)
             {
-                DataTable dt = areaServerice.GetCity(this.cboStartProvince.SelectedValue.ToString());
-                this.cboStartCity.DataSource = dt;
+                this.cboStartCity.DataSource = areaServerice.GetCity(this.cboStartProvince.SelectedValue.ToString());
                 this.cboStartCity.DisplayMember = "a_AreaName";
                 this.cboStartCity.ValueMember = "a_AreaCode";
             }

@@ -594,8 +594,7 @@ namespace TaldaNia.LeasedLine.WinForm.SMS
             IList<SMStemplates> list = e.Result as IList<SMStemplates>;
             // The category list binds to a DataTable, so the result list is converted before
             // binding.
-            DataTable dt = CollectionHelper.GetDateTable(list.ToList());
-            smsTemplateList.DataSource = dt;
+            smsTemplateList.DataSource = CollectionHelper.GetDateTable(list.ToList());
             smsTemplateList.DataBind();
         }
 
@@ -606,8 +605,7 @@ namespace TaldaNia.LeasedLine.WinForm.SMS
             //搜索
             try
             {
-                IList<SMStemplates> list = SMSset.GetSMStemplatesByContent(e.Argument.ToString(), (byte)5, AppContext.User.CorporationID);
-                e.Result = list;
+                e.Result = SMSset.GetSMStemplatesByContent(e.Argument.ToString(), (byte)5, AppContext.User.CorporationID);
             }
             catch (Exception ex)
             {

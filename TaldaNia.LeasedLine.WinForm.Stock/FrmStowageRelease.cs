@@ -361,8 +361,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             }
             List<printpackagemodel> packageprintlist = new List<printpackagemodel>();
             StowageBill selected = data.First();
-            var stowageBillID = selected.ID;
-            var billsList = istowagebll.GetConsignmentBillsByStowageBillID(stowageBillID);
+            var billsList = istowagebll.GetConsignmentBillsByStowageBillID(selected.ID);
 
             for (int i = 0; i < billsList.Count; i++)
             {
@@ -382,8 +381,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
                         packagemodel.Name = packageslist[j].Name;
                         packagemodel.Code = packageslist[j].SN;
                         // Goods are fetched with one service call per distinct package.
-                        IList<PackageGood> packageGood = iconsignmentbll.GetPackagesGoodsByPackageID(packageslist[j].ID);
-                        packagemodel.PackgeGoods = packageGood;
+                        packagemodel.PackgeGoods = iconsignmentbll.GetPackagesGoodsByPackageID(packageslist[j].ID);
                         packageprintlist.Add(packagemodel);
                     }
                 }

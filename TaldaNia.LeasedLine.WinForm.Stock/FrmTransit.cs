@@ -589,8 +589,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
                     print.ordernumber = Convert.ToString(source.First().TransitID);
                     print.Name = packages[i].Name;
                     print.Code = packages[i].SN;
-                    IList<PackageGood> goods = iconsignmentbll.GetPackagesGoodsByPackageID(packages[i].ID);
-                    print.PackgeGoods = goods;
+                    print.PackgeGoods = iconsignmentbll.GetPackagesGoodsByPackageID(packages[i].ID);
                     print_result.Add(print);
                 }
             }

@@ -212,8 +212,7 @@ namespace TaldaNia.LeasedLine.WinForm.TrafficCapacity
             {
                 // The ID is taken from the selected row when the user confirmed and passed in as
                 // the worker's argument, so later selection changes do not affect it.
-                int flag = WCFServiceProxies.Build<IClientInfoBll>().SetClientInfoDelFlagByID(Guid.Parse(e.Argument.ToString()));
-                e.Result = flag;
+                e.Result = WCFServiceProxies.Build<IClientInfoBll>().SetClientInfoDelFlagByID(Guid.Parse(e.Argument.ToString()));
             }
             catch (Exception)
             {

@@ -243,8 +243,7 @@ namespace TaldaNia.LeasedLine.WinForm.TrafficCapacity
                 carInfo.UserName = AppContext.User.U_UserName;
 
                 ICarinfosBll carinfosBll = WCFServiceProxies.Build<ICarinfosBll>();
-                var result = carinfosBll.AddCarInfo(carInfo);
-                e.Result = result;
+                e.Result = carinfosBll.AddCarInfo(carInfo);
             }
             catch (Exception)
             {
@@ -316,8 +315,7 @@ namespace TaldaNia.LeasedLine.WinForm.TrafficCapacity
                 carInfo.TrailerNO = this.txtTrailerNumber.Text.Trim();
 
                 ICarinfosBll carinfosBll = WCFServiceProxies.Build<ICarinfosBll>();
-                var result = carinfosBll.SetCarInfoByID(carInfo);
-                e.Result = result;
+                e.Result = carinfosBll.SetCarInfoByID(carInfo);
 
             }
             catch (Exception)

@@ -30,12 +30,10 @@ namespace TaldaNia.LeasedLine.WinForm.ExchangeManage.CompareVersions
         /// <param name="owner"></param>
         private void BindData(IList<CompareVersionsEntity> owner)
         {
-            IList<CompareVersionsEntity> ownerList = owner;
-
             // The grid is cleared before rebinding so rows and columns from the previous refresh
             // do not mix with the new list.
             wD_DataGridView.ClearAll();
-            this.wD_DataGridView.DataSource = ownerList;
+            this.wD_DataGridView.DataSource = owner;
 
             // Styles are applied after binding. Each OldName must match a CompareVersionsEntity
             // property name, or that column is not restyled.

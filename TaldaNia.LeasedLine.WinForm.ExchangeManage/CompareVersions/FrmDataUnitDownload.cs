@@ -58,10 +58,8 @@ namespace TaldaNia.LeasedLine.WinForm.ExchangeManage.CompareVersions
         /// </summary>
         private void BindData(IList<DataUnit> owner)
         {
-            IList<DataUnit> Models = owner;
-
             this.wD_DataGridView.ClearAll();
-            this.wD_DataGridView.DataSource = Models;
+            this.wD_DataGridView.DataSource = owner;
 
             // The styles are applied after binding, so that each OldName matches a column
             // generated from a DataUnit property.
