@@ -276,12 +276,11 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
                     SortMode = false,
                     ReadOnly = false,
                 });
-            // CellTextAlignment holds DataGridViewContentAlignment values: 16 is MiddleLeft, 32 is
-            // MiddleCenter and 64 is MiddleRight. OldName must equal a Transit property name.
+            // OldName must equal a Transit property name.
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = (DataGridViewContentAlignment)32,
+                        CellTextAlignment = DataGridViewContentAlignment.MiddleCenter,
                         NewName = "中转单号",
                         OldName = "TransitID",
                         Order = 1,
@@ -292,7 +291,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = (DataGridViewContentAlignment)32,
+                        CellTextAlignment = DataGridViewContentAlignment.MiddleCenter,
                         NewName = "中转日期",
                         OldName = "Time",
                         Order = 2,
@@ -305,7 +304,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = (DataGridViewContentAlignment)32,
+                        CellTextAlignment = DataGridViewContentAlignment.MiddleCenter,
                         NewName = "出库状态",
                         OldName = "Status",
                         Order = 3,
@@ -316,7 +315,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = (DataGridViewContentAlignment)32,
+                        CellTextAlignment = DataGridViewContentAlignment.MiddleCenter,
                         NewName = "出库日期",
                         OldName = "ThelibraryTime",
                         Order = 4,
@@ -328,7 +327,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = (DataGridViewContentAlignment)32,
+                        CellTextAlignment = DataGridViewContentAlignment.MiddleCenter,
                         NewName = "托运单号",
                         OldName = "Consignmentnote",
                         Order = 5,
@@ -340,7 +339,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = (DataGridViewContentAlignment)64,
+                        CellTextAlignment = DataGridViewContentAlignment.MiddleRight,
                         NewName = "代收货款",
                         OldName = "CareOfCharges",
                         Order = 6,
@@ -352,7 +351,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = (DataGridViewContentAlignment)16,
+                        CellTextAlignment = DataGridViewContentAlignment.MiddleLeft,
                         NewName = "中转方",
                         OldName = "Transitside",
                         Order = 7,
@@ -363,7 +362,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = (DataGridViewContentAlignment)16,
+                        CellTextAlignment = DataGridViewContentAlignment.MiddleLeft,
                         NewName = "中转网点",
                         OldName = "NetworkName",
                         Order = 8,
@@ -374,7 +373,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = (DataGridViewContentAlignment)16,
+                        CellTextAlignment = DataGridViewContentAlignment.MiddleLeft,
                         NewName = "中转站点",
                         OldName = "NetworkName",
                         Order = 9,
@@ -386,7 +385,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                         CellTextAlignment = (DataGridViewContentAlignment)64,
+                         CellTextAlignment = DataGridViewContentAlignment.MiddleRight,
                         NewName = "派送费",
                         OldName = "Fee",
                         Order = 10,
@@ -398,7 +397,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = (DataGridViewContentAlignment)64,
+                        CellTextAlignment = DataGridViewContentAlignment.MiddleRight,
                         NewName = "车牌号",
                         OldName = "CarNo",
                         Order = 11,
@@ -409,7 +408,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = (DataGridViewContentAlignment)64,
+                        CellTextAlignment = DataGridViewContentAlignment.MiddleRight,
                         NewName = "司机",
                         OldName = "Driver",
                         Order = 12,
@@ -420,7 +419,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = (DataGridViewContentAlignment)64,
+                        CellTextAlignment = DataGridViewContentAlignment.MiddleRight,
                         NewName = "随车电话",
                         OldName = "Phone",
                         Order = 13,
@@ -431,7 +430,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = (DataGridViewContentAlignment)64,
+                        CellTextAlignment = DataGridViewContentAlignment.MiddleRight,
                         NewName = "目的站电话",
                         OldName = "Phone2",
                         Order = 14,
@@ -442,7 +441,7 @@ namespace TaldaNia.LeasedLine.WinForm.Stock
             gridColumnsStyleList.Add(
                     new GridColumnsStyleModel()
                     {
-                        CellTextAlignment = (DataGridViewContentAlignment)64,
+                        CellTextAlignment = DataGridViewContentAlignment.MiddleRight,
                         NewName = "备注",
                         OldName = "Remarks",
                         Order = 15,

@@ -151,9 +151,8 @@ namespace TaldaNia.LeasedLine.WinForm.TrafficCapacity
 
         private void txtTransportName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 13 is the Enter key, so pressing Enter in the name box searches the same way as the
-            // Find button.
-            if (e.KeyChar == 13)
+            // Pressing Enter in the name box searches the same way as the Find button.
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 dgvList.SetSelectedHight("Name", txtTransportName.Text);
             }
