@@ -15,13 +15,12 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
     public class FrmNavigationBar : EditFormBase
     {
         /// <summary>
-        /// Edge band width in pixels. MousePointPosition writes the same 5 inline, so both must
-        /// change together.
+        /// Edge band width in pixels.
         /// </summary>
         private const int Band = 5;
         private System.ComponentModel.IContainer components;
         /// <summary>
-        /// MyMouseMove writes the same 10 inline when clamping, so keep them in step.
+        /// Smallest size MyMouseMove lets a control shrink to.
         /// </summary>
         private const int MinHeight = 10;
         private const int MinWidth = 10;
@@ -145,14 +144,14 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
                         break;
                 }
                 // The clamp runs after the move, so a top or left resize can shift Left or Top
-                // even when the size then snaps back to 10.
-                if (control.Width < 10)
+                // even when the size then snaps back to the minimum.
+                if (control.Width < MinWidth)
                 {
-                    control.Width = 10;
+                    control.Width = MinWidth;
                 }
-                if (control.Height < 10)
+                if (control.Height < MinHeight)
                 {
-                    control.Height = 10;
+                    control.Height = MinHeight;
                 }
             }
             else
@@ -215,37 +214,37 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
         /// </summary>
         private FrmNavigationBar.EnumMousePointPosition MousePointPosition(Size size, MouseEventArgs e)
         {
-            if (((e.X >= -5) | (e.X <= size.Width)) | ((e.Y >= -5) | (e.Y <= size.Height)))
+            if (((e.X >= -Band) | (e.X <= size.Width)) | ((e.Y >= -Band) | (e.Y <= size.Height)))
             {
-                if (e.X < 5)
+                if (e.X < Band)
                 {
-                    if (e.Y < 5)
+                    if (e.Y < Band)
                     {
                         return FrmNavigationBar.EnumMousePointPosition.MouseSizeTopLeft;
                     }
-                    if (e.Y > (-5 + size.Height))
+                    if (e.Y > (-Band + size.Height))
                     {
                         return FrmNavigationBar.EnumMousePointPosition.MouseSizeBottomLeft;
                     }
                     return FrmNavigationBar.EnumMousePointPosition.MouseSizeLeft;
                 }
-                if (e.X > (-5 + size.Width))
+                if (e.X > (-Band + size.Width))
                 {
-                    if (e.Y < 5)
+                    if (e.Y < Band)
                     {
                         return FrmNavigationBar.EnumMousePointPosition.MouseSizeTopRight;
                     }
-                    if (e.Y > (-5 + size.Height))
+                    if (e.Y > (-Band + size.Height))
                     {
                         return FrmNavigationBar.EnumMousePointPosition.MouseSizeBottomRight;
                     }
                     return FrmNavigationBar.EnumMousePointPosition.MouseSizeRight;
                 }
-                if (e.Y < 5)
+                if (e.Y < Band)
                 {
                     return FrmNavigationBar.EnumMousePointPosition.MouseSizeTop;
                 }
-                if (e.Y > (-5 + size.Height))
+                if (e.Y > (-Band + size.Height))
                 {
                     return FrmNavigationBar.EnumMousePointPosition.MouseSizeBottom;
                 }
