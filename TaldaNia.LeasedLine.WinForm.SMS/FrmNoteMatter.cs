@@ -221,11 +221,11 @@ namespace TaldaNia.LeasedLine.WinForm.SMS
                 if (cascadeid == -1)
                 {
                     IList<SMStemplates> retlist = new List<SMStemplates>();
-                    IList<SMStemplates> list = SMSset.GetSMStemplatesListByCascadeID((byte)5, AppContext.User.CorporationID, 0);
+                    IList<SMStemplates> list = SMSset.GetSMStemplatesListByCascadeID((byte)DelFlags.Normal, AppContext.User.CorporationID, 0);
                     //不加全部，主要为了查询
                     foreach (SMStemplates type in list)
                     {
-                        var listType = SMSset.GetSMStemplatesListByCascadeID((byte)5, AppContext.User.CorporationID, type.ID);
+                        var listType = SMSset.GetSMStemplatesListByCascadeID((byte)DelFlags.Normal, AppContext.User.CorporationID, type.ID);
                         if (listType != null && listType.Count > 0)
                         {
                             foreach (var rtype in listType)
@@ -242,7 +242,7 @@ namespace TaldaNia.LeasedLine.WinForm.SMS
                 }
                 else
                 {
-                    e.Result = SMSset.GetSMStemplatesListByCascadeID((byte)5, AppContext.User.CorporationID, cascadeid);
+                    e.Result = SMSset.GetSMStemplatesListByCascadeID((byte)DelFlags.Normal, AppContext.User.CorporationID, cascadeid);
                 }
             }
             catch (Exception ex)
@@ -320,7 +320,7 @@ namespace TaldaNia.LeasedLine.WinForm.SMS
             //删除
             try
             {
-                e.Result = SMSset.SetSMStemplatesDelFlagByID((byte)10, id);
+                e.Result = SMSset.SetSMStemplatesDelFlagByID((byte)DelFlags.Deleted, id);
             }
             catch (Exception ex)
             {
@@ -448,9 +448,9 @@ namespace TaldaNia.LeasedLine.WinForm.SMS
                 ModelType.CascadeID = 0;
                 ModelType.EnterpriseID = AppContext.User.CorporationID;
                 ModelType.Time = DateTime.Now;
-                // Status 5 is the value every query in this form filters on, so rows saved with
-                // another status would not appear here.
-                ModelType.Status = 5;//类型为5
+                // DelFlags.Normal (5) is the status every query in this form filters on, so rows
+                // saved with another status would not appear here.
+                ModelType.Status = (byte)DelFlags.Normal;//类型为5
                 //类型 
                 int returnValue = SMSset.AddSMStemplates(ModelType);
                 // The service reports failure with a value of 0 or below. False is returned on
@@ -545,8 +545,8 @@ namespace TaldaNia.LeasedLine.WinForm.SMS
                 DialogResult MsgType = MessageBox.Show("该类型下面所有的模板都会被删除，您确定要删除吗？", "删除确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (MsgType == DialogResult.Yes)
                 {
-                    // The flag value 10 is also passed when a single template is deleted.
-                    const byte delflag = 10;
+                    // The same flag is also passed when a single template is deleted.
+                    const byte delflag = (byte)DelFlags.Deleted;
                     returnValue = SMSset.SetSMStemplatesDelFlagByID(delflag, TypeID);
                     if (returnValue <= 0)
                     {
@@ -575,7 +575,7 @@ namespace TaldaNia.LeasedLine.WinForm.SMS
             try
             {
                 // Categories are the templates whose cascade id is 0.
-                e.Result = SMSset.GetSMStemplatesListByCascadeID((byte)5, AppContext.User.CorporationID, 0);
+                e.Result = SMSset.GetSMStemplatesListByCascadeID((byte)DelFlags.Normal, AppContext.User.CorporationID, 0);
             }
             catch (Exception ex)
             {
@@ -605,7 +605,7 @@ namespace TaldaNia.LeasedLine.WinForm.SMS
             //搜索
             try
             {
-                e.Result = SMSset.GetSMStemplatesByContent(e.Argument.ToString(), (byte)5, AppContext.User.CorporationID);
+                e.Result = SMSset.GetSMStemplatesByContent(e.Argument.ToString(), (byte)DelFlags.Normal, AppContext.User.CorporationID);
             }
             catch (Exception ex)
             {

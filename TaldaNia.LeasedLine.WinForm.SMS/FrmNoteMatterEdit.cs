@@ -48,7 +48,7 @@ namespace TaldaNia.LeasedLine.WinForm.SMS {
                 } else if (validationProvider1.Validate()) {
                     //进行验证
                     SMStemplates sms = new SMStemplates();
-                    sms.Status = 5;
+                    sms.Status = (byte)DelFlags.Normal;
                     sms.Content = txtMatter.Text;
                     sms.CascadeID = Convert.ToInt32(cboType.SelectedValue);
                     sms.EnterpriseID = AppContext.User.CorporationID;
@@ -68,7 +68,7 @@ namespace TaldaNia.LeasedLine.WinForm.SMS {
 
         public void CboBind() {
             try {
-                list = smsmanger.GetSMStemplatesListByCascadeID(5, AppContext.User.CorporationID, 0);
+                list = smsmanger.GetSMStemplatesListByCascadeID((byte)DelFlags.Normal, AppContext.User.CorporationID, 0);
 
                 CollectionHelper.GetDateTable(list.ToList());
                 cboType.DataSource = list;
