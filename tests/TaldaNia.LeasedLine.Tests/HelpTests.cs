@@ -12,7 +12,7 @@ using Xunit;
 namespace TaldaNia.LeasedLine.Tests
 {
     /// <summary>
-    /// The set-up guide (013 Help), walked in the seed's second corporation "guide", so that the
+    /// The set-up guide (plug-in Help), walked in the seed's second corporation "guide", so that the
     /// demo corporation keeps its data and its unfinished guide.
     /// </summary>
     [Collection("server")]

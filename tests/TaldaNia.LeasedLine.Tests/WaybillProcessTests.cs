@@ -42,7 +42,7 @@ namespace TaldaNia.LeasedLine.Tests
                 ?? assembly.GetType("TaldaNia.LeasedLine.WinForm.BusinessManage.Waybill.WatbillChild." + name, true);
         }
 
-        /// <summary>An instance of a 010 type with the given fields set (the worker arguments are plain field classes).</summary>
+        /// <summary>An instance of a BusinessManage type with the given fields set (the worker arguments are plain field classes).</summary>
         static object New(string type, params object[] fieldsAndValues)
         {
             object o = Activator.CreateInstance(BizType(type));
@@ -56,7 +56,7 @@ namespace TaldaNia.LeasedLine.Tests
             return (T)o.GetType().GetField(field).GetValue(o);
         }
 
-        /// <summary>Subscribes a handler to an event whose delegate type is nested in the 010 class.</summary>
+        /// <summary>Subscribes a handler to an event whose delegate type is nested in a BusinessManage class.</summary>
         static void On(object target, string evt, Delegate handler)
         {
             EventInfo info = target.GetType().GetEvent(evt);
