@@ -9,7 +9,7 @@ using TaldaNia.LeasedLine.IBll;
 namespace TaldaNia.LeasedLine.Stubs
 {
     /// <summary>
-    /// 交换业务（托运单上传、状态同步、流量日志）：新开托运单的发送日志已由替身服务器提供，其余尚未提供（调用它的部分接入时补上）
+    /// 交换业务（托运单上传、状态同步、流量日志）
     /// </summary>
     internal partial class LeasedLineService : IBussinessBll
     {

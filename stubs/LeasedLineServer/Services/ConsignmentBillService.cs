@@ -10,7 +10,7 @@ using TaldaNia.LeasedLine.IBll;
 namespace TaldaNia.LeasedLine.Stubs
 {
     /// <summary>
-    /// 托运单：按状态查询与录入界面的开单、修改、作废、读取已由替身服务器提供，其余尚未提供（调用它的部分接入时补上）
+    /// 托运单：查询、开单、修改、作废、收货与到货确认、入库、打包与短信；SetConsignmentBillEndBranchInfo 不由替身服务器提供（只有从未创建的 EndInfo_Backup 调用它）
     /// </summary>
     internal partial class LeasedLineService : IConsignmentBill
     {

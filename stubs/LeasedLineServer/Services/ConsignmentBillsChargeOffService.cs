@@ -8,7 +8,7 @@ using TaldaNia.LeasedLine.IBll;
 namespace TaldaNia.LeasedLine.Stubs
 {
     /// <summary>
-    /// 托运单费用核销：各 ...ChargeOff 核销（反核销）托运单上的对应费用；其余方法尚未由替身服务器提供
+    /// 托运单费用核销：各 ...ChargeOff 核销（反核销）托运单上的对应费用；SetTransportReTime、SetTransportTakeTime 不由替身服务器提供（只有从未创建的 EndInfo_Backup 调用它们）
     /// </summary>
     internal partial class LeasedLineService : IConsignmentBillsChargeOffBll
     {

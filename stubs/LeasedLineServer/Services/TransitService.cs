@@ -8,7 +8,7 @@ using TaldaNia.LeasedLine.IBll;
 namespace TaldaNia.LeasedLine.Stubs
 {
     /// <summary>
-    /// 中转：列表与出库已由替身服务器提供，其余尚未提供（调用它的部分接入时补上）
+    /// 中转：中转单的建立、读取、列表、修改与出库
     /// </summary>
     internal partial class LeasedLineService : ITransitBll
     {
