@@ -27,19 +27,19 @@ namespace TaldaNia.LeasedLine.Stubs
             StowageBill bill = store.StowageBills.FirstOrDefault(b => Live(b) && b.ID == stowageBillID && b.CorporationID == corporationID);
             if (bill == null)
             {
-                return new VerificationState { ChargeState = -1, FinanceState = 0 };
+                return new VerificationState { ChargeState = NotFound, FinanceState = Failed };
             }
             if (cost(bill) != fee)
             {
-                return new VerificationState { ChargeState = -2, FinanceState = 0 };
+                return new VerificationState { ChargeState = FeeChanged, FinanceState = Failed };
             }
             bool confirming = costConfirmState == CostConfirmStates.Confirmed;
             if ((paidTime(bill) != null) == confirming)
             {
-                return new VerificationState { ChargeState = -3, FinanceState = 0 };
+                return new VerificationState { ChargeState = AlreadyDone, FinanceState = Failed };
             }
             setPaidTime(bill, confirming ? date : (DateTime?)null);
-            return new VerificationState { ChargeState = 1, FinanceState = 1 };
+            return new VerificationState { ChargeState = Succeeded, FinanceState = Succeeded };
         }
         /// <summary>
         /// 托运单的货物明细
