@@ -42,12 +42,6 @@ namespace TaldaNia.LeasedLine.Ent
         [Description("正常的")]
         CanUse = Normal,
         /// <summary>
-        /// 删除（联系人列表删除联系人时使用）
-        /// </summary>
-        [EnumMember]
-        [Description("已经删除的")]
-        POSGetIndentTakeOrder = Deleted,
-        /// <summary>
         /// 设置默认联系人：修改联系人时只切换其是否默认
         /// </summary>
         [EnumMember]

@@ -232,7 +232,7 @@ namespace TaldaNia.LeasedLine.WinForm.BasicInfo
                 // The contact is flagged through the service instead of removed in the grid. -2
                 // means the record no longer exists, so the grid is reloaded to drop it. -1 keeps
                 // the current rows.
-                int Result = Business.WCFServiceProxies.Build<IContactBll>().SetContactDelFlagByID(DelFlags.POSGetIndentTakeOrder,LinkManId);
+                int Result = Business.WCFServiceProxies.Build<IContactBll>().SetContactDelFlagByID(DelFlags.Deleted,LinkManId);
 
                 if (Result == SuccessFlag.Success.GetHashCode())
                 {
