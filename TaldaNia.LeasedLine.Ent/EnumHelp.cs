@@ -27,8 +27,7 @@ namespace TaldaNia.LeasedLine.Ent
             // Without a GUID-shaped Description the fallback is the member name, and new
             // Guid(string) throws FormatException on it.
             string s = obj.GetDescription(false);
-            Guid result = new Guid(s);
-            return result;
+            return new Guid(s);
         }
         public static String GetDescription(this Object obj, bool isTop)
         {
