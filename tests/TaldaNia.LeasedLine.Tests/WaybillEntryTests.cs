@@ -251,6 +251,9 @@ namespace TaldaNia.LeasedLine.Tests
                 var bill = (ConsignmentBill)Priv.Call(edit, "SetConsignBillInfo", OperationMode.修改);
                 Assert.Equal(loaded.ID, bill.ID);
                 Assert.Equal(loaded.Goods.Select(g => g.ID), bill.Goods.Select(g => g.ID));
+                Assert.Equal(Headquarters, bill.ParentBranchInfoIDStart);
+                Assert.Equal("广州总部", loaded.ParentBranchInfoNameStart);
+                Assert.Equal(loaded.ParentBranchInfoNameStart, bill.ParentBranchInfoNameStart);
                 bill.Goods[0].Name = "液晶电视";
                 bill.Goods[0].Amount = 6;
                 bill.Remark = "轻放";
@@ -259,6 +262,8 @@ namespace TaldaNia.LeasedLine.Tests
                 Assert.Equal("轻放", saved.Remark);
                 Assert.Equal(6, saved.Goods.Single(g => g.Name == "液晶电视").Amount);
                 Assert.Equal(Headquarters, saved.ParentBranchInfoIDStart);
+                // the start branch the next new bill offers is still the one this bill starts from
+                Assert.Equal(loaded.ParentBranchInfoNameStart, new LocalUsrsHelp().GetUsersByID(AppContext.User.ID).u_BranchInfoName);
                 edit.Close();
 
                 // the seeded SL20240001 has been received: its goods are not changed any more
@@ -359,34 +364,6 @@ namespace TaldaNia.LeasedLine.Tests
                 form.Close();
             }
         }
-        [Fact]
-        public void An_edit_keeps_the_bill_s_start_branch_and_the_remembered_start_name()
-        {
-            string sn = NewSN();
-            Form add = Loaded("", OperationMode.新增);
-            Work(add, "wdBWSaveConsignmentInfo", Typed(add, sn));
-            add.Close();
-            try
-            {
-                Form edit = Entry(sn, OperationMode.查看);
-                var loaded = (ConsignmentBill4D)Work(edit, "wdBWEditConsignmentInfo", null);
-                edit.GetType().GetField("consignmentbill4D", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(edit, loaded);
-                edit.GetType().GetField("CurOperationModel", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(edit, OperationMode.修改);
-                var bill = (ConsignmentBill)Priv.Call(edit, "SetConsignBillInfo", OperationMode.修改);
-                Assert.Equal(Headquarters, bill.ParentBranchInfoIDStart);
-                Assert.Equal("广州总部", loaded.ParentBranchInfoNameStart);
-                Assert.Equal(loaded.ParentBranchInfoNameStart, bill.ParentBranchInfoNameStart);
-                Assert.Equal(1, (int)Work(edit, "wdBWSaveConsignmentInfo", bill));
-                // the start branch the next new bill offers is still the one this bill starts from
-                Assert.Equal(loaded.ParentBranchInfoNameStart, new LocalUsrsHelp().GetUsersByID(AppContext.User.ID).u_BranchInfoName);
-                edit.Close();
-            }
-            finally
-            {
-                Void(sn);
-            }
-        }
-
         /// <summary>The form as the process container shows it, with its page loaded in memory (see <see cref="Page"/>).</summary>
         static Form OnPage(string sn, OperationMode mode, List<string> saved)
         {
