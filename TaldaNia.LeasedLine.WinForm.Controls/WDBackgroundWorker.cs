@@ -199,8 +199,6 @@ namespace TaldaNia.LeasedLine.WinForm.Controls
             MethodInvoker sshowShadeLayer = null;
             if (this.ShowShadeLayer && containerControl != null && !containerControl.IsDisposed)
             {
-                if (containerControl == null || containerControl.IsDisposed)
-                    return;
                 Control temp = containerControl;
                 // Invoke on the first control up the parent chain that has a handle, as .NET does.
                 // Mono creates a missing handle (a grid on a tab page not yet shown) on this worker
