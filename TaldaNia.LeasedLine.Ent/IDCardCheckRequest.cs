@@ -14,7 +14,7 @@ namespace TaldaNia.LeasedLine.Ent
 
         /// <summary>身份证号 </summary>
         [DataMember]
-        public int IDCardNo { get; set; }
+        public string IDCardNo { get; set; }
 
         /// <summary>下单公司ID </summary>
         [DataMember]

@@ -901,6 +901,7 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
                     row["登记日期"] = PublistStowageBill[i].AddTime;
                     dt.Rows.Add(row);
                 }
+                new FrmPrintDialog(dt, TypeCodeEnum.FrmStowageMangee) { Owner = this }.ShowDialog();
             }
         }
         #endregion

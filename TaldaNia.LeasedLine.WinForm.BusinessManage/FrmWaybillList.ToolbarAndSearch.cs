@@ -544,9 +544,9 @@ namespace TaldaNia.LeasedLine.WinForm.BusinessManage
             CurOptionConsignmentBill = consignmentBillView;
 
             //权限判断核销判断
-            if (this.rightOptionType == RightOptionType.普通操作 || this.rightOptionType == RightOptionType.回单返回日期核销)
+            if (this.rightOptionType == RightOptionType.普通操作 || this.rightOptionType == RightOptionType.回单到站核销 || this.rightOptionType == RightOptionType.回单返回日期核销)
             {
-                //回单返回日期核销判断，目的站可以进行回单日期确认
+                //回单到站和返回日期核销判断，目的站可以进行回单日期确认
                 if (AppContext.User.ParentBranchID != null && AppContext.User.ParentBranchID != this.CurOptionConsignmentBill.ParentBranchInfoIDEnd)
                 {
                     MessageLanguage.ShowError("BusinessManage_FrmWaybillList_NoCurBranch");

@@ -132,7 +132,7 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
                     {
                         chkRememberName.Checked = true;
                     }
-                    RemPassWord = localUsers[i].u_RemUserName;
+                    RemPassWord = localUsers[i].u_RemPassWord;
                 }
 
             }
@@ -231,6 +231,12 @@ namespace TaldaNia.LeasedLine.WinForm.Setting
         {
             try
             {
+                // Until wdBackgroundSel has loaded the user, BenSave would write an empty record.
+                if (user.ID == Guid.Empty)
+                {
+                    MessageLanguage.ShowNetworkError();
+                    return false;
+                }
                 // Computed fresh on every save, before both the local record and the server call
                 // read it.
                 machineCode = EnviromentHelper.GetMachineCashNoMD5().MD5Encrypt();

@@ -270,9 +270,9 @@ namespace TaldaNia.Logistics.Management.Client.AutoUpdate {
             app.WindowStyle = ProcessWindowStyle.Hidden;
             Process.Start(app).WaitForExit();
 
+            this.setupSign.Reset();
             Thread monitorthread = new Thread(this.MonitorExecution);
             monitorthread.Start(_strFileName);   //启动监控线程进程
-            this.setupSign.Reset();
             this.setupSign.WaitOne();
             List<VersionInfoModule> vilist = null;
             try {

@@ -369,7 +369,7 @@ namespace TaldaNia.LeasedLine.Ent.Exchange
                 /// <summary>
                 /// 货币代码
                 /// </summary>
-                public decimal PriceCurrencyCode
+                public string PriceCurrencyCode
                 {
                     get;
                     set;
@@ -394,7 +394,7 @@ namespace TaldaNia.LeasedLine.Ent.Exchange
                 /// <summary>
                 /// 货币代码
                 /// </summary>
-                public decimal PriceCurrencyCode
+                public string PriceCurrencyCode
                 {
                     get;
                     set;

@@ -258,8 +258,8 @@ namespace TaldaNia.LeasedLine.WinForm.Finance.StatisticalForm
             cbo.SelectedIndex = FirstIndex;
 
             // Only the new box is stored here; the saved index properties are not touched.
-            // StatisticsFormEnum values without a case, such as a car-profit page, are still
-            // copied to the parent but kept in no field.
+            // StatisticsFormEnum values without a case are still copied to the parent but kept in
+            // no field.
             switch (curEnum)
             {
                 case StatisticsFormEnum.Stow:
@@ -267,6 +267,9 @@ namespace TaldaNia.LeasedLine.WinForm.Finance.StatisticalForm
                     break;
                 case StatisticsFormEnum.CarCost:
                     cboCarCost = cbo;
+                    break;
+                case StatisticsFormEnum.CarProfit:
+                    cboCarProfit = cbo;
                     break;
                 case StatisticsFormEnum.ChangeTrains:
                     cboChangeTrains = cbo;

@@ -30,6 +30,13 @@ namespace TaldaNia.LeasedLine.Tests
             Assert.False(provider.Validate());
             idCard.Text = "11010519491231002X";
             Assert.True(provider.Validate());
+
+            var date = new TextBox();
+            provider.Validators.Add(new RegularExpressionValidator { ControlToValidate = date, ValidationRegxType = ValidationRegxType.Date, ErrorMessage = "日期" });
+            date.Text = "2024-02-29";
+            Assert.True(provider.Validate());
+            date.Text = "2023-02-29";
+            Assert.False(provider.Validate());
         }
 
         [Fact]

@@ -191,6 +191,16 @@ namespace TaldaNia.LeasedLine.Tests
         }
 
         [Fact]
+        public void A_receipt_whose_charges_carry_a_currency_code_is_read()
+        {
+            var receipt = TaldaNia.LeasedLine.Common.XmlSerializer.Deserialize<ConsignmentBillBackList>("<Root><Body>"
+                + "<FreightCharges><PriceCurrencyCode>CNY</PriceCurrencyCode><MonetaryAmount>60</MonetaryAmount></FreightCharges>"
+                + "<CollectingFees><PriceCurrencyCode>CNY</PriceCurrencyCode><MonetaryAmount>500</MonetaryAmount></CollectingFees></Body></Root>");
+            Assert.Equal("CNY", receipt._Body._FreightCharges.PriceCurrencyCode);
+            Assert.Equal(500m, receipt._Body._CollectingFees.MonetaryAmount);
+        }
+
+        [Fact]
         public void Mileage_between_two_listed_cities_is_shown_an_unknown_pair_is_not_found_and_no_city_asks_for_one()
         {
             Form form = Loaded("OtherTools", "FrmMileageInquiry");

@@ -88,6 +88,12 @@ namespace TaldaNia.LeasedLine.Tests
         {
             using (new Dialogs())
             {
+                // saved before its user is loaded, the form writes no empty local user
+                Form early = (Form)Activator.CreateInstance(Priv.PluginType("Setting", "FrmStartSetup"));
+                Assert.False((bool)Priv.Call(early, "SaveData"));
+                Assert.Null(new LocalUsrsHelp().GetUsersByID(Guid.Empty));
+                early.Dispose();
+
                 Form form = Loaded("Setting", "FrmStartSetup", "wdBackgroundSel");
                 Priv.Field<CheckBox>(form, "chkAutoLogin").Checked = true;
                 Priv.Field<CheckBox>(form, "chkBindLocalC").Checked = true;
@@ -98,6 +104,7 @@ namespace TaldaNia.LeasedLine.Tests
                 new LocalUsrsHelp().DeleteUsers(ServerFixture.Admin);     // the other tests log in without a remembered password
                 Assert.True(local.u_AutoLogin);
                 Assert.True(local.u_RemUserName);
+                Assert.False(local.u_RemPassWord);      // as the login, which did not remember the password, left it
                 Assert.Equal(MachineBindingStates.NotBinding, WCFServiceProxies.Build<IUserBll>().GetUserByID(ServerFixture.Admin).MachineBingdingState);
             }
         }

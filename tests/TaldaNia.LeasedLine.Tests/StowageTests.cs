@@ -359,6 +359,12 @@ namespace TaldaNia.LeasedLine.Tests
                 var grid = Priv.Field<DataGridView>(manage, "wDdgvStowageList");
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((StowageBill)r.DataBoundItem).ID == bill.ID);
                 Assert.Equal(bill.No, row.Cells["No"].Value);
+                using (var printed = new Printed())
+                {
+                    Priv.Call(manage, "btnPrint_Click", null, EventArgs.Empty);
+                    Assert.Equal(TypeCodeEnum.FrmStowageMangee, printed.Dialogs.Single().Item1);
+                    Assert.Equal(grid.Rows.Count, printed.Dialogs[0].Item2.Rows.Count);
+                }
 
                 // 修改: only the television stays on the vehicle
                 Form edit = Create("Stowage.FrmAddStowage", bill.ID, true);

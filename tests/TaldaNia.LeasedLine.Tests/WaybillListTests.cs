@@ -364,7 +364,9 @@ namespace TaldaNia.LeasedLine.Tests
                 Assert.NotNull(bill.ReceiptMailTakeTime);
 
                 // a bill without a receipt has nothing to confirm
-                Assert.Equal("该托运单没有回单，不能进行回单确认！", Right(form, dialogs, "SL20210805", "tsmTransportReTime_Click"));
+                Assert.Equal("该托运单没有回单，不能进行回单确认！", Right(form, dialogs, "SL20210801", "tsmTransportReTime_Click"));
+                // the arrival of a receipt is confirmed by the destination's branch alone
+                Assert.Equal("非本网点的托运单，不能进行此操作！", Right(form, dialogs, "SL20210805", "tsmTransportReTime_Click"));
                 Assert.Null(Bill("SL20210805").TransportReTime);
                 form.Close();
             }

@@ -207,7 +207,7 @@ namespace TaldaNia.LeasedLine.Ent.Exchange._3_1_1
                /// <summary>
                /// 币别
                /// </summary>
-               public decimal PriceCurrencyCode { get; set; }
+               public string PriceCurrencyCode { get; set; }
                /// <summary>
                /// 运费金额
                /// </summary>
@@ -226,7 +226,7 @@ namespace TaldaNia.LeasedLine.Ent.Exchange._3_1_1
                /// <summary>
                /// 币别
                /// </summary>
-               public decimal PriceCurrencyCode { get; set; }
+               public string PriceCurrencyCode { get; set; }
                /// <summary>
                /// 代收货款费用金额
                /// </summary>
